@@ -1,0 +1,91 @@
+using UnityEngine;
+
+[System.Serializable]
+public class button_helic_left_script : MonoBehaviour
+{
+	public Texture2D button_image;
+	[HideInInspector()]
+	public float touch_x;
+	[HideInInspector()]
+	public float touch_y;
+	[HideInInspector()]
+	public float width;
+	[HideInInspector()]
+	public float height;
+	[HideInInspector()]
+	public float mask_width;
+	[HideInInspector()]
+	public float mask_height;
+	[HideInInspector()]
+	public float x;
+	[HideInInspector()]
+	public float y;
+	[HideInInspector()]
+	public float mask_x;
+	[HideInInspector()]
+	public float mask_y;
+	private int draw = 1;
+	private GameObject my_helicopter_selecter;
+	private helicopter_selecter my_helicopter_selecter_script;
+	public virtual void  Start()
+	{
+		this.width = Screen.width / 5;
+		this.height = Screen.height / 7.5f;
+		this.x = 0;
+		this.y = Screen.height / 2 - this.height / 2;
+		this.mask_width = this.width;
+		this.mask_height = this.height;
+		this.mask_x = this.x;
+		this.mask_y = this.y;
+		if (this.mask_width != this.width)
+		{
+			float c = this.mask_width - this.width;
+			this.mask_x = this.mask_x - c / 2;
+		}
+		if (this.mask_height != this.height)
+		{
+			float d = this.mask_height - this.height;
+			this.mask_y = this.mask_y - d / 2;
+		}
+		this.my_helicopter_selecter = GameObject.Find("helicopter_selecter");
+		this.my_helicopter_selecter_script = (helicopter_selecter) my_helicopter_selecter.GetComponent("helicopter_selecter");
+	}
+	
+	public virtual void  Update()
+	{
+		float h = Input.mousePosition.x;
+		float i = Screen.height - Input.mousePosition.y;
+		int g = 0;
+		while (g < Input.touchCount)
+		{
+			this.touch_x = Input.GetTouch(g).position.x;
+			this.touch_y = Screen.height - Input.GetTouch(g).position.y;
+			if (!(this.touch_x <= this.mask_x) && !(this.touch_x >= this.mask_x + this.mask_width) && !(this.touch_y <= this.mask_y) && !(this.touch_y >= this.mask_y + this.mask_height))
+			{
+				if (Input.GetTouch(g).phase == TouchPhase.Began && this.my_helicopter_selecter_script.current_mission > 0)
+				{
+					this.my_helicopter_selecter_script.current_mission = this.my_helicopter_selecter_script.current_mission - 1;
+				}
+			}
+			g++;
+		}
+		this.draw = 1;
+		if (this.my_helicopter_selecter_script.current_mission == 0)
+		{
+			this.draw = 0;
+		}
+	}
+	
+	public virtual void  OnGUI()
+	{
+		if (this.draw == 1)
+		{
+			GUI.depth = 0;
+			GUI.DrawTexture(new Rect(this.x, this.y, this.width, this.height), this.button_image);
+		}
+	}
+	
+	public virtual void  Main()
+	{
+	}
+}

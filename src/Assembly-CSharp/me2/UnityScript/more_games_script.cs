@@ -1,0 +1,87 @@
+using UnityEngine;
+
+[System.Serializable]
+public class more_games_script : MonoBehaviour
+{
+	public Texture2D image;
+	public Texture2D loading;
+	[HideInInspector()]
+	public float touch_x;
+	[HideInInspector()]
+	public float touch_y;
+	[HideInInspector()]
+	public float width;
+	[HideInInspector()]
+	public float height;
+	[HideInInspector()]
+	public float mask_width;
+	[HideInInspector()]
+	public float mask_height;
+	[HideInInspector()]
+	public float x;
+	[HideInInspector()]
+	public float y;
+	[HideInInspector()]
+	public float mask_x;
+	[HideInInspector()]
+	public float mask_y;
+	private float scale = 1;
+	public virtual void  Start()
+	{
+		this.width = Screen.width / 5;
+		this.height = Screen.height / 11;
+		this.x = Screen.width * 0.05f;
+		this.y = this.height * 1.3f;
+		this.mask_width = this.width + 30;
+		this.mask_height = this.height + 30;
+		this.mask_x = this.x;
+		this.mask_y = this.y;
+		if (this.mask_width != this.width)
+		{
+			float c = this.mask_width - this.width;
+			this.mask_x = this.mask_x - c / 2;
+		}
+		if (this.mask_height != this.height)
+		{
+			float d = this.mask_height - this.height;
+			this.mask_y = this.mask_y - d / 2;
+		}
+	}
+	
+	public virtual void  Update()
+	{
+		float i = Input.mousePosition.x;
+		float j = Screen.height - Input.mousePosition.y;
+		int h = 0;
+		while (h < Input.touchCount)
+		{
+			this.touch_x = Input.GetTouch(h).position.x;
+			this.touch_y = Screen.height - Input.GetTouch(h).position.y;
+			if (!(this.touch_x <= this.mask_x) && !(this.touch_x >= this.mask_x + this.mask_width) && !(this.touch_y <= this.mask_y) && !(this.touch_y >= this.mask_y + this.mask_height))
+			{
+				this.scale = 1.2f;
+				if (Input.GetTouch(h).phase == TouchPhase.Ended)
+				{
+					Application.OpenURL("https://play.google.com/store/apps/developer?id=ValraTia+Publishing");
+					this.scale = 1f;
+				}
+			}
+			else
+			{
+				this.scale = 1f;
+			}
+			h++;
+		}
+	}
+	
+	public virtual void  OnGUI()
+	{
+			GUI.depth = 0;
+			GUIUtility.ScaleAroundPivot(new Vector2(this.scale, this.scale), new Vector2(this.x + this.width / 2, this.y + this.height / 2));
+			GUI.DrawTexture(new Rect(this.x, this.y, this.width, this.height), this.image);
+	}
+	
+	public virtual void  Main()
+	{
+	}
+}

@@ -1,0 +1,92 @@
+using UnityEngine;
+
+[System.Serializable]
+public class new_game_script : MonoBehaviour
+{
+	public Texture2D test_image;
+	private int draw_loading;
+	[HideInInspector()]
+	public float touch_x;
+	[HideInInspector()]
+	public float touch_y;
+	[HideInInspector()]
+	public float width;
+	[HideInInspector()]
+	public float height;
+	[HideInInspector()]
+	public float mask_width;
+	[HideInInspector()]
+	public float mask_height;
+	[HideInInspector()]
+	public float x;
+	[HideInInspector()]
+	public float y;
+	[HideInInspector()]
+	public float mask_x;
+	[HideInInspector()]
+	public float mask_y;
+	private float scale = 1;
+	public virtual void  Start()
+	{
+		this.width = Screen.width / 6 * 1.3f;
+		this.height = Screen.height * 0.05f * 1.3f;
+		this.x = this.width * 3.5f;
+		this.y = Screen.height - this.height * 4.93f;
+		this.mask_width = this.width + 100;
+		this.mask_height = this.height + 100;
+		this.mask_x = this.x;
+		this.mask_y = this.y;
+		if (this.mask_width != this.width)
+		{
+			float c = this.mask_width - this.width;
+			this.mask_x = this.mask_x - c / 2;
+		}
+		if (this.mask_height != this.height)
+		{
+			float d = this.mask_height - this.height;
+			this.mask_y = this.mask_y - d / 2;
+		}
+	}
+	
+	public virtual void  Update()
+	{
+		float k = Input.mousePosition.x;
+		float l = Screen.height - Input.mousePosition.y;
+		int i = 0;
+		while (i < Input.touchCount)
+		{
+			this.touch_x = Input.GetTouch(i).position.x;
+			this.touch_y = Screen.height - Input.GetTouch(i).position.y;
+			if (!(this.touch_x <= this.mask_x) && !(this.touch_x >= this.mask_x + this.mask_width) && !(this.touch_y <= this.mask_y) && !(this.touch_y >= this.mask_y + this.mask_height))
+			{
+				this.scale = 1.2f;
+				if (Input.GetTouch(i).phase == TouchPhase.Ended)
+				{
+					if (double.Parse(PlayerPrefs.GetString("sound_enabled")) == 1)
+					{
+						AudioSource.PlayClipAtPoint((AudioClip) Resources.Load("fx1"), transform.position);
+					}
+					Application.LoadLevel("menu_new_game");
+					this.draw_loading = 1;
+					this.scale = 1f;
+				}
+			}
+			else
+			{
+				this.scale = 1f;
+			}
+			i++;
+		}
+	}
+	
+	public virtual void  OnGUI()
+	{
+		GUI.depth = -5;
+		GUIUtility.ScaleAroundPivot(new Vector2(this.scale, this.scale), new Vector2(this.x + this.width / 2, this.y + this.height / 2));
+		GUI.DrawTexture(new Rect(this.x, this.y, this.width, this.height), this.test_image);
+	}
+	
+	public virtual void  Main()
+	{
+	}
+}

@@ -1,0 +1,118 @@
+using UnityEngine;
+
+public class pause_continue_script : MonoBehaviour {
+	
+	public Texture2D button_image;
+	
+	[HideInInspector]
+	public float touch_x;
+	[HideInInspector]
+	public float touch_y;
+	
+	[HideInInspector]
+	public float width;
+	[HideInInspector]
+	public float height;
+	[HideInInspector]
+	public float mask_width;
+	[HideInInspector]
+	public float mask_height;
+	[HideInInspector]
+	public float x;
+	[HideInInspector]
+	public float y;
+	[HideInInspector]
+	public float mask_x;
+	[HideInInspector]
+	public float mask_y;
+	
+	private GameObject[] all_obj;
+	private GameObject curr_obj;
+	
+	public int active2 = 1;
+	public int end = 0;
+	
+	public virtual void Start (){
+		
+		width = Screen.width/3;
+		height = Screen.height/4.8F;
+		
+		x = Screen.width - width - width/5;
+		y = height/3;
+		
+		mask_width = width;
+		mask_height = height;
+		mask_x = x;
+		mask_y = y;
+		
+		if(mask_width != width){
+			float w_offset = mask_width - width;
+			mask_x = mask_x - w_offset/2; 
+		}
+		
+		if(mask_height != height){
+			float h_offset = mask_height - height;
+			mask_y = mask_y - h_offset/2; 
+		}
+		
+		x = x + Screen.width/3;
+		
+	}
+	public virtual void Update (){
+		
+		if(end == 0){
+			
+		if(active2 == 1){	
+	
+		float asd = Input.mousePosition.x;
+		float sdf = Screen.height - Input.mousePosition.y;
+		
+		int i = 0;
+		while (i < Input.touchCount) {
+			
+			touch_x = Input.GetTouch(i).position.x;
+			touch_y = Screen.height - Input.GetTouch(i).position.y;
+						
+			if(!(touch_x<=mask_x || touch_x>=mask_x+mask_width || touch_y<=mask_y || touch_y>=mask_y+mask_height)){
+				if(Input.GetTouch(i).phase == TouchPhase.Began){
+					Object.Destroy(gameObject);
+					GameObject curr_obj = GameObject.Find("pause_back(Clone)");
+					pause_back_script scrw = curr_obj.GetComponent("pause_back_script") as pause_back_script;
+					scrw.end = 1;
+			
+					GameObject curr_obj2 = GameObject.Find("pause_exit(Clone)");
+					Object.Destroy(curr_obj2);
+					
+					GameObject curr_obj3 = GameObject.Find("pause_options(Clone)");
+					Object.Destroy(curr_obj3);
+			
+					Time.timeScale = 1;
+					all_obj = GameObject.FindObjectsOfType(typeof(GameObject)) as GameObject[];
+					for(int pause = 0,scount = all_obj.Length; pause < scount; pause++){
+						if(all_obj[pause].name != "pause_controller"){all_obj[pause].SendMessage("play",SendMessageOptions.DontRequireReceiver);}
+			
+					}
+				}
+			}
+			
+			i++;
+		}
+		
+		
+		}//active2
+		
+		
+		}//end
+		else {
+			x = x + 15;
+			if(x>Screen.width){
+				Object.Destroy(gameObject);
+			}
+		}
+		
+	}
+	
+	public virtual void OnGUI (){
+		GUI.DrawTexture(new Rect(x,y,width,height) , button_image);
+	}
+}

@@ -1,0 +1,157 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class f16_script : MonoBehaviour
+{
+	private GameObject my_gg;
+	private gg_script my_gg_script;
+	public float speed;
+	private int step;
+	public GameObject shell;
+	private int bullet_rel;
+	public int hp;
+	public GameObject exp;
+	private int rel;
+	private GameObject my_camera;
+	public GameObject bonus_creator;
+	private int flash;
+	private int pre_hp;
+	private Shader light_shader;
+	private Shader norm_shader;
+	private Component[] renderers;
+	private Renderer curr_rend;
+	public int angle;
+	private float rot_angle;
+	private int del_rel;
+	private GameObject cube1;
+	private GameObject cube2;
+	public Material white_mat;
+	private Material self_mat;
+	public GameObject my_end;
+	public f16_script()
+	{
+		this.speed = 1 + UnityEngine.Random.value * 2;
+	}
+
+	public virtual void Start()
+	{
+		this.pre_hp = this.hp;
+		this.light_shader = Shader.Find("VertexLit");
+		this.norm_shader = Shader.Find("Diffuse");
+		this.renderers = ((Component)this).gameObject.GetComponentsInChildren(typeof(Renderer));
+		this.self_mat = ((Renderer)this.renderers[0]).renderer.material;
+		this.my_camera = GameObject.Find("camera");
+		this.my_gg = GameObject.Find("gg");
+		this.my_gg_script = (gg_script)this.my_gg.GetComponent("gg_script");
+		this.cube1 = GameObject.Find("cube1");
+		this.cube2 = GameObject.Find("cube2");
+		var tempVar_0 = this.my_gg.transform.position.y;
+		var tempVar_1 = ((Component)this).transform.position;
+		tempVar_1.y = tempVar_0;
+		((Component)this).transform.position = tempVar_1;
+	}
+
+	public virtual void Update()
+	{
+		this.step++;
+		((Component)this).transform.rotation = Quaternion.Slerp(((Component)this).transform.rotation, Quaternion.Euler((float)0, (float)this.angle, (float)this.rot_angle), 0.05f);
+		((Component)this).transform.Translate(-Vector3.forward * this.speed);
+		if (this.step < 200)
+		{
+			this.bullet_rel++;
+			if (this.bullet_rel == 40)
+			{
+				GameObject my_shell;
+				my_shell = (GameObject)Instantiate(this.shell, ((Component)this).transform.position, Quaternion.Euler((float)0, (float)0, (float)0));
+				this.bullet_rel = 0;
+			}
+		}
+
+		if (this.hp <= 0)
+		{
+			if (UnityEngine.Random.value < this.my_gg_script.bonus_chance / 1.5f)
+			{
+				Instantiate(this.bonus_creator, ((Component)this).transform.position, Quaternion.Euler((float)0, (float)0, (float)0));
+			}
+
+			if (UnityEngine.Random.value > 0.5f)
+			{
+				((GameObject)Instantiate(this.my_end, ((Component)this).transform.position, ((Component)this).transform.rotation)).transform.localScale = ((Component)this).transform.localScale;
+			}
+
+			Destroy(((Component)this).gameObject);
+			Instantiate(this.exp, new Vector3(((Component)this).transform.position.x, ((Component)this).transform.position.y + 20, ((Component)this).transform.position.z), ((Component)this).transform.rotation);
+		}
+
+		if (this.hp > 0)
+		{
+			if (this.pre_hp != this.hp)
+			{
+				this.pre_hp = this.hp;
+				this.flash = 1;
+			}
+
+			if (this.flash > 0)
+			{
+				this.flash--;
+				int tempVar_3 = 0;
+				Component[] tempVar_4 = this.renderers;
+				int tempVar_5 = tempVar_4.Length;
+				for (int i = tempVar_3; i < tempVar_5; i++)
+				{
+					Renderer componentInChildren = (Renderer)tempVar_4[i];
+					((Renderer)componentInChildren).renderer.material = this.white_mat;
+				}
+			}
+			else
+			{
+				int tempVar_6 = 0;
+				Component[] tempVar_7 = this.renderers;
+				int tempVar_8 = tempVar_7.Length;
+				for (int j = tempVar_6; j < tempVar_8; j++)
+				{
+					Renderer componentInChildren = (Renderer)tempVar_7[j];
+					((Renderer)componentInChildren).renderer.material = this.self_mat;
+				}
+			}
+		}
+
+		if (this.step > 50)
+		{
+			this.rel++;
+			if (this.rel == 30)
+			{
+				this.rel = 0;
+				if (((Component)this).transform.position.z < this.my_camera.transform.position.z - 50)
+				{
+					Destroy(((Component)this).gameObject);
+				}
+
+				if (((Component)this).transform.position.x < this.cube1.transform.position.x)
+				{
+					Destroy(((Component)this).gameObject);
+				}
+
+				if (((Component)this).transform.position.x > this.cube2.transform.position.x)
+				{
+					Destroy(((Component)this).gameObject);
+				}
+			}
+		}
+	}
+
+	public virtual void pause()
+	{
+		((Behaviour)this).enabled = false;
+	}
+
+	public virtual void play()
+	{
+		((Behaviour)this).enabled = true;
+	}
+
+	public virtual void Main()
+	{
+	}
+}

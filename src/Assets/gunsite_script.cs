@@ -1,0 +1,136 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class gunsite_script : MonoBehaviour
+{
+	public GameObject exp;
+	public GameObject shell;
+	private int bullet_rel;
+	private GameObject bullet;
+	private GameObject my_gg;
+	private gg_script my_gg_script;
+	private int destroy_rel;
+	public int hp;
+	public GameObject bonus_creator;
+	private int flash;
+	private int pre_hp;
+	private Shader light_shader;
+	private Shader norm_shader;
+	private Component[] renderers;
+	private Renderer curr_rend;
+	private GameObject my_camera;
+	private int one_gg_load;
+	public Material white_mat;
+	private Material self_mat;
+	public gunsite_script()
+	{
+		this.hp = 20;
+	}
+
+	public virtual void Start()
+	{
+		this.pre_hp = this.hp;
+		this.light_shader = Shader.Find("VertexLit");
+		this.norm_shader = Shader.Find("Diffuse");
+		this.renderers = ((Component)this).gameObject.GetComponentsInChildren(typeof(Renderer));
+		this.self_mat = ((Renderer)this.renderers[0]).renderer.material;
+	}
+
+	public virtual void Update()
+	{
+		if (this.one_gg_load == 0)
+		{
+			this.one_gg_load = 1;
+			this.my_gg = GameObject.Find("gg");
+			this.my_camera = GameObject.Find("camera");
+			this.my_gg_script = (gg_script)this.my_gg.GetComponent("gg_script");
+		}
+
+		if (this.my_camera.transform.position.z > ((Component)this).transform.position.z - 450)
+		{
+			this.bullet_rel++;
+			if (this.bullet_rel == 130 || this.bullet_rel == 140 || this.bullet_rel == 150 || this.bullet_rel == 160 || this.bullet_rel == 170)
+			{
+				this.bullet = (GameObject)Instantiate(this.shell, ((Component)this).transform.position, ((Component)this).transform.rotation);
+				this.bullet.transform.LookAt(this.my_gg.transform);
+				this.bullet.transform.Rotate((float)0, (float)180, (float)0);
+				this.bullet.transform.localScale = new Vector3(1.5f, 1.5f, 2);
+				enemy_bullet1_script script = (enemy_bullet1_script)this.bullet.GetComponent("enemy_bullet1_script");
+				script.speed = 4;
+				if (this.bullet_rel == 170)
+				{
+					this.bullet_rel = 0;
+				}
+			}
+
+			if (this.hp <= 0)
+			{
+				if (UnityEngine.Random.value < this.my_gg_script.bonus_chance)
+				{
+					Instantiate(this.bonus_creator, ((Component)this).transform.position, Quaternion.Euler((float)0, (float)0, (float)0));
+				}
+
+				Instantiate(this.exp, new Vector3(((Component)this).transform.position.x, ((Component)this).transform.position.y + 20, ((Component)this).transform.position.z), ((Component)this).transform.rotation);
+				Destroy(((Component)this).gameObject);
+			}
+
+			if (this.hp > 0)
+			{
+				if (this.pre_hp != this.hp)
+				{
+					this.pre_hp = this.hp;
+					this.flash = 1;
+				}
+
+				if (this.flash > 0)
+				{
+					this.flash--;
+					int tempVar_0 = 0;
+					Component[] tempVar_1 = this.renderers;
+					int tempVar_2 = tempVar_1.Length;
+					for (int i = tempVar_0; i < tempVar_2; i++)
+					{
+						Renderer componentInChildren = (Renderer)tempVar_1[i];
+						((Renderer)componentInChildren).renderer.material = this.white_mat;
+					}
+				}
+				else
+				{
+					int tempVar_3 = 0;
+					Component[] tempVar_4 = this.renderers;
+					int tempVar_5 = tempVar_4.Length;
+					for (int j = tempVar_3; j < tempVar_5; j++)
+					{
+						Renderer componentInChildren = (Renderer)tempVar_4[j];
+						((Renderer)componentInChildren).renderer.material = this.self_mat;
+					}
+				}
+			}
+
+			this.destroy_rel++;
+			if (this.destroy_rel == 30)
+			{
+				this.destroy_rel = 0;
+				if (((Component)this).transform.position.z < this.my_camera.transform.position.z - 50)
+				{
+					Destroy(((Component)this).gameObject);
+				}
+			}
+		}
+	}
+
+	public virtual void pause()
+	{
+		((Behaviour)this).enabled = false;
+	}
+
+	public virtual void play()
+	{
+		((Behaviour)this).enabled = true;
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,149 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class ling_script : MonoBehaviour
+{
+	private GameObject my_gg;
+	private gg_script my_gg_script;
+	private float speed;
+	private int step;
+	public GameObject shell;
+	private int bullet_rel;
+	public int hp;
+	public GameObject exp;
+	private int rel;
+	private Vector3 pos;
+	private GameObject my_camera;
+	public int turn;
+	public GameObject bonus_creator;
+	private int flash;
+	private int pre_hp;
+	private Shader light_shader;
+	private Shader norm_shader;
+	private Component[] renderers;
+	private Renderer curr_rend;
+	public Material white_mat;
+	private Material self_mat;
+	public GameObject my_end;
+	public ling_script()
+	{
+		this.hp = 5;
+	}
+
+	public virtual void Start()
+	{
+		this.pre_hp = this.hp;
+		this.light_shader = Shader.Find("VertexLit");
+		this.norm_shader = Shader.Find("Diffuse");
+		this.renderers = ((Component)this).gameObject.GetComponentsInChildren(typeof(Renderer));
+		this.self_mat = ((Renderer)this.renderers[0]).renderer.material;
+		this.my_camera = GameObject.Find("camera");
+		this.my_gg = GameObject.Find("gg");
+		this.my_gg_script = (gg_script)this.my_gg.GetComponent("gg_script");
+		this.speed = (1.2f + UnityEngine.Random.value * 1) / this.my_gg_script.fps_mode;
+	}
+
+	public virtual void Update()
+	{
+		this.step++;
+		if (this.turn == 1)
+		{
+			((Component)this).transform.rotation = Quaternion.Euler((float)0, -((float)this.step), -((float)this.step) * 2);
+		}
+		else
+		{
+			((Component)this).transform.rotation = Quaternion.Euler((float)0, (float)this.step, ((float)this.step) * 2);
+		}
+
+		((Component)this).transform.Translate(-Vector3.forward * this.speed);
+		this.bullet_rel++;
+		var tempVar_0 = this.my_gg.transform.position.y;
+		var tempVar_1 = ((Component)this).transform.position;
+		tempVar_1.y = tempVar_0;
+		((Component)this).transform.position = tempVar_1;
+		if (this.bullet_rel == 20 * this.my_gg_script.fps_mode)
+		{
+			GameObject my_shell;
+			my_shell = (GameObject)Instantiate(this.shell, ((Component)this).transform.position, Quaternion.Euler((float)0, ((Component)this).transform.rotation.eulerAngles.y, (float)0));
+			enemy_bullet1_script my_shell_script = (enemy_bullet1_script)null;
+			my_shell.transform.Translate(-Vector3.forward * 20);
+			my_shell_script = (enemy_bullet1_script)my_shell.GetComponent("enemy_bullet1_script");
+			my_shell_script.speed = 2;
+			this.bullet_rel = 0;
+		}
+
+		if (this.hp <= 0)
+		{
+			if (UnityEngine.Random.value < this.my_gg_script.bonus_chance)
+			{
+				Instantiate(this.bonus_creator, ((Component)this).transform.position, Quaternion.Euler((float)0, (float)0, (float)0));
+			}
+
+			Destroy(((Component)this).gameObject);
+			Instantiate(this.exp, new Vector3(((Component)this).transform.position.x, ((Component)this).transform.position.y + 20, ((Component)this).transform.position.z), ((Component)this).transform.rotation);
+		}
+
+		if (this.hp > 0)
+		{
+			if (this.pre_hp != this.hp)
+			{
+				this.pre_hp = this.hp;
+				this.flash = 1;
+			}
+
+			if (this.flash > 0)
+			{
+				this.flash--;
+				int tempVar_3 = 0;
+				Component[] tempVar_4 = this.renderers;
+				int tempVar_5 = tempVar_4.Length;
+				for (int i = tempVar_3; i < tempVar_5; i++)
+				{
+					Renderer componentInChildren = (Renderer)tempVar_4[i];
+					((Renderer)componentInChildren).renderer.material = this.white_mat;
+				}
+			}
+			else
+			{
+				int tempVar_6 = 0;
+				Component[] tempVar_7 = this.renderers;
+				int tempVar_8 = tempVar_7.Length;
+				for (int j = tempVar_6; j < tempVar_8; j++)
+				{
+					Renderer componentInChildren = (Renderer)tempVar_7[j];
+					((Renderer)componentInChildren).renderer.material = this.self_mat;
+				}
+			}
+		}
+
+		this.rel++;
+		if (this.rel == 15)
+		{
+			this.rel = 0;
+			if (((Component)this).transform.position.z < this.my_camera.transform.position.z - 50)
+			{
+				Destroy(((Component)this).gameObject);
+			}
+		}
+
+		var tempVar_9 = this.my_gg.transform.position.y;
+		var tempVar_10 = ((Component)this).transform.position;
+		tempVar_10.y = tempVar_9;
+		((Component)this).transform.position = tempVar_10;
+	}
+
+	public virtual void pause()
+	{
+		((Behaviour)this).enabled = false;
+	}
+
+	public virtual void play()
+	{
+		((Behaviour)this).enabled = true;
+	}
+
+	public virtual void Main()
+	{
+	}
+}

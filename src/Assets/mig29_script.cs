@@ -1,0 +1,193 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class mig29_script : MonoBehaviour
+{
+	public GameObject shell;
+	private GameObject my_gg;
+	private gg_script my_gg_script;
+	public float speed;
+	private int step;
+	private int bullet_rel;
+	public int hp;
+	public GameObject exp;
+	private int rel;
+	private Vector3 pos;
+	private GameObject my_camera;
+	private float start_x;
+	private int rel1;
+	private int rel2;
+	private float sp;
+	private int flash;
+	private int pre_hp;
+	private Shader light_shader;
+	private Shader norm_shader;
+	private Component[] renderers;
+	private Renderer curr_rend;
+	public int length;
+	public Material white_mat;
+	private Material self_mat;
+	public GameObject my_end;
+	public GameObject bonus_creator;
+	public mig29_script()
+	{
+	}
+
+	public virtual void Start()
+	{
+		this.pre_hp = this.hp;
+		this.light_shader = Shader.Find("VertexLit");
+		this.norm_shader = Shader.Find("Diffuse");
+		this.renderers = ((Component)this).gameObject.GetComponentsInChildren(typeof(Renderer));
+		this.self_mat = ((Renderer)this.renderers[0]).renderer.material;
+		this.my_camera = GameObject.Find("camera");
+		this.my_gg = GameObject.Find("gg");
+		this.my_gg_script = (gg_script)this.my_gg.GetComponent("gg_script");
+		this.start_x = ((Component)this).transform.position.x;
+		((Component)this).transform.Rotate((float)0, (float)0, (float)50);
+	}
+
+	public virtual void Update()
+	{
+		((Component)this).transform.Translate(-Vector3.forward * this.speed);
+		this.rel1 += 3;
+		if (this.sp == 0)
+		{
+			this.rel1 = 0;
+		}
+
+		if (this.rel1 < this.length / 2)
+		{
+			this.sp += 1;
+		}
+		else
+		{
+			this.sp -= 1;
+		}
+
+		this.rel2 += 3;
+		if (this.rel2 < this.length)
+		{
+			var tempVar_0 = ((Component)this).transform.position.x + this.sp / (this.length * 0.1f);
+			var tempVar_1 = ((Component)this).transform.position;
+			tempVar_1.x = tempVar_0;
+			((Component)this).transform.position = tempVar_1;
+			if (this.rel2 > this.length / 2)
+			{
+				((Component)this).transform.rotation = Quaternion.Slerp(((Component)this).transform.rotation, Quaternion.Euler((float)0, (float)0, (this.length / 3)), 0.09f);
+			}
+		}
+		else
+		{
+			var tempVar_3 = ((Component)this).transform.position.x - this.sp / (this.length * 0.1f);
+			var tempVar_4 = ((Component)this).transform.position;
+			tempVar_4.x = tempVar_3;
+			((Component)this).transform.position = tempVar_4;
+			if (this.rel2 > this.length + this.length / 2)
+			{
+				((Component)this).transform.rotation = Quaternion.Slerp(((Component)this).transform.rotation, Quaternion.Euler((float)0, (float)0, -(this.length / 3)), 0.09f);
+			}
+
+			if (((Component)this).transform.position.x < this.start_x)
+			{
+				var tempVar_6 = this.start_x;
+				var tempVar_7 = ((Component)this).transform.position;
+				tempVar_7.x = tempVar_6;
+				((Component)this).transform.position = tempVar_7;
+			}
+		}
+
+		if (this.rel2 > this.length * 2 - 1)
+		{
+			var tempVar_9 = this.start_x;
+			var tempVar_10 = ((Component)this).transform.position;
+			tempVar_10.x = tempVar_9;
+			((Component)this).transform.position = tempVar_10;
+			this.rel2 = 0;
+			this.rel1 = 0;
+			this.sp = 0;
+		}
+
+		this.bullet_rel++;
+		if (this.bullet_rel == 40)
+		{
+			this.bullet_rel = 0;
+			GameObject my_shell;
+			my_shell = (GameObject)Instantiate(this.shell, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			my_shell.transform.LookAt(this.my_gg.transform);
+			my_shell.transform.Rotate((float)0, (float)180, (float)0);
+			enemy_bullet1_script my_shell_script = (enemy_bullet1_script)my_shell.GetComponent("enemy_bullet1_script");
+			my_shell_script.speed = 4;
+		}
+
+		if (this.hp <= 0)
+		{
+			if (UnityEngine.Random.value < this.my_gg_script.bonus_chance)
+			{
+				Instantiate(this.bonus_creator, ((Component)this).transform.position, Quaternion.Euler((float)0, (float)0, (float)0));
+			}
+
+			((GameObject)Instantiate(this.my_end, ((Component)this).transform.position, ((Component)this).transform.rotation)).transform.localScale = ((Component)this).transform.localScale;
+			Destroy(((Component)this).gameObject);
+			Instantiate(this.exp, new Vector3(((Component)this).transform.position.x, ((Component)this).transform.position.y + 20, ((Component)this).transform.position.z), ((Component)this).transform.rotation);
+		}
+
+		if (this.hp > 0)
+		{
+			if (this.pre_hp != this.hp)
+			{
+				this.pre_hp = this.hp;
+				this.flash = 1;
+			}
+
+			if (this.flash > 0)
+			{
+				this.flash--;
+				int tempVar_12 = 0;
+				Component[] tempVar_13 = this.renderers;
+				int tempVar_14 = tempVar_13.Length;
+				for (int i = tempVar_12; i < tempVar_14; i++)
+				{
+					Renderer componentInChildren = (Renderer)tempVar_13[i];
+					((Renderer)componentInChildren).renderer.material = this.white_mat;
+				}
+			}
+			else
+			{
+				int tempVar_15 = 0;
+				Component[] tempVar_16 = this.renderers;
+				int tempVar_17 = tempVar_16.Length;
+				for (int j = tempVar_15; j < tempVar_17; j++)
+				{
+					Renderer componentInChildren = (Renderer)tempVar_16[j];
+					((Renderer)componentInChildren).renderer.material = this.self_mat;
+				}
+			}
+		}
+
+		this.rel++;
+		if (this.rel == 15)
+		{
+			this.rel = 0;
+			if (((Component)this).transform.position.z < this.my_camera.transform.position.z - 50)
+			{
+				Destroy(((Component)this).gameObject);
+			}
+		}
+	}
+
+	public virtual void pause()
+	{
+		((Behaviour)this).enabled = false;
+	}
+
+	public virtual void play()
+	{
+		((Behaviour)this).enabled = true;
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,67 @@
+using UnityEngine;
+
+public class rateme_button_script : MonoBehaviour {
+
+    public Texture2D image, loading;
+    [HideInInspector]
+    public float touch_x, touch_y, width, height, mask_width, mask_height, x, y, mask_x, mask_y;
+    private float scale;
+    public rateme_button_script() { scale = 1; }
+    public void Start () {
+        width = Screen.width / 2.7f;
+        height = Screen.height / 5.5f;
+        x = Screen.width / 2 - width / 2;
+        y = Screen.height * 0.35f;
+     
+        mask_width = width + 30;
+        mask_height = height + 30;
+        mask_x = x;
+        mask_y = y;
+        if (mask_width != width)
+        {
+            float xx = mask_width - width;
+            mask_x -= xx / 2;
+        }
+        if (mask_height != height)
+        {
+            float yy = mask_height - height;
+            mask_y -= yy / 2;
+        }
+	}
+
+    public void Update()
+    {
+        float mouse_x = Input.mousePosition.x;
+        float mouse_y = Screen.height - Input.mousePosition.y;
+
+    
+        int kk;
+        for (kk = 0; kk < Input.touchCount; kk++)
+        {
+            touch_x = Input.GetTouch(kk).position.x;
+            touch_y = Screen.height - Input.GetTouch(kk).position.y;
+            if (touch_x > mask_x && touch_x < mask_x + mask_width && touch_y > mask_y && touch_y < mask_y + mask_height)
+            {
+                scale = 1.2f;
+                if (Input.GetTouch(kk).phase == TouchPhase.Ended)
+                {
+                    Application.OpenURL("market://details?id=com.example.helicoptershooter");
+                    scale = 1;
+                }
+            }
+            else
+            {
+                scale = 1;
+            }
+        }
+    }
+    public void OnGUI()
+    {
+        GUI.depth = 0;
+        GUIUtility.ScaleAroundPivot(new Vector2(scale, scale), new Vector2((x + width / 2), (y + height / 2)));
+        
+        GUI.DrawTexture(new Rect(x, y, width, height), image);
+    }
+
+    public void Main() { }
+}
