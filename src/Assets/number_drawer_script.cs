@@ -46,7 +46,7 @@ public class number_drawer_script : MonoBehaviour {
 				}				
 				if(text.Substring(i,1) == " ") // space			
 				curr_x += char_space_w;			
-				for(i2 = 0; i2 < 10; i2 ++)
+				for(i2 = 0; i2 < all_eng_char_str.Length; i2 ++)
 				{
 					if(text.Substring(i,1) == all_eng_char_str[i2])
 					{

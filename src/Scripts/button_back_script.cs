@@ -45,7 +45,7 @@ public button_back_script(){
 
 }
 
-public override void Start (){
+public virtual void Start (){
 
 
 width = Screen.width/2.7f;
@@ -82,7 +82,7 @@ if (mask_height != height){
 			};
 }
 
-public override void Update (){
+public virtual void Update (){
 
 
 time++;
@@ -116,10 +116,10 @@ if(Input.GetKeyUp("escape"))
 }
 }
 
-public override void OnGUI (){
+public virtual void OnGUI (){
 
 GUI.DrawTexture(new Rect(x, y, width, height), button_image);
 }
-public override void Main(){
+public virtual void Main(){
 }
 }//end of class

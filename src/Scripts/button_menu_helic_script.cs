@@ -53,7 +53,7 @@ public button_menu_helic_script (){
 scale = 1;
 }
 
-public override void Start (){
+public virtual void Start (){
 
 mission_selecter= GameObject.Find("mission_selecter"); //find object mission_selecter;
 this.mission_selecter_script = mission_selecter.GetComponent("mission_selecter_script") as mission_selecter_script; //get script mission_selecter
@@ -100,7 +100,7 @@ if (mask_height != height){
 			};
 }
 
-public override void Update (){
+public virtual void Update (){
 
 
 time++;
@@ -165,7 +165,7 @@ if(Input.GetKeyDown("space") && float.Parse(now_clear) >= mission_selecter_scrip
 }
 }
 
-public override void OnGUI (){
+public virtual void OnGUI (){
 GUI.depth = 0;
 GUIUtility.ScaleAroundPivot( new Vector2(scale, scale), new Vector2(x+width/2, y+height/2));;
 GUI.DrawTexture(new Rect(x, y, width, height), image);
@@ -176,6 +176,6 @@ if(draw_loading >0)
 
 
 }
-public override void Main(){
+public virtual void Main(){
 }
 }//end of class

@@ -55,7 +55,7 @@ public button_play_mission_script () {
 scale = 1;
 }
 
-public override void Start (){
+public virtual void Start (){
 
 mission_selecter= GameObject.Find("helicopter_selecter"); //find object mission_selecter;
 this.mission_selecter_script = mission_selecter.GetComponent("helicopter_selecter") as helicopter_selecter; //get script mission_selecter
@@ -106,7 +106,7 @@ mask_y = y;
 			};
 }
 
-public override void Update (){
+public virtual void Update (){
 
 
 time++;
@@ -191,7 +191,7 @@ PlayerPrefs.SetString("current_helic", to_mission.ToString());
 }
 }
 
-public override void OnGUI (){
+public virtual void OnGUI (){
 GUI.depth = 0;
 GUIUtility.ScaleAroundPivot( new Vector2(scale, scale), new Vector2(x+width/2, y+height/2));;
 
@@ -204,7 +204,7 @@ if(draw_loading > 0)
     GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), loading);
 }
 }
-public override void Main(){
+public virtual void Main(){
 
 Application.targetFrameRate = 40;
 

@@ -52,7 +52,7 @@ public button_scroll_left_script(){
 draw = 1;
 }
 
-public override void Start (){
+public virtual void Start (){
 
 width = Screen.width/5;
 
@@ -95,7 +95,7 @@ my_mission_selecter_script = my_mission_selecter.GetComponent("mission_selecter_
 
 }
 
-public override void Update (){
+public virtual void Update (){
 
 
 var mouse_x = Input.mousePosition.x;
@@ -128,7 +128,7 @@ draw = 1;
 if(my_mission_selecter_script.current_mission == 0){draw = 0;}
 
 }//end of update
-public override void OnGUI(){
+public virtual void OnGUI(){
 if(draw == 1)
 	{
 
@@ -136,6 +136,6 @@ if(draw == 1)
 		GUI.DrawTexture(new Rect(x, y, width, height), button_image);
 		}
 }
-public override void Main(){
+public virtual void Main(){
 }
 }//end of class

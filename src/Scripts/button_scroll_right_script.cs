@@ -52,7 +52,7 @@ public button_scroll_right_script(){
 draw = 1;
 }
 
-public override void Start (){
+public virtual void Start (){
 
 width = Screen.width/5;
 
@@ -95,7 +95,7 @@ my_mission_selecter_script = my_mission_selecter.GetComponent("mission_selecter_
 
 }
 
-public override void Update (){
+public virtual void Update (){
 
 
 var mouse_x = Input.mousePosition.x;
@@ -128,13 +128,13 @@ draw = 1;
 if(my_mission_selecter_script.current_mission == 9){draw = 0;}
 
 }//end of update
-public override void OnGUI(){
+public virtual void OnGUI(){
 if(draw == 1)
 	{
                 GUI.depth = 0;
 		GUI.DrawTexture(new Rect(x, y, width, height), button_image);
 		}
 }
-public override void Main(){
+public virtual void Main(){
 }
 }//end of class

@@ -14,7 +14,7 @@ public game_mode_text_script(){
 
 }
 
-public override void Start (){
+public virtual void Start (){
 
 game_mode = float.Parse(PlayerPrefs.GetString("game_mode"));
 
@@ -31,9 +31,9 @@ if(game_mode == 2){text_obj_script.text = "difficulty:major";}
 if(game_mode == 3){text_obj_script.text = "difficulty:core";}
 }
 
-public override void Update (){}
+public virtual void Update (){}
 
-public override void Main(){}
+public virtual void Main(){}
 
 
 }

@@ -62,7 +62,7 @@ start_x = Screen.width/2 - mission_image_width/2;
 selecter_y = Screen.height/8;
 }
 
-public override void Start (){
+public virtual void Start (){
 
 
 mission_image_width = Screen.width*0.8f;
@@ -102,7 +102,7 @@ all_mission_text[2] = "Description:\n"+ "mission 3 " + "\nSkill: Rookie " + "\nR
 
 }
 
-public override void Update (){
+public virtual void Update (){
 
 
 if(Input.GetKeyDown("a") && current_mission >0){current_mission--;}
@@ -160,7 +160,7 @@ if(drawed_x < start_x){drawed_x = start_x;foreach (Touch touch in Input.touches)
 
 }
 
-public override void OnGUI (){
+public virtual void OnGUI (){
 
 GUI.color = new Color(1,1,1,1);
 
@@ -203,7 +203,7 @@ GUIUtility.ScaleAroundPivot( new Vector2(1.6f, 1.6f), new Vector2(30, Screen.hei
 GUI.matrix = Matrix4x4.identity; //reset matrix;
 
 }
-public override void Main(){
+public virtual void Main(){
 
 Application.targetFrameRate = 30;
 

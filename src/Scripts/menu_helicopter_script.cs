@@ -14,7 +14,7 @@ public menu_helicopter_script(){
 
 }
 
-public override void Start (){
+public virtual void Start (){
 
 
 my_pointer_script = (Instantiate (pointer, this.transform.position, this.transform.rotation) as GameObject).GetComponent("pointer_script") as pointer_script;
@@ -27,18 +27,18 @@ my_pointer_script.y = Screen.height * 0.47f;
 
 }
 
-public override void Update (){
+public virtual void Update (){
 
 GameObject mission_selecter= GameObject.Find("helicopter_selecter"); //find object mission_selecter;
 helicopter_selecter my_mission_selecter_script = mission_selecter.GetComponent("helicopter_selecter") as  helicopter_selecter; //get script mission_selecter;
 my_pointer_script.curr_point = my_mission_selecter_script.current_mission;
 }
 
-public override void OnGUI(){
+public virtual void OnGUI(){
 	GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), image);
 
 }
-public override void Main(){
+public virtual void Main(){
 
 }
 

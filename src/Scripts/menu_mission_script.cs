@@ -11,7 +11,7 @@ public GameObject pointer;
 public menu_mission_script(){
 }
 
-public override void Start ()
+public virtual void Start ()
 {
         AdmobAd.Instance().LoadBannerAd( AdmobAd.BannerAdType.SmartBanner, AdmobAd.AdLayout.BottomRight, true);
         AdmobAd.Instance().RefreshBannerAd(); // Show banner
@@ -26,16 +26,16 @@ my_pointer_script.y = Screen.height * 0.47f;
 
 }
 
-public override void Update (){
+public virtual void Update (){
 GameObject mission_selecter= GameObject.Find("mission_selecter"); //find object mission_selecter;
 mission_selecter_script my_mission_selecter_script = mission_selecter.GetComponent("mission_selecter_script") as  mission_selecter_script; //get script mission_selecter;
 my_pointer_script.curr_point = my_mission_selecter_script.current_mission;
 
 }
 
-public override void OnGUI(){
+public virtual void OnGUI(){
 GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), image);
 }
-public override void Main(){
+public virtual void Main(){
 }
 }//end of class

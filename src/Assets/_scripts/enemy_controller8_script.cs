@@ -1,0 +1,174 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class enemy_controller8_script : MonoBehaviour
+{
+    public GameObject mission_complete;
+    public GameObject boss;
+    public GameObject bonus_gun;
+    public GameObject zeppeline;
+    public GameObject ling;
+    public GameObject f16;
+    public GameObject mig29;
+    public GameObject bronco;
+    public GameObject stealth;
+    public GameObject f111;
+    public GameObject mig29_2;
+    private f16_script my_f16_script;
+    public int step;
+    private GameObject cube1;
+    private GameObject cube2;
+    private GameObject my_gg;
+    private gg_script my_gg_script;
+    private float start_x;
+    private float end_x;
+    private Vector3 enemy_position;
+    private GameObject my_camera;
+    private int[] rel;
+    private GameObject my_ling;
+    private ling_script my_ling_script;
+    private GameObject my_mig29_2;
+    private mig29_2_script my_mig29_2_script;
+    private GameObject my_mig29;
+    private mig29_script my_mig29_script;
+    private float centr_x;
+    private int one_gg_load;
+    public enemy_controller8_script() {
+        rel = new int[10];
+    }
+    public virtual void Start()
+    {
+        step = 0;
+        cube1 = GameObject.Find("cube1");
+        cube2 = GameObject.Find("cube2");
+        my_camera = GameObject.Find("camera");
+        start_x = cube1.transform.position.x;
+        end_x = cube2.transform.position.x;
+        centr_x = start_x + ((end_x - start_x) / 2);
+    }
+
+    public virtual void Update()
+    {
+        if (one_gg_load == 0)
+        {
+            one_gg_load = 1;
+            my_gg = GameObject.Find("gg");
+            my_gg_script = (gg_script)my_gg.GetComponent("gg_script");
+        }
+        if (my_gg_script.dead == 1)
+            step = 0;
+        step++;
+        if (step > 5 && step < 700)
+        {
+            rel[0]++;
+            if (rel[0] > 80)
+            {
+                rel[0] = 0;
+                my_mig29_2 = (GameObject)UnityEngine.Object.Instantiate(mig29_2, new Vector3(start_x, my_gg.transform.position.y, my_camera.transform.position.z + 400), Quaternion.Euler(0, 0, 0));
+                my_mig29_2_script = (mig29_2_script)my_mig29_2.GetComponent("mig29_2_script");
+                my_mig29_2_script.turn = 1;
+                my_mig29_2_script.hp = 7;
+                my_mig29_2 = (GameObject)UnityEngine.Object.Instantiate(mig29_2, new Vector3(end_x, my_gg.transform.position.y, my_camera.transform.position.z + 400), Quaternion.Euler(0, 0, 0));
+                my_mig29_2_script = (mig29_2_script)my_mig29_2.GetComponent("mig29_2_script");
+                my_mig29_2_script.turn = 2;
+                my_mig29_2_script.hp = 7;
+            }
+            rel[1]++;
+            if (rel[1] > 100)
+            {
+                rel[1] = 0;
+                UnityEngine.Object.Instantiate(f111, new Vector3(my_camera.transform.position.x - 30, my_gg.transform.position.y, my_camera.transform.position.z + 400), transform.rotation);
+                UnityEngine.Object.Instantiate(f111, new Vector3(my_camera.transform.position.x, my_gg.transform.position.y, my_camera.transform.position.z + 400), transform.rotation);
+                UnityEngine.Object.Instantiate(f111, new Vector3(my_camera.transform.position.x + 30, my_gg.transform.position.y, my_camera.transform.position.z + 400), transform.rotation);
+            }
+        }
+        if (step > 800 && step < 1600)
+        {
+            rel[0]++;
+            if (rel[0] > 130)
+            {
+                rel[0] = 0;
+                enemy_position = new Vector3(centr_x - 50, my_gg.transform.position.y, my_camera.transform.position.z + 400);
+                my_mig29 = (GameObject)UnityEngine.Object.Instantiate(mig29, enemy_position, new Quaternion(0, 0, 0, 0));
+                my_mig29_script = (mig29_script)my_mig29.GetComponent("mig29_script");
+                my_mig29_script.hp = 14;
+                my_mig29_script.speed = 0.5f;
+                my_mig29_script.length = 130;
+                my_mig29_script.transform.localScale = new Vector3(1.3f, 1.3f, 1.3f);
+                enemy_position = new Vector3(centr_x + 50, my_gg.transform.position.y, my_camera.transform.position.z + 400);
+                my_mig29 = (GameObject)UnityEngine.Object.Instantiate(mig29, enemy_position, new Quaternion(0, 0, 0, 0));
+                my_mig29_script = (mig29_script)my_mig29.GetComponent("mig29_script");
+                my_mig29_script.hp = 14;
+                my_mig29_script.speed = 0.5f;
+                my_mig29_script.length = 130;
+                my_mig29_script.transform.localScale = new Vector3(1.3f, 1.3f, 1.3f);
+            }
+            rel[1]++;
+            if (rel[1] > 45)
+            {
+                rel[1] = 0;
+                my_f16_script = (f16_script)((GameObject)UnityEngine.Object.Instantiate(f16, new Vector3(start_x, my_gg.transform.position.y, my_camera.transform.position.z + 400), transform.rotation)).GetComponent("f16_script");
+                my_f16_script.speed = 2.5f;
+                my_f16_script.angle = (int)(-(30 + Mathf.Ceil(UnityEngine.Random.value * 40)));
+                my_f16_script.hp = 3;
+                my_f16_script.transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
+                my_f16_script = (f16_script)((GameObject)UnityEngine.Object.Instantiate(f16, new Vector3(end_x, my_gg.transform.position.y, my_camera.transform.position.z + 400), transform.rotation)).GetComponent("f16_script");
+                my_f16_script.speed = 2.5f;
+                my_f16_script.angle = (int)(30 + Mathf.Ceil(UnityEngine.Random.value * 40));
+                my_f16_script.hp = 3;
+                my_f16_script.transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
+            }
+        }
+        if (step == 1700)
+        {
+            UnityEngine.Object.Instantiate(zeppeline, new Vector3(centr_x, my_gg.transform.position.y, my_camera.transform.position.z + 400), transform.rotation);
+        }
+        if (step > 1900 && step < 2700)
+        {
+            rel[0]++;
+            if (rel[0] > 110)
+            {
+                rel[0] = 0;
+                enemy_position = new Vector3(start_x, my_gg.transform.position.y, my_camera.transform.position.z + 400);
+                my_ling = (GameObject)UnityEngine.Object.Instantiate(ling, enemy_position, new Quaternion(0, 0, 0, 0));
+                my_ling_script = (ling_script)my_ling.GetComponent("ling_script");
+                my_ling_script.turn = 1;
+                enemy_position = new Vector3(end_x, my_gg.transform.position.y, my_camera.transform.position.z + 400);
+                my_ling = (GameObject)UnityEngine.Object.Instantiate(ling, enemy_position, new Quaternion(0, 0, 0, 0));
+                my_ling_script = (ling_script)my_ling.GetComponent("ling_script");
+                my_ling_script.turn = 2;
+            }
+            rel[2]++;
+            if (rel[2] > 130)
+            {
+                rel[2] = 0;
+                enemy_position = new Vector3(50 + start_x + (end_x - start_x - 100) * UnityEngine.Random.value, my_gg.transform.position.y, my_camera.transform.position.z + 400);
+                UnityEngine.Object.Instantiate(bronco, enemy_position, new Quaternion(0, 0, 0, 0));
+            }
+        }
+        if (step == 3100)
+        {
+            my_gg_script.boss_time = 1;
+        }
+        if (step == 3200)
+        {
+            enemy_position = new Vector3(centr_x, my_gg.transform.position.y, my_camera.transform.position.z + 400);
+            UnityEngine.Object.Instantiate(boss, enemy_position, transform.rotation);
+        }
+    }
+
+    public virtual void pause()
+    {
+        this.enabled = false;
+    }
+
+    public virtual void play()
+    {
+        this.enabled = true;
+    }
+
+    public virtual void Main()
+    {
+    }
+}
