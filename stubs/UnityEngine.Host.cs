@@ -124,6 +124,23 @@ namespace UnityEngine
             return go;
         }
 
+        /// <summary>Makes a prefab: an asset out of the scene, that runs nothing until a script instantiates it.</summary>
+        public static GameObject Prefab(string name, params Type[] components)
+        {
+            var go = new GameObject(name, true);
+            foreach (var t in components) go.AddComponent(t);
+            return go;
+        }
+
+        /// <summary>Makes a part (a child with a Renderer) under a prefab or a scene object.</summary>
+        public static GameObject Part(GameObject parent, string name)
+        {
+            var go = new GameObject(name, parent.asset);
+            go.AddComponent(typeof(Renderer));
+            go.transform.parent = parent.transform;
+            return go;
+        }
+
         /// <summary>A touch for the next frame (screen pixels, y from the bottom, as Unity gives them).</summary>
         public static void Touch(float x, float y, TouchPhase phase, int fingerId = 0) => nextTouches.Add(new Touch(x, y, phase, fingerId));
 

@@ -57,14 +57,17 @@ namespace UnityEngine
     {
         internal readonly List<Component> components = new List<Component>();
         internal bool keptOnLoad;
+        internal bool asset;
         public string tag = "Untagged";
         public bool activeSelf = true;
 
         public GameObject() : this("New Game Object") { }
-        public GameObject(string name)
+        public GameObject(string name) : this(name, false) { }
+        internal GameObject(string name, bool asset)
         {
             this.name = name;
-            Engine.Scene.Add(this);
+            this.asset = asset;
+            if (!asset) Engine.Scene.Add(this);
             AddComponent(typeof(Transform));
         }
 
@@ -76,7 +79,7 @@ namespace UnityEngine
         public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
         public void SetActive(bool value) => activeSelf = value;
 
-        public Component AddComponent(Type type) => Engine.Awake(Attach(type));
+        public Component AddComponent(Type type) => asset ? Attach(type) : Engine.Awake(Attach(type));
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
 
         internal Component Attach(Type type)
@@ -84,7 +87,7 @@ namespace UnityEngine
             var c = (Component)Activator.CreateInstance(type);
             c.gameObject = this;
             components.Add(c);
-            Engine.Components.Add(c);
+            if (!asset) Engine.Components.Add(c);
             return c;
         }
 
