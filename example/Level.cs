@@ -28,7 +28,7 @@ public static class Level
         "pause_back", "pause_continue", "pause_exit", "pause_options", "options_back", "options_sound", "options_music", "options_play", "sens_slider",
         "shop", "button_border", "button_inapp", "button_reload", "button_cannon", "button_rocket", "button_life", "button_bomb", "button_buy", "button_exit",
         "button_inapp1", "button_inapp2", "button_inapp3", "button_inapp4", "inapp_buy", "inapp_exit", "inapp_border", "inapp_back",
-        "number_drawer", "text_drawer", "helic1 . gg_script", "helic2 . gg_script", "helic3 . gg_script",
+        "number_drawer", "text_drawer", "pointer", "helic1 . gg_script", "helic2 . gg_script", "helic3 . gg_script",
     };
 
     // a field that names another prefab than itself
@@ -102,6 +102,7 @@ public static class Level
     /// and every string with "", as Unity's serialization gives it.</summary>
     static void Fill(GameObject go)
     {
+        foreach (AudioSource source in go.GetComponentsInChildren(typeof(AudioSource))) source.clip ??= new AudioClip(go.name);
         foreach (var script in go.GetComponentsInChildren(typeof(MonoBehaviour)))
             for (var t = script.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
