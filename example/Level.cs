@@ -72,8 +72,8 @@ public static class Level
             Engine.Make("1gg_creater", typeof(gg_creater_script), typeof(AudioSource)), Engine.Make("joy", typeof(joy_script)),
             Engine.Make("fire_button", typeof(fire_button_script)),
             Engine.Make("button_pause", typeof(button_pause_script)), Engine.Make("screen_gui", typeof(screen_gui_script)),
-            Engine.Make("pause_controller", typeof(pause_controller)),
-            Engine.Make("debug_info", scripts.GetType("debug_info_script" + (n == 1 ? "" : n.ToString()), true)),
+            Engine.Make("pause_controller", typeof(pause_controller)), Engine.Make("blood_screen", typeof(blood_screen_script)),
+            Engine.Make("fps", typeof(fps_script)), Engine.Make("debug_info", scripts.GetType("debug_info_script" + (n == 1 ? "" : n.ToString()), true)),
             Engine.Make("1enemy_controller" + n, scripts.GetType("enemy_controller" + n + "_script", true)),
         };
         foreach (var go in scene) Fill(go);

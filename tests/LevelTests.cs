@@ -1,0 +1,161 @@
+// A level (jobs J7 to J15, J22), set up as the example sets it up, hosted through the stand-in.
+using System;
+using Object = UnityEngine.Object;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class LevelTests
+{
+    static int Count(string name) => Object.FindObjectsOfType(typeof(GameObject)).Count(o => o.name == name);
+    static Vector3 Viewport(Vector3 p) => GameObject.Find("camera").camera.WorldToViewportPoint(p);
+
+    /// <summary>A finger held on the joystick, sliding by dx each frame.</summary>
+    static void Fly(int frames, float dx)
+    {
+        Engine.Touch(200, 200, TouchPhase.Began);
+        Engine.Step();
+        for (int i = 1; i <= frames; i++)
+        {
+            Engine.Touch(200 + i * dx, 200, TouchPhase.Moved);
+            Engine.Step();
+        }
+    }
+
+    [Fact]
+    public void HelicopterStartsFliesScrollsStaysInViewAndFiresByItsUpgrades()
+    {
+        Host.Scene("scene1");
+        PlayerPrefs.SetString("current_helic", "1");
+        PlayerPrefs.SetString("rocket_level", "2");
+        Level.Build(1);
+        Engine.Step(2);
+        var gg = GameObject.Find("gg").GetComponent<gg_script>();
+        Assert.Equal(2, gg.curr_helicopter);
+        Assert.True(GameObject.Find("1gg_creater").audio.isPlaying);
+        Assert.Equal((1, 1, 2, 3, 1000), (gg.weapon_level, gg.reload_level, gg.rocket_level, gg.life_level, gg.money));
+
+        float x = gg.transform.position.x, z = gg.transform.position.z;
+        Fly(100, -8);
+        Assert.True(gg.transform.position.x < x - 20, "a finger sliding left flies left");
+        Assert.True(gg.transform.position.z > z + 50, "the level scrolls on");
+        Fly(300, 12);
+        var view = Viewport(gg.transform.position);
+        Assert.InRange(view.x, 0, 1);
+        Assert.InRange(view.y, 0, 1);
+        Assert.True(Count("bullet(Clone)") > 0);
+        Assert.True(Count("rocket(Clone)") > 0);
+        Assert.Equal(0, Count("triple_bullet(Clone)"));
+
+        // hard mode caps the saved upgrades at 2: a weapon of level 4 fires the triple bullet only
+        Host.Scene("scene1", "3");
+        PlayerPrefs.SetString("weapon_level", "4");
+        PlayerPrefs.SetString("reload_level", "4");
+        Level.Build(1);
+        Engine.Step(40);
+        gg = GameObject.Find("gg").GetComponent<gg_script>();
+        Assert.Equal((2, 2), (gg.weapon_level, gg.reload_level));
+        Assert.True(Count("triple_bullet(Clone)") > 0);
+        Assert.Equal(0, Count("bullet_opt(Clone)"));
+
+        // reload and weapon 3 add the side bullets
+        Host.Scene("scene1");
+        PlayerPrefs.SetString("weapon_level", "3");
+        PlayerPrefs.SetString("reload_level", "3");
+        Level.Build(1);
+        Engine.Step(40);
+        Assert.True(Count("bullet_opt(Clone)") > 0);
+        Assert.Equal(0, Engine.Errors);
+    }
+
+    static T Spawn<T>(string prefab, Vector3 at) where T : Component =>
+        ((GameObject)Object.Instantiate(Level.Prefab(prefab), at, Quaternion.Euler(0, 0, 0))).GetComponent<T>();
+
+    static void DoubleTap(Vector2 at)
+    {
+        Host.Tap(at);
+        Host.Tap(at);
+        Engine.Step();
+    }
+
+    [Fact]
+    public void DoubleTapDropsTheHelicoptersOwnBombWhileItHasAnyAndTheBombHurtsEnemies()
+    {
+        var gg = Host.Level(1);
+        PlayerPrefs.SetString("bomb_count", "0");
+        gg.bomb_level = 2;
+        var f16 = Spawn<f16_script>("f16", gg.transform.position + new Vector3(0, 0, 60));
+        f16.speed = 0;
+        f16.hp = 100;
+        DoubleTap(new Vector2(400, 100));
+        Assert.Equal(1, Count("bomb1(Clone)"));
+        Assert.Equal(18, Count("bomb1_part(Clone)"));
+        Assert.Equal(1, gg.bomb_level);
+        Assert.Equal("1", PlayerPrefs.GetString("bomb_count"));
+        Engine.Step(5);
+        Assert.True(f16 == null || f16.hp < 100);
+
+        // the super-attack button of the HUD drops one too; then none is left and a double tap does nothing
+        var gui = GameObject.Find("screen_gui").GetComponent<screen_gui_script>();
+        Engine.Step(60);
+        Host.Tap(Host.Middle(gui));
+        Engine.Step();
+        Assert.Equal(0, gg.bomb_level);
+        Engine.Step(60);
+        DoubleTap(new Vector2(400, 100));
+        Assert.Equal(0, Count("bomb1(Clone)") + Count("bomb1_part(Clone)"));
+        Assert.Equal("2", PlayerPrefs.GetString("bomb_count"));
+
+        // the third helicopter's bomb is a shield, one at a time
+        Host.Scene("scene1");
+        PlayerPrefs.SetString("current_helic", "2");
+        Level.Build(1);
+        Engine.Step(2);
+        gg = GameObject.Find("gg").GetComponent<gg_script>();
+        DoubleTap(new Vector2(400, 100));
+        DoubleTap(new Vector2(400, 100));
+        Assert.Equal(1, Count("bomb3(Clone)"));
+        Assert.Equal(2, gg.bomb_level);
+        Assert.Equal(0, Engine.Errors);
+    }
+
+    static readonly string[] enemyTags = { "f16", "f111", "mig29", "mig29_2", "ling", "bronco", "stealth", "kosmo" };
+
+    [Fact]
+    public void EveryLevelsControllerSpawnsItsWavesAndEndsItsLevel()
+    {
+        // step at which each level raises its end: mission complete, or its boss
+        int[] end = { 0, 3450, 4150, 4850, 4900, 2850, 2900, 3000, 3100, 3300, 2900 };
+        string[] boss = { null, null, "boss1", null, "boss2", null, "boss3", null, "boss4", null, "boss5" };
+        for (int n = 1; n <= 10; n++)
+        {
+            var gg = Host.Level(n);
+            gg.freeze_hp = 100;
+            var controller = GameObject.Find("1enemy_controller" + n).GetComponent("enemy_controller" + n + "_script");
+            var step = controller.GetType().GetField("step");
+            int spawned = 0;
+            for (int i = 0; i < 700; i++)
+            {
+                Engine.Step();
+                spawned = Math.Max(spawned, enemyTags.Sum(t => GameObject.FindGameObjectsWithTag(t).Length));
+            }
+            Assert.True(spawned > 0, "level " + n + " spawns enemies");
+            Assert.True((int)step.GetValue(controller) > 500);
+
+            step.SetValue(controller, end[n] - 20);
+            Engine.Step(150);
+            if (boss[n] == null)
+            {
+                var complete = GameObject.Find("mission_complete(Clone)");
+                Assert.True(complete != null, "level " + n + " completes");
+                Assert.Equal(n, complete.GetComponent<mission_complete_script>().curr_level);
+            }
+            else
+            {
+                Assert.Equal(1, gg.boss_time);
+                Assert.Single(GameObject.FindGameObjectsWithTag(boss[n]));
+            }
+            Assert.Equal(0, Engine.Errors);
+        }
+    }
+}
