@@ -158,4 +158,56 @@ public class LevelTests
             Assert.Equal(0, Engine.Errors);
         }
     }
+
+    static int Explosions() => Count("exp(Clone)") + Count("exp_big(Clone)");
+
+    [Fact]
+    public void EnemiesMoveFireLoseHpToBulletsRocketsAndBombsAndExplodeWhenDestroyed()
+    {
+        string[] flying = { "f16", "f111", "mig29", "mig29_2", "ling", "bronco", "stealth", "kosmo", "tank3", "train1", "train2" };
+        string[] kinds = flying.Concat(new[] { "tank1", "tank2", "truck", "gunsite", "booth" }).ToArray();
+        foreach (var kind in kinds)
+        {
+            var gg = Host.Level(1);
+            gg.freeze_hp = 100;
+            gg.activate_fire = 0;
+            gg.bonus_chance = 100;
+            var enemy = Spawn<Transform>(kind, gg.transform.position + new Vector3(0, 0, 350)).gameObject;
+            var script = enemy.GetComponent(kind + "_script");
+            var hp = script.GetType().GetField("hp");
+            if (script is mig29_script mig29) { mig29.length = 130; mig29.speed = 0.5f; } // as the controllers spawn it
+            hp.SetValue(script, 1000);
+            Engine.Step();
+            hp.SetValue(script, 1000); // some set their own at Start
+            Vector3 start = enemy.transform.position;
+            int shots = 0;
+            void Run(int frames, Func<bool> done)
+            {
+                for (int i = 0; i < frames && !done(); i++)
+                {
+                    Engine.Step();
+                    shots = Math.Max(shots, new[] { "bullet1", "bullet2", "booth_bullet" }.Sum(t => GameObject.FindGameObjectsWithTag(t).Length));
+                }
+            }
+            Run(130, () => shots > 0);
+            Assert.True(shots > 0, kind + " fires");
+            Run(10, () => false);
+            Assert.True(enemy != null, kind + " stays");
+            if (flying.Contains(kind)) Assert.True(Vector3.Distance(start, enemy.transform.position) > 1, kind + " moves");
+
+            // the helicopter's bullets and its rocket take hp; at none left it explodes and drops a bonus
+            enemy.transform.position = gg.transform.position + new Vector3(0, 0, 100);
+            Spawn<rocket_script>("rocket", gg.transform.position);
+            gg.activate_fire = 1;
+            Run(60, () => Convert.ToInt32(hp.GetValue(script)) < 1000);
+            Assert.True(Convert.ToInt32(hp.GetValue(script)) < 1000, kind + " is hit");
+            hp.SetValue(script, 1);
+            Run(100, () => enemy == null);
+            Assert.True(enemy == null, kind + " is destroyed");
+            Assert.True(Explosions() > 0, kind + " explodes");
+            Engine.Step(2);
+            Assert.True(Count("bonus_money(Clone)") + Count("bonus_hp(Clone)") + Count("bonus_bomb(Clone)") > 0, kind + " drops a bonus");
+            Assert.Equal(0, Engine.Errors);
+        }
+    }
 }
