@@ -210,4 +210,84 @@ public class LevelTests
             Assert.Equal(0, Engine.Errors);
         }
     }
+
+    [Fact]
+    public void EnemyHitsCostHpByDifficultyThenLivesAndTheLastLifeEndsTheGame()
+    {
+        // an enemy bullet reaching the helicopter costs its size times 3, 7 or 12 by difficulty; a big bullet 4 times that
+        foreach (var (mode, factor) in new[] { ("1", 3), ("3", 12) })
+        {
+            var gg = Host.Level(1, mode);
+            gg.activate_fire = 0;
+            Spawn<enemy_bullet1_script>("enemy_bullet1", gg.transform.position);
+            Engine.Step(3);
+            Assert.Equal(100 - factor, gg.hp);
+            Spawn<Transform>("enemy_bullet2", gg.transform.position);
+            Engine.Step(3);
+            Assert.Equal(100 - 5 * factor, gg.hp);
+            Assert.True(Host.Drew("blood_screen"));
+        }
+
+        // an electro blade touching it takes hp too
+        var player = Host.Level(1);
+        var blade = new GameObject("el_blade_fbx");
+        for (int i = 0; i < 40; i++) player.SendMessage("OnCollisionStay", new Collision(blade));
+        Assert.True(player.hp < 100);
+
+        // at no hp a life goes: the shield comes, the helicopter is invisible a while, hp is full again
+        player.hp = 0;
+        Engine.Step();
+        Assert.Equal((2, 100f), (player.life_level, player.hp));
+        Assert.Equal(1, Count("bomb3(Clone)"));
+        Assert.True(player.invisibility > 0);
+        Assert.Equal(0, player.dead);
+
+        // with no life left the helicopter is dead: the game-over image, and a tap goes to the ad scene
+        Engine.Step(400);
+        player.life_level = 0;
+        player.hp = 0;
+        Engine.Step();
+        Assert.Equal(1, player.dead);
+        Assert.Equal(0f, player.scroll_speed);
+        var gui = GameObject.Find("screen_gui").GetComponent<screen_gui_script>();
+        Engine.Step(120);
+        Assert.True(Host.Drew(gui.dead_image));
+        Assert.True(Host.Drew(gui.game_over_image));
+        Host.Tap(new Vector2(400, 240));
+        Assert.Equal("ad_admob_scene", Application.loadedLevelName);
+        Assert.Equal(0, Engine.Errors);
+    }
+
+    [Fact]
+    public void EachBossFightsWithAnHpBarAndItsEndCompletesTheMission()
+    {
+        foreach (var (level, boss, bossStep, hpHolder) in new[] { (2, "boss1", 4190, "boss1"), (4, "boss2", 4990, "boss2"), (6, "boss3", 2990, "boss3"), (8, "boss4", 3190, "boss4"), (10, "boss5", 2990, "boss5_core") })
+        {
+            var gg = Host.Level(level);
+            gg.freeze_hp = 100;
+            var controller = GameObject.Find("1enemy_controller" + level).GetComponent("enemy_controller" + level + "_script");
+            controller.GetType().GetField("step").SetValue(controller, bossStep);
+            for (int i = 0; i < 600 && GameObject.FindGameObjectsWithTag(hpHolder).Length == 0; i++) Engine.Step();
+            int shots = 0;
+            for (int i = 0; i < 1000 && shots == 0; i++)
+            {
+                Engine.Step();
+                shots = new[] { "bullet1", "bullet2" }.Sum(t => GameObject.FindGameObjectsWithTag(t).Length) + Count("boss5_blade_plane");
+            }
+            Assert.True(shots > 0, boss + " fires");
+            Assert.True(Host.Drew("boss_hp_layer3"), boss + " draws its hp bar");
+            var holder = GameObject.FindGameObjectsWithTag(hpHolder).Single().GetComponent(hpHolder + "_script");
+
+            holder.GetType().GetField("hp").SetValue(holder, 0);
+            GameObject complete = null;
+            for (int i = 0; i < 2000 && complete == null; i++)
+            {
+                Engine.Step();
+                complete = GameObject.Find("mission_complete(Clone)");
+            }
+            Assert.True(complete != null, boss + " ends the mission");
+            Assert.Equal(level, complete.GetComponent<mission_complete_script>().curr_level);
+            Assert.Equal(0, Engine.Errors);
+        }
+    }
 }
