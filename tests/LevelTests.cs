@@ -290,4 +290,121 @@ public class LevelTests
             Assert.Equal(0, Engine.Errors);
         }
     }
+
+    [Fact]
+    public void BonusesCollectedByTheHelicopterAddHpMoneyOrABombAndShowIt()
+    {
+        var gg = Host.Level(1);
+        gg.activate_fire = 0;
+        gg.hp = 130;
+        gg.bomb_level = 4;
+        int money = gg.money;
+        foreach (var bonus in new[] { "bonus_hp", "bonus_money", "bonus_bomb" })
+        {
+            var b = Spawn<Transform>(bonus, gg.transform.position + new Vector3(20, 0, 20)).gameObject;
+            Engine.Step(2);
+            b.SendMessage("OnCollisionEnter", new Collision(GameObject.Find("f16(Clone)") ?? new GameObject("tree")));
+            Assert.True(b != null, "only the helicopter collects it");
+            b.SendMessage("OnCollisionEnter", new Collision(gg.gameObject));
+            Engine.Step(2);
+            Assert.True(b == null);
+        }
+        Assert.InRange(gg.hp, 148, 150); // capped at 150, then down to 100 slowly
+        Assert.Equal(money + 100, gg.money);
+        Assert.Equal(4, gg.bomb_level);
+        Assert.Equal(3, Count("bonus_text(Clone)"));
+        Assert.Equal(3, Count("bonus_ef(Clone)"));
+        Engine.Step(60);
+        Assert.Equal(0, Count("bonus_text(Clone)") + Count("bonus_ef(Clone)"));
+        Assert.Equal(0, Engine.Errors);
+    }
+
+    [Fact]
+    public void HudDrawsHpLivesAndBombsTheFpsAndTheLevelsCounts()
+    {
+        var gg = Host.Level(3);
+        gg.activate_fire = 0;
+        gg.hp = 87;
+        gg.life_level = 2;
+        gg.bomb_level = 1;
+        Engine.Step(2);
+        var digits = Engine.Drawn.Where(d => d.image != null && d.image.name.StartsWith("all_eng_char_img")).Select(d => d.image.name.Substring(16)).ToList();
+        Assert.Equal(new[] { "8", "7", "2", "1" }, digits);
+        Assert.True(Host.Drew("superattack"));
+        gg.bomb_level = 0;
+        Engine.Step();
+        Assert.False(Host.Drew("superattack"));
+
+        Engine.Step(20);
+        for (int finger = 0; finger < 4; finger++) Engine.Touch(100 + 50 * finger, 100, TouchPhase.Began, finger);
+        Engine.Step(40);
+        Assert.Contains(Engine.Drawn, d => d.text != null && d.text.StartsWith("fps:"));
+        var info = GameObject.Find("debug_info").GetComponent<debug_info_script3>();
+        Assert.StartsWith("step: ", info.my_text);
+        Assert.Contains("f111: " + GameObject.FindGameObjectsWithTag("f111").Length, info.my_text);
+        Assert.Contains(Engine.Drawn, d => d.text == info.my_text);
+        Assert.Equal(0, Engine.Errors);
+    }
+
+    [Fact]
+    public void MissionCompleteShowsItsImagesSavesProgressAndLoadsTheNextScene()
+    {
+        foreach (var (level, next) in new[] { (6, "rateme_scene"), (2, "menu_mission"), (10, "rateme_scene") })
+        {
+            var gg = Host.Level(level);
+            PlayerPrefs.SetString("level_clear", "5");
+            gg.activate_fire = 0;
+            gg.money = 4321;
+            gg.weapon_level = 3;
+            var complete = Spawn<mission_complete_script>("mission_complete", gg.transform.position);
+            complete.curr_level = level;
+            Engine.Step(160);
+            Assert.True(Host.Drew(complete.image1) && Host.Drew(complete.image2) && Host.Drew(complete.image3));
+            Assert.Equal("scene" + level, Application.loadedLevelName);
+            Engine.Step(240);
+            Assert.Equal(next, Application.loadedLevelName);
+            Assert.Equal(("4321", "3", level.ToString()), (PlayerPrefs.GetString("money"), PlayerPrefs.GetString("weapon_level"), PlayerPrefs.GetString("last_completed")));
+            Assert.Equal(level == 6 ? "6" : "5", PlayerPrefs.GetString("level_clear"));
+            Assert.Equal(level == 2, AdmobAd.Calls.Contains("LoadInterstitialAd"));
+            Assert.Equal(0, Engine.Errors);
+        }
+    }
+
+    [Fact]
+    public void SceneryAndEffectsDoTheirPart()
+    {
+        var gg = Host.Level(1);
+        var camera = GameObject.Find("camera").transform;
+        var water = Host.Make<water_script>();
+        water.gameObject.AddComponent<Renderer>();
+        var glass = Host.Make<water_glass_script>();
+        var glass2 = Host.Make<water_glass_script>("water2");
+        var tree = Host.Make<tree_script>();
+        tree.gameObject.AddComponent<Renderer>();
+        var hidden = Host.Make<hide_script>();
+        hidden.gameObject.AddComponent<Renderer>();
+        var gone = Host.Make<destroy_script>();
+        var button = Host.Make<touch_button_script>();
+        Engine.Played.Clear();
+        var effects = new[] { "exp", "exp_big", "exp_part" }.Select(e => Spawn<Transform>(e, gg.transform.position).gameObject).ToList();
+        Spawn<lev_comp_sound_script>("lev_comp_sound", gg.transform.position);
+        Engine.Step(10);
+        Assert.Equal(100, water.renderer.material.renderQueue);
+        Assert.True(water.renderer.material.mainTextureOffset.y < 0);
+        Assert.Equal(camera.position.z, water.transform.position.z);
+        Assert.Equal(camera.position.z + 430, glass.transform.position.z);
+        Assert.Equal(camera.position.z - 30, glass2.transform.position.z);
+        Assert.NotEqual(0f, glass.transform.eulerAngles.z);
+        Assert.Equal(-99, tree.renderer.material.renderQueue);
+        Assert.False(hidden.renderer.enabled);
+        Assert.True(gone == null);
+        Assert.True(Host.Drew(button.image));
+        foreach (var sound in new[] { "exp", "exp_big", "lev_comp_sound" }) Assert.Contains(Engine.Played, c => c.name == sound);
+        var smoke = GameObject.Find("smoke(Clone)");
+        Assert.True(smoke.transform.parent == effects[2].transform);
+        Assert.True(gg.shake > 0);
+        Engine.Step(150);
+        Assert.True(effects.All(e => e == null) && smoke == null, "the effects go after their time");
+        Assert.Equal(0, Engine.Errors);
+    }
 }
