@@ -23,6 +23,7 @@ static class Host
         PlayerPrefs.SetString("last_completed", "0");
         PlayerPrefs.SetString("game_mode", gameMode);
         PlayerPrefs.SetString("current_helic", "0");
+        PlayerPrefs.SetString("inapp_enabled", "0");
         global::Level.MakePrefabs();
     }
 
@@ -38,12 +39,15 @@ static class Host
     public static T Make<T>(string name = null) where T : MonoBehaviour =>
         (T)global::Level.Make(name ?? typeof(T).Name, typeof(T)).GetComponent(typeof(T));
 
-    static float Field(object o, string name) =>
-        Convert.ToSingle(o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o));
+    static FieldInfo Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 
-    /// <summary>The middle of the button a script draws (its x, y, width, height, y from the top).</summary>
-    public static Vector2 Middle(object script) =>
-        new Vector2(Field(script, "x") + Field(script, "width") / 2, Field(script, "y") + Field(script, "height") / 2);
+    /// <summary>The middle of where a script takes touches: its mask, else the button it draws (y from the top).</summary>
+    public static Vector2 Middle(object script)
+    {
+        string m = Field(script, "mask_x") != null ? "mask_" : "";
+        float F(string name) => Convert.ToSingle(Field(script, (name == "x" || name == "y" ? m : m == "" ? "" : "mask_") + name).GetValue(script));
+        return new Vector2(F("x") + F("width") / 2, F("y") + F("height") / 2);
+    }
 
     /// <summary>A finger put down and lifted at a point of the screen (y from the top, as the scripts draw).</summary>
     public static void Tap(Vector2 at, int fingerId = 0)
