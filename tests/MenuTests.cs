@@ -91,11 +91,24 @@ public class MenuTests
         var mode3 = Host.Make<game_mode3_script>();
         var start = Host.Make<game_start_script>();
         var back = Host.Make<back_mode_menu_script>();
-        var text = Host.Make<difficulty_text_script>();
+        Host.Make<difficulty_text_script>();
         var background = Host.Make<back_mode_back_script>();
         Engine.Step(2);
         Assert.True(Host.Drew(background.GetType().GetField("image").GetValue(background) as Texture2D));
-        Assert.Equal(new[] { "choose difficulty level:" }, Object.FindObjectsOfType(typeof(text_drawer_script)).Cast<text_drawer_script>().Select(t => t.text));
+        var text = (text_drawer_script)Object.FindObjectsOfType(typeof(text_drawer_script)).Single();
+        Assert.Equal("choose difficulty level:", text.text);
+        // one character image a letter, a step of char_space_w each (a space too), half a step less after 'i'
+        var drawn = Engine.Drawn.Where(d => d.image != null && d.image.name.StartsWith("all_eng_char_img")).ToList();
+        Assert.Equal("choosedifficultylevel:", string.Concat(drawn.Select(d => text.all_eng_char_str[int.Parse(d.image.name.Substring(16))])));
+        int x = (int)text.x, w = text.char_space_w;
+        var expected = new System.Collections.Generic.List<float>();
+        foreach (char c in text.text)
+        {
+            if (c != ' ') expected.Add(x);
+            x += c == 'i' ? w - w / 2 : w;
+        }
+        Assert.Equal(expected, drawn.Select(d => d.rect.x));
+        Assert.All(drawn, d => Assert.Equal((int)text.y, d.rect.y));
 
         Host.Tap(mode3);
         Assert.Equal("3", border.curr_select);

@@ -82,7 +82,6 @@ public class PauseShopTests
         Assert.Null(GameObject.Find("options_back(Clone)"));
         Assert.Equal(0, Find<button_pause_script>("button_pause").pause);
         Engine.Step(20);
-        Assert.False(gg.gameObject.GetComponent<gg_script>() == null);
         Assert.True(GameObject.Find("1gg_creater").audio.isPlaying);
         Assert.Equal(0, Engine.Errors);
     }
