@@ -52,7 +52,6 @@ namespace UnityEngine
             Engine.Drawn.Add(new Drawn(image, null, position, depth, matrix, color));
         }
 
-        public static void Label(Rect position, string text) => Label(position, text, null);
         public static void Label(Rect position, string text, GUIStyle style) => Engine.Drawn.Add(new Drawn(null, text, position, depth, matrix, color));
     }
 
@@ -97,7 +96,6 @@ namespace UnityEngine
         public static readonly List<AudioClip> Played = new List<AudioClip>();
         /// <summary>How many script errors were logged.</summary>
         public static int Errors { get; private set; }
-        public static int FrameCount { get; private set; }
         public static float FrameLength => Application.targetFrameRate > 0 ? 1f / Application.targetFrameRate : 1f / 60;
 
         /// <summary>Empties the scene and every record, as a fresh start of the program.</summary>
@@ -108,7 +106,7 @@ namespace UnityEngine
             Scene.Clear(); Components.Clear(); Timers.Clear(); started.Clear();
             nextTouches.Clear(); nextHeld.Clear(); pressed.Clear();
             Input.current = new Touch[0]; Input.held.Clear(); Input.before.Clear(); Input.mouseHeld = Input.mouseUp = false; Input.mousePosition = Vector3.zero;
-            Drawn.Clear(); Played.Clear(); Errors = 0; FrameCount = 0;
+            Drawn.Clear(); Played.Clear(); Errors = 0;
             PlayerPrefs.DeleteAll();
             Time.timeScale = 1; Screen.width = 800; Screen.height = 480;
             GUI.depth = 0; GUI.color = Color.white; GUI.matrix = Matrix4x4.identity;
@@ -158,7 +156,6 @@ namespace UnityEngine
 
         static void Frame()
         {
-            FrameCount++;
             Input.before = Input.held;
             Input.held = new HashSet<string>(nextHeld);
             nextHeld.ExceptWith(pressed); pressed.Clear();

@@ -77,7 +77,6 @@ namespace UnityEngine
         public Camera camera => GetComponent<Camera>();
         public AudioSource audio => GetComponent<AudioSource>();
         public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
-        public void SetActive(bool value) => activeSelf = value;
 
         public Component AddComponent(Type type) => asset ? Attach(type) : Engine.Awake(Attach(type));
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
@@ -191,7 +190,6 @@ namespace UnityEngine
         }
 
         public Transform root => parentTransform == null ? this : parentTransform.root;
-        public int childCount => children.Count;
         internal IEnumerable<Transform> SelfAndDescendants() => new[] { this }.Concat(children.ToList().SelectMany(c => c.SelfAndDescendants()));
 
         Vector3 lossyScale => parentTransform == null ? localScale : Vector3.Scale(parentTransform.lossyScale, localScale);
