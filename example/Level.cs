@@ -42,7 +42,8 @@ public static class Level
         ["core"] = "boss5_core", ["boss_end"] = "boss5_end", ["my_lazer"] = "booth_lazer",
     };
 
-    static readonly string[] bosses = { null, "boss1", null, "boss1", null, "boss2", null, "boss3", null, "boss4", null, "boss5" };
+    // the boss each level's controller raises
+    static readonly string[] bosses = { null, null, "boss1", null, "boss2", null, "boss3", null, "boss4", null, "boss5" };
 
     static readonly Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject>();
     static readonly Assembly scripts = typeof(gg_script).Assembly;
@@ -83,7 +84,7 @@ public static class Level
     /// <summary>Makes every prefab the scripts instantiate; "boss" is level n's.</summary>
     public static void MakePrefabs(int n = 0)
     {
-        boss = bosses[n + 1];
+        boss = bosses[n];
         prefabs.Clear();
         foreach (var line in prefabTable)
         {
@@ -99,7 +100,7 @@ public static class Level
     }
 
     /// <summary>Fills every art field with a blank placeholder, every object field with its prefab or a part of its own,
-    /// and every string with "", as Unity's serialization gives it.</summary>
+    /// every string with "", as Unity's serialization gives it, and every AudioSource a clip.</summary>
     static void Fill(GameObject go)
     {
         foreach (AudioSource source in go.GetComponentsInChildren(typeof(AudioSource))) source.clip ??= new AudioClip(go.name);
