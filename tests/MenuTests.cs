@@ -232,18 +232,25 @@ public class MenuTests
         var back = Host.Make<back_rateme_script>("back_rateme");
         var background = Host.Make<rateme_back_script>();
         Engine.Step(6);
+        Assert.True(Host.Drew(background.text1));
         Host.Tap(rate);
         Assert.Single(Application.openedUrls);
         Assert.StartsWith("market://details?id=", Application.openedUrls[0]);
         Host.Tap(back);
         Assert.Equal("menu_mission", Application.loadedLevelName);
 
-        // after the last level, back goes to the main menu
+        // the game just completed: back first shows the unlock, then goes to the main menu
         Host.Scene("rateme_scene");
+        PlayerPrefs.SetString("game_completed", "1");
         PlayerPrefs.SetString("last_completed", "10");
         Host.Make<rateme_button_script>("rateme_button");
         back = Host.Make<back_rateme_script>("back_rateme");
+        background = Host.Make<rateme_back_script>();
         Engine.Step(6);
+        Host.Tap(back);
+        Assert.Equal("rateme_scene", Application.loadedLevelName);
+        Assert.Null(GameObject.Find("rateme_button"));
+        Assert.True(Host.Drew(background.unlock_image));
         Engine.Press("escape");
         Engine.Step(2);
         Assert.Equal("menu_base", Application.loadedLevelName);
@@ -258,7 +265,7 @@ public class MenuTests
         var ad = Host.Make<ad_script>();
         var back = Host.Make<ad_back_script>();
         Engine.Step(6);
-        Assert.True(Engine.Drawn.Count >= 2);
+        Assert.True(Host.Drew(admob.back) && Host.Drew(ad.back_image));
         Host.Tap(back);
         Assert.Equal("menu_mission", Application.loadedLevelName);
         Assert.Equal(0, Engine.Errors);
