@@ -303,7 +303,7 @@ public class LevelTests
         {
             var b = Spawn<Transform>(bonus, gg.transform.position + new Vector3(20, 0, 20)).gameObject;
             Engine.Step(2);
-            b.SendMessage("OnCollisionEnter", new Collision(GameObject.Find("f16(Clone)") ?? new GameObject("tree")));
+            b.SendMessage("OnCollisionEnter", new Collision(new GameObject("tree")));
             Assert.True(b != null, "only the helicopter collects it");
             b.SendMessage("OnCollisionEnter", new Collision(gg.gameObject));
             Engine.Step(2);
