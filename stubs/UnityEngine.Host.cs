@@ -10,7 +10,7 @@ namespace UnityEngine
 {
     public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 
-    public enum KeyCode { None = 0, Space = 32, A = 97, D = 100, Escape = 27 }
+    public enum KeyCode { None = 0, Space = 32, Escape = 27 }
 
     public struct Touch
     {
@@ -49,10 +49,10 @@ namespace UnityEngine
         public static void DrawTexture(Rect position, Texture image)
         {
             if (image == null) { Debug.LogWarning("GUI.DrawTexture: texture is null"); return; }
-            Engine.Drawn.Add(new Drawn(image, null, position, depth, matrix, color));
+            Engine.Drawn.Add(new Drawn(image, null, position, depth, matrix));
         }
 
-        public static void Label(Rect position, string text, GUIStyle style) => Engine.Drawn.Add(new Drawn(null, text, position, depth, matrix, color));
+        public static void Label(Rect position, string text, GUIStyle style) => Engine.Drawn.Add(new Drawn(null, text, position, depth, matrix));
     }
 
     public static class GUIUtility
@@ -72,10 +72,9 @@ namespace UnityEngine
         public readonly Rect rect;
         public readonly int depth;
         public readonly Matrix4x4 matrix;
-        public readonly Color color;
-        public Drawn(Texture image, string text, Rect rect, int depth, Matrix4x4 matrix, Color color)
+        public Drawn(Texture image, string text, Rect rect, int depth, Matrix4x4 matrix)
         {
-            this.image = image; this.text = text; this.rect = rect; this.depth = depth; this.matrix = matrix; this.color = color;
+            this.image = image; this.text = text; this.rect = rect; this.depth = depth; this.matrix = matrix;
         }
     }
 
@@ -142,9 +141,6 @@ namespace UnityEngine
         /// <summary>A touch for the next frame (screen pixels, y from the bottom, as Unity gives them).</summary>
         public static void Touch(float x, float y, TouchPhase phase, int fingerId = 0) => nextTouches.Add(new Touch(x, y, phase, fingerId));
 
-        /// <summary>Holds a key (a KeyCode's or Input's name, e.g. "escape") from the next frame on.</summary>
-        public static void Hold(string key) => nextHeld.Add(key);
-        public static void Release(string key) => nextHeld.Remove(key);
         /// <summary>Holds a key for the next frame only: down in it, up in the one after.</summary>
         public static void Press(string key) { nextHeld.Add(key); pressed.Add(key); }
 

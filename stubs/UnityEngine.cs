@@ -24,7 +24,6 @@ namespace UnityEngine
         public override int GetHashCode() => base.GetHashCode();
         public override string ToString() => name;
 
-        public static Object Instantiate(Object original) => Engine.Clone(original, null, null);
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Engine.Clone(original, position, rotation);
 
         public static void Destroy(Object obj) => Destroy(obj, 0);
@@ -61,7 +60,6 @@ namespace UnityEngine
         public string tag = "Untagged";
         public bool activeSelf = true;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, false) { }
         internal GameObject(string name, bool asset)
         {
@@ -114,15 +112,10 @@ namespace UnityEngine
     {
         public GameObject gameObject { get; internal set; }
         public override string name { get => gameObject.name; set => gameObject.name = value; }
-        public string tag { get => gameObject.tag; set => gameObject.tag = value; }
         public Transform transform => gameObject.transform;
         public Renderer renderer => gameObject.renderer;
-        public Camera camera => gameObject.camera;
         public AudioSource audio => gameObject.audio;
-        public Component GetComponent(Type type) => gameObject.GetComponent(type);
         public Component GetComponent(string type) => gameObject.GetComponent(type);
-        public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
-        public Component[] GetComponentsInChildren(Type type) => gameObject.GetComponentsInChildren(type);
         public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => gameObject.SendMessage(methodName, value, options);
 
         /// <summary>Instantiate: copies what Unity serializes of this component from the original.</summary>
@@ -131,7 +124,7 @@ namespace UnityEngine
             for (var t = GetType(); t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (!(f.IsPublic || f.IsDefined(typeof(SerializeField))) || f.IsDefined(typeof(NonSerializedAttribute)) || f.IsInitOnly) continue;
+                    if (!f.IsPublic || f.IsDefined(typeof(NonSerializedAttribute)) || f.IsInitOnly) continue;
                     object value = f.GetValue(original);
                     if (value is Array array)
                     {
@@ -159,9 +152,6 @@ namespace UnityEngine
         public static void Log(object message) => Console.WriteLine(message);
         public static void LogWarning(object message) => Console.Error.WriteLine("Warning: " + message);
     }
-
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class SerializeField : Attribute { }
 
     [AttributeUsage(AttributeTargets.Field)]
     public sealed class HideInInspector : Attribute { }
@@ -206,9 +196,8 @@ namespace UnityEngine
             set => localRotation = parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * value;
         }
 
-        public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
+        public Vector3 eulerAngles => rotation.eulerAngles;
         public Vector3 forward => rotation * Vector3.forward;
-        public Vector3 right => rotation * Vector3.right;
 
         public Vector3 TransformPoint(Vector3 p) => position + rotation * Vector3.Scale(lossyScale, p);
 
@@ -285,13 +274,11 @@ namespace UnityEngine
     public class Texture : Object { }
     public class Texture2D : Texture
     {
-        public Texture2D() { }
         public Texture2D(string name) => this.name = name;
     }
 
     public class AudioClip : Object
     {
-        public AudioClip() { }
         public AudioClip(string name) => this.name = name;
     }
 
@@ -305,14 +292,12 @@ namespace UnityEngine
         public Shader shader;
         public int renderQueue;
         public Vector2 mainTextureOffset;
-        public readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
         public Material(Shader shader) => this.shader = shader;
         public Material(Material source)
         {
             name = source.name; shader = source.shader; renderQueue = source.renderQueue; mainTextureOffset = source.mainTextureOffset;
-            colors = new Dictionary<string, Color>(source.colors);
         }
-        public void SetColor(string propertyName, Color color) => colors[propertyName] = color;
+        public void SetColor(string propertyName, Color color) { }
     }
 
     public class GUIStyle { }

@@ -144,15 +144,12 @@ public class PauseShopTests
     {
         var gg = Host.Level(1);
         gg.activate_fire = 0;
-        var shop = OpenShop(gg);
-        Assert.Equal("0", PlayerPrefs.GetString("inapp_enabled"));
+        OpenShop(gg);
 
-        // behind the inapp_enabled check: the screen the in-app button opens
-        shop.play_after = 0;
-        foreach (var b in shop.all_buttons) Object.Destroy(b);
-        foreach (var name in new[] { "button_inapp1", "button_inapp2", "button_inapp3", "button_inapp4", "inapp_buy", "inapp_exit", "inapp_border", "inapp_back" })
-            Object.Instantiate(Level.Prefab(name), Vector3.zero, Quaternion.identity);
-        Engine.Step(2);
+        // behind the inapp_enabled check, set by this test: the in-app button opens the screen
+        PlayerPrefs.SetString("inapp_enabled", "1");
+        Host.Tap(Find<button_inapp_script>("button_inapp(Clone)"));
+        Engine.Step();
         var border = Find<inapp_border_script>("inapp_border(Clone)");
         Assert.Equal("inapp1", border.curr_select);
         Host.Tap(Find<button_inapp3_script>("button_inapp3(Clone)"));
