@@ -12,7 +12,7 @@ public static class Level
     // prefab name [tag] [scripts, when not name + "_script"]
     static readonly string[] prefabTable =
     {
-        "enemy_bullet1 bullet1", "enemy_bullet2 bullet2", "booth_bullet booth_bullet", "booth_lazer", "electro_blade",
+        "enemy_bullet1 bullet1", "enemy_bullet2 bullet2", "booth_bullet booth_bullet",
         "exp . exp_script exp_destr", "exp_big . exp_big_script exp_destr", "exp_part . exp_part_script exp_destr", "smoke . exp_destr",
         "bullet", "triple_bullet", "bullet_opt", "rocket", "bomb1", "bomb1_part . bomb1_part", "bomb2", "bomb3",
         "f16 f16", "f16_end", "f111 f111", "f111_end", "mig29 mig29", "mig29_end", "mig29_2 mig29_2", "mig29_2_end . mig29_end_script",
@@ -31,7 +31,10 @@ public static class Level
         "number_drawer", "text_drawer", "pointer", "helic1 . gg_script", "helic2 . gg_script", "helic3 . gg_script",
     };
 
-    // a field that names another prefab than itself
+    // parts a prefab holds with a script of their own: prefab, part, script
+    static readonly string[] partTable = { "booth lazer booth_lazer_script", "electro el_blade_fbx electro_blade_script" };
+
+    // a field that names another prefab (or part) than itself; "owner.field" for one script's field
     static readonly Dictionary<string, string> fieldPrefab = new Dictionary<string, string>
     {
         ["shell"] = "enemy_bullet1", ["shell1"] = "enemy_bullet1", ["shell2"] = "enemy_bullet2", ["exp1"] = "exp", ["exp2"] = "exp_big",
@@ -39,7 +42,8 @@ public static class Level
         ["opt_gun_pref"] = "bullet_opt", ["rocket_pref"] = "rocket", ["zeppeline"] = "zeppelin", ["text_obj"] = "text_drawer",
         ["options_slider"] = "sens_slider", ["my_text"] = "bonus_text", ["sound1"] = "lev_comp_sound", ["sound2"] = "lev_comp_sound",
         ["bonus1"] = "bonus_money", ["bonus2"] = "bonus_hp", ["bonus3"] = "bonus_bomb", ["bonus_gun"] = "bonus_creator",
-        ["core"] = "boss5_core", ["boss_end"] = "boss5_end", ["my_lazer"] = "booth_lazer",
+        ["core"] = "boss5_core", ["boss_end"] = "boss5_end", ["my_lazer"] = "lazer", ["booth.shell"] = "booth_bullet",
+        ["boss5_core.end2"] = "boss5_core_end3", ["boss5_core_end.end2"] = "boss5_core_end2",
     };
 
     // the boss each level's controller raises
@@ -96,6 +100,7 @@ public static class Level
         }
         // the blade turns about its pivot: its script is on the plane under the prefab's root
         Engine.Part(prefabs["boss5_blade"] = Engine.Prefab("boss5_blade"), "boss5_blade_plane").AddComponent(typeof(boss5_blade_script));
+        foreach (var words in partTable.Select(line => line.Split(' '))) Engine.Part(prefabs[words[0]], words[1]).AddComponent(scripts.GetType(words[2], true));
         foreach (var go in prefabs.Values.ToList()) Fill(go);
     }
 
@@ -127,7 +132,8 @@ public static class Level
         string own = script.GetType().Name.Replace("_script", "");
         string name = field == "boss" && boss != null ? boss
             : (field == "end" || field == "my_end") && prefabs.ContainsKey(own + "_end") ? own + "_end"
-            : fieldPrefab.TryGetValue(field, out var p) ? p : field;
-        return prefabs.TryGetValue(name, out var prefab) ? prefab : Engine.Part(go, field);
+            : fieldPrefab.TryGetValue(own + "." + field, out var p) || fieldPrefab.TryGetValue(field, out p) ? p : field;
+        return prefabs.TryGetValue(name, out var prefab) ? prefab
+            : go.GetComponentsInChildren(typeof(Transform)).Select(t => t.gameObject).FirstOrDefault(part => part.name == name) ?? Engine.Part(go, field);
     }
 }

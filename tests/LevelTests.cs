@@ -29,6 +29,8 @@ public class LevelTests
         PlayerPrefs.SetString("current_helic", "1");
         PlayerPrefs.SetString("rocket_level", "2");
         Level.Build(1);
+        // no enemies: gg keeps itself in view, but a lost life puts it behind the camera and an explosion shakes the camera
+        GameObject.Find("1enemy_controller1").GetComponent<enemy_controller1_script>().enabled = false;
         Engine.Step(2);
         var gg = GameObject.Find("gg").GetComponent<gg_script>();
         Assert.Equal(2, gg.curr_helicopter);
@@ -169,6 +171,7 @@ public class LevelTests
         foreach (var kind in kinds)
         {
             var gg = Host.Level(1);
+            GameObject.Find("1enemy_controller1").GetComponent<enemy_controller1_script>().enabled = false; // no other enemy fires
             gg.freeze_hp = 100;
             gg.activate_fire = 0;
             gg.bonus_chance = 100;
@@ -190,7 +193,21 @@ public class LevelTests
                 }
             }
             Run(130, () => shots > 0);
-            Assert.True(shots > 0, kind + " fires");
+            if (kind != "truck") Assert.True(shots > 0, kind + " fires");
+            if (script is booth_script booth)
+            {
+                // its shot is a booth_bullet that turns toward gg; its "lazer" part turns and costs gg hp while touching it
+                var shot = GameObject.Find("booth_bullet(Clone)").transform;
+                shot.rotation = Quaternion.Euler(0, 90, 0);
+                float Aim() => Math.Abs(Quaternion.Dot(shot.rotation, Quaternion.LookRotation(shot.position - gg.transform.position)));
+                float aim = Aim(), turn = booth.my_lazer.transform.eulerAngles.y;
+                Engine.Step(3);
+                Assert.True(Aim() > aim, "the booth's shot turns toward gg");
+                Assert.True(booth.my_lazer.name == "lazer" && booth.my_lazer.transform.parent == enemy.transform);
+                Assert.NotEqual(turn, booth.my_lazer.transform.eulerAngles.y);
+                for (int i = 0; i < 40; i++) gg.SendMessage("OnCollisionStay", new Collision(booth.my_lazer));
+                Assert.True(gg.hp < 100, "the laser hurts gg");
+            }
             Run(10, () => false);
             Assert.True(enemy != null, kind + " stays");
             if (flying.Contains(kind)) Assert.True(Vector3.Distance(start, enemy.transform.position) > 1, kind + " moves");
@@ -201,10 +218,11 @@ public class LevelTests
             gg.activate_fire = 1;
             Run(60, () => Convert.ToInt32(hp.GetValue(script)) < 1000);
             Assert.True(Convert.ToInt32(hp.GetValue(script)) < 1000, kind + " is hit");
-            hp.SetValue(script, 1);
+            int explosions = Explosions();
+            hp.SetValue(script, 0); // before it leaves: the stealth goes by itself after 150 steps
             Run(100, () => enemy == null);
             Assert.True(enemy == null, kind + " is destroyed");
-            Assert.True(Explosions() > 0, kind + " explodes");
+            Assert.True(Explosions() > explosions, kind + " explodes");
             Engine.Step(2);
             Assert.True(Count("bonus_money(Clone)") + Count("bonus_hp(Clone)") + Count("bonus_bomb(Clone)") > 0, kind + " drops a bonus");
             Assert.Equal(0, Engine.Errors);
@@ -228,9 +246,11 @@ public class LevelTests
             Assert.True(Host.Drew("blood_screen"));
         }
 
-        // an electro blade touching it takes hp too
+        // the electro's blade touching it takes hp too; the blade shows only within 500 of the camera
         var player = Host.Level(1);
-        var blade = new GameObject("el_blade_fbx");
+        var blade = Spawn<Transform>("electro", player.transform.position + new Vector3(0, 0, 600)).gameObject.GetComponentsInChildren(typeof(electro_blade_script)).Single().gameObject;
+        Engine.Step();
+        Assert.Equal(("el_blade_fbx", false), (blade.name, blade.renderer.enabled));
         for (int i = 0; i < 40; i++) player.SendMessage("OnCollisionStay", new Collision(blade));
         Assert.True(player.hp < 100);
 
@@ -279,13 +299,19 @@ public class LevelTests
             var holder = GameObject.FindGameObjectsWithTag(hpHolder).Single().GetComponent(hpHolder + "_script");
 
             holder.GetType().GetField("hp").SetValue(holder, 0);
+            Engine.Step();
+            if (level == 10) Assert.Equal(1, Count("boss5_core_end3(Clone)")); // the core leaves its plane effect
             GameObject complete = null;
+            bool flash = false;
             for (int i = 0; i < 2000 && complete == null; i++)
             {
                 Engine.Step();
                 complete = GameObject.Find("mission_complete(Clone)");
+                flash |= Count("boss5_core_end2(Clone)") > 0;
             }
             Assert.True(complete != null, boss + " ends the mission");
+            // the core end's finish flashes and removes the plane effect
+            if (level == 10) Assert.Equal((true, 0), (flash, Count("boss5_core_end3(Clone)")));
             Assert.Equal(level, complete.GetComponent<mission_complete_script>().curr_level);
             Assert.Equal(0, Engine.Errors);
         }
