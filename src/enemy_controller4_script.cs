@@ -78,7 +78,7 @@ public class enemy_controller4_script : UnityEngine.MonoBehaviour
 			{
 				rel[1] = 0;
 				enemy_position = new UnityEngine.Vector3(50 + start_x + (end_x - start_x - 100) * UnityEngine.Random.value, my_gg.transform.position.y, my_camera.transform.position.z + 400);
-				UnityEngine.Object.Instantiate(bronco, enemy_position, new UnityEngine.Quaternion(0, 0, 0, 0));
+				UnityEngine.Object.Instantiate(bronco, enemy_position, UnityEngine.Quaternion.identity);
 			}
 		}
 		if (step > 500 && step < 1000)
@@ -88,21 +88,21 @@ public class enemy_controller4_script : UnityEngine.MonoBehaviour
 			{
 				rel[0] = 0;
 				enemy_position = new UnityEngine.Vector3(centr_x, my_gg.transform.position.y, my_camera.transform.position.z + 400);
-				my_mig29 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(mig29, enemy_position, new UnityEngine.Quaternion(0, 0, 0, 0));
+				my_mig29 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(mig29, enemy_position, UnityEngine.Quaternion.identity);
 				my_mig29_script = (mig29_script) my_mig29.GetComponent("mig29_script");
 				my_mig29_script.hp = 10;
 				my_mig29_script.speed = 0.5f;
 				my_mig29_script.length = 100;
 				my_mig29_script.transform.localScale = new UnityEngine.Vector3(1.3f, 1.3f, 1.3f);
 				enemy_position = new UnityEngine.Vector3(centr_x - 50, my_gg.transform.position.y, my_camera.transform.position.z + 400);
-				my_mig29 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(mig29, enemy_position, new UnityEngine.Quaternion(0, 0, 0, 0));
+				my_mig29 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(mig29, enemy_position, UnityEngine.Quaternion.identity);
 				my_mig29_script = (mig29_script) my_mig29.GetComponent("mig29_script");
 				my_mig29_script.hp = 10;
 				my_mig29_script.speed = 0.3f;
 				my_mig29_script.length = 130;
 				my_mig29_script.transform.localScale = new UnityEngine.Vector3(1.3f, 1.3f, 1.3f);
 				enemy_position = new UnityEngine.Vector3(centr_x + 50, my_gg.transform.position.y, my_camera.transform.position.z + 400);
-				my_mig29 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(mig29, enemy_position, new UnityEngine.Quaternion(0, 0, 0, 0));
+				my_mig29 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(mig29, enemy_position, UnityEngine.Quaternion.identity);
 				my_mig29_script = (mig29_script) my_mig29.GetComponent("mig29_script");
 				my_mig29_script.hp = 10;
 				my_mig29_script.speed = 0.3f;
@@ -214,7 +214,7 @@ public class enemy_controller4_script : UnityEngine.MonoBehaviour
 			{
 				rel[1] = 0;
 				enemy_position = new UnityEngine.Vector3(100 + (start_x + UnityEngine.Random.value * 100), my_gg.transform.position.y, my_camera.transform.position.z + 400);
-				my_mig29 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(mig29, enemy_position, new UnityEngine.Quaternion(0, 0, 0, 0));
+				my_mig29 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(mig29, enemy_position, UnityEngine.Quaternion.identity);
 				my_mig29_script = (mig29_script) my_mig29.GetComponent("mig29_script");
 				my_mig29_script.hp = 5;
 				my_mig29_script.speed = 0.3f;
@@ -246,7 +246,7 @@ public class enemy_controller4_script : UnityEngine.MonoBehaviour
 			{
 				rel[0] = 0;
 				enemy_position = new UnityEngine.Vector3(50 + start_x + (end_x - start_x - 100) * UnityEngine.Random.value, my_gg.transform.position.y, my_camera.transform.position.z + 400);
-				UnityEngine.Object.Instantiate(bronco, enemy_position, new UnityEngine.Quaternion(0, 0, 0, 0));
+				UnityEngine.Object.Instantiate(bronco, enemy_position, UnityEngine.Quaternion.identity);
 			}
 		}
 		if (step > 4000 && step < 4600)

@@ -164,7 +164,16 @@ namespace UnityEngine
         Quaternion rotationLocal = Quaternion.identity;
         public Vector3 localScale = Vector3.one;
 
-        public Quaternion localRotation { get => rotationLocal; set => rotationLocal = value.Normalized(); }
+        public Quaternion localRotation
+        {
+            get => rotationLocal;
+            set
+            {
+                // as Unity, an all-zero quaternion is no rotation: logged as an error, identity kept
+                if (Quaternion.Dot(value, value) == 0) Engine.LogError("Quaternion To Matrix conversion failed because input Quaternion is invalid {0, 0, 0, 0}");
+                rotationLocal = value.Normalized();
+            }
+        }
 
         public Transform parent
         {

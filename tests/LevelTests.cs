@@ -297,6 +297,16 @@ public class LevelTests
             Assert.True(shots > 0, boss + " fires");
             Assert.True(Host.Drew("boss_hp_layer3"), boss + " draws its hp bar");
             var holder = GameObject.FindGameObjectsWithTag(hpHolder).Single().GetComponent(hpHolder + "_script");
+            if (level == 10) // boss5's second kind of wave: three mig29s, each with a valid rotation
+            {
+                var boss5 = Object.FindObjectsOfType(typeof(boss5_script)).Single();
+                foreach (var (field, value) in new[] { ("step", 351), ("enemy_type", 2), ("enemy_rel", 40) })
+                    typeof(boss5_script).GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(boss5, value);
+                int jets = Count("mig29(Clone)");
+                Engine.Step();
+                Assert.Equal(jets + 3, Count("mig29(Clone)"));
+                Assert.Equal(0, Engine.Errors);
+            }
 
             holder.GetType().GetField("hp").SetValue(holder, 0);
             Engine.Step();

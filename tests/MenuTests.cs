@@ -71,6 +71,7 @@ public class MenuTests
         var links = new MonoBehaviour[] { Host.Make<more_games_script>(), Host.Make<rate_me_script>(), Host.Make<ad_button_script>() };
         var exit = Host.Make<game_exit_script>();
         Engine.Step(6);
+        Assert.All(links, l => Assert.True(Host.Drew((Texture)l.GetType().GetField("image").GetValue(l))));
         foreach (var link in links) Host.Tap(link);
         Assert.Equal(3, Application.openedUrls.Distinct().Count());
         Assert.All(Application.openedUrls, u => Assert.True(u.StartsWith("market://") || u.StartsWith("https://play.google.com/")));

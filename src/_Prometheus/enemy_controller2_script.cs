@@ -62,7 +62,7 @@ public class enemy_controller2_script : MonoBehaviour {
         enemy_position.x = centr_x;
         enemy_position.y = my_gg.transform.position.y;
         enemy_position.z = my_camera.transform.position.z + 400;
-        my_mig29 = Instantiate(mig29, enemy_position, new Quaternion(0, 0, 0, 0)) as GameObject;
+        my_mig29 = Instantiate(mig29, enemy_position, Quaternion.identity) as GameObject;
         my_mig29_script = my_mig29.GetComponent("mig29_script") as mig29_script;
         my_mig29_script.hp = 7;
         my_mig29_script.speed = 0.5f;
@@ -81,13 +81,13 @@ public class enemy_controller2_script : MonoBehaviour {
       enemy_position.x = start_x;
       enemy_position.y = my_gg.transform.position.y;
       enemy_position.z = my_camera.transform.position.z + 400;
-      my_ling = Instantiate(ling, enemy_position, new Quaternion(0, 0, 0, 0)) as GameObject;
+      my_ling = Instantiate(ling, enemy_position, Quaternion.identity) as GameObject;
       my_ling_script = my_ling.GetComponent("ling_script") as ling_script;
       my_ling_script.turn = 1;
       enemy_position.x = end_x;
       enemy_position.y = my_gg.transform.position.y;
       enemy_position.z = my_camera.transform.position.z + 400;
-      my_ling = Instantiate(ling, enemy_position, new Quaternion(0, 0, 0, 0)) as GameObject;
+      my_ling = Instantiate(ling, enemy_position, Quaternion.identity) as GameObject;
       my_ling_script = my_ling.GetComponent("ling_script") as ling_script;
       my_ling_script.turn = 2;
     }
@@ -120,13 +120,13 @@ public class enemy_controller2_script : MonoBehaviour {
       enemy_position.x = start_x;
       enemy_position.y = my_gg.transform.position.y;
       enemy_position.z = my_camera.transform.position.z + 400;
-      my_ling = Instantiate(ling, enemy_position, new Quaternion(0, 0, 0, 0)) as GameObject;
+      my_ling = Instantiate(ling, enemy_position, Quaternion.identity) as GameObject;
       my_ling_script = my_ling.GetComponent("ling_script") as ling_script;
       my_ling_script.turn = 1;
       enemy_position.x = end_x;
       enemy_position.y = my_gg.transform.position.y;
       enemy_position.z = my_camera.transform.position.z + 400;
-      my_ling = Instantiate(ling, enemy_position, new Quaternion(0, 0, 0, 0)) as GameObject;
+      my_ling = Instantiate(ling, enemy_position, Quaternion.identity) as GameObject;
       my_ling_script = my_ling.GetComponent("ling_script") as ling_script;
       my_ling_script.turn = 2;
     }
@@ -235,7 +235,7 @@ public class enemy_controller2_script : MonoBehaviour {
         enemy_position.x = centr_x;
         enemy_position.y = my_gg.transform.position.y;
         enemy_position.z = my_camera.transform.position.z + 400;
-        my_mig29 = Instantiate(mig29, enemy_position, new Quaternion(0, 0, 0, 0)) as GameObject;
+        my_mig29 = Instantiate(mig29, enemy_position, Quaternion.identity) as GameObject;
         my_mig29_script = my_mig29.GetComponent("mig29_script") as mig29_script;
         my_mig29_script.hp = 10;
         my_mig29_script.speed = 0.7f;
@@ -245,7 +245,7 @@ public class enemy_controller2_script : MonoBehaviour {
         enemy_position.x = centr_x - 50;
         enemy_position.y = my_gg.transform.position.y;
         enemy_position.z = my_camera.transform.position.z + 400;
-        my_mig29 = Instantiate(mig29, enemy_position, new Quaternion(0, 0, 0, 0)) as GameObject;
+        my_mig29 = Instantiate(mig29, enemy_position, Quaternion.identity) as GameObject;
         my_mig29_script = my_mig29.GetComponent("mig29_script") as mig29_script;
         my_mig29_script.hp = 10;
         my_mig29_script.speed = 0.4f;
@@ -255,7 +255,7 @@ public class enemy_controller2_script : MonoBehaviour {
         enemy_position.x = centr_x + 50;
         enemy_position.y = my_gg.transform.position.y;
         enemy_position.z = my_camera.transform.position.z + 400;
-        my_mig29 = Instantiate(mig29, enemy_position, new Quaternion(0, 0, 0, 0)) as GameObject;
+        my_mig29 = Instantiate(mig29, enemy_position, Quaternion.identity) as GameObject;
         my_mig29_script = my_mig29.GetComponent("mig29_script") as mig29_script;
         my_mig29_script.hp = 10;
         my_mig29_script.speed = 0.4f;
@@ -272,13 +272,13 @@ public class enemy_controller2_script : MonoBehaviour {
       enemy_position.x = start_x;
       enemy_position.y = my_gg.transform.position.y;
       enemy_position.z = my_camera.transform.position.z + 400;
-      my_ling = Instantiate(ling, enemy_position, new Quaternion(0, 0, 0, 0)) as GameObject;
+      my_ling = Instantiate(ling, enemy_position, Quaternion.identity) as GameObject;
       my_ling_script = my_ling.GetComponent("ling_script") as ling_script;
       my_ling_script.turn = 1;
       enemy_position.x = end_x;
       enemy_position.y = my_gg.transform.position.y;
       enemy_position.z = my_camera.transform.position.z + 400;
-      my_ling = Instantiate(ling, enemy_position, new Quaternion(0, 0, 0, 0)) as GameObject;
+      my_ling = Instantiate(ling, enemy_position, Quaternion.identity) as GameObject;
       my_ling_script = my_ling.GetComponent("ling_script") as ling_script;
       my_ling_script.turn = 2;
     }
@@ -291,7 +291,7 @@ public class enemy_controller2_script : MonoBehaviour {
         enemy_position.x = centr_x;
         enemy_position.y = my_gg.transform.position.y;
         enemy_position.z = my_camera.transform.position.z + 400;
-        my_mig29 = Instantiate(mig29, enemy_position, new Quaternion(0, 0, 0, 0)) as GameObject;
+        my_mig29 = Instantiate(mig29, enemy_position, Quaternion.identity) as GameObject;
         my_mig29_script = my_mig29.GetComponent("mig29_script") as mig29_script;
         my_mig29_script.hp = 30;
         my_mig29_script.speed = 0.4f;
@@ -344,13 +344,13 @@ public class enemy_controller2_script : MonoBehaviour {
       enemy_position.x = start_x;
       enemy_position.y = my_gg.transform.position.y;
       enemy_position.z = my_camera.transform.position.z + 400;
-      my_ling = Instantiate(ling, enemy_position, new Quaternion(0, 0, 0, 0)) as GameObject;
+      my_ling = Instantiate(ling, enemy_position, Quaternion.identity) as GameObject;
       my_ling_script = my_ling.GetComponent("ling_script") as ling_script;
       my_ling_script.turn = 1;
       enemy_position.x = end_x;
       enemy_position.y = my_gg.transform.position.y;
       enemy_position.z = my_camera.transform.position.z + 400;
-      my_ling = Instantiate(ling, enemy_position, new Quaternion(0, 0, 0, 0)) as GameObject;
+      my_ling = Instantiate(ling, enemy_position, Quaternion.identity) as GameObject;
       my_ling_script = my_ling.GetComponent("ling_script") as ling_script;
       my_ling_script.turn = 2;
     }
@@ -363,14 +363,14 @@ public class enemy_controller2_script : MonoBehaviour {
           enemy_position.x = start_x;
           enemy_position.y = my_gg.transform.position.y;
           enemy_position.z = my_camera.transform.position.z + 400;
-          my_ling = Instantiate(ling, enemy_position, new Quaternion(0, 0, 0, 0)) as GameObject;
+          my_ling = Instantiate(ling, enemy_position, Quaternion.identity) as GameObject;
           my_ling_script = my_ling.GetComponent("ling_script") as ling_script;
           my_ling_script.turn = 1;
         } else {
           enemy_position.x = end_x;
           enemy_position.y = my_gg.transform.position.y;
           enemy_position.z = my_camera.transform.position.z + 400;
-          my_ling = Instantiate(ling, enemy_position, new Quaternion(0, 0, 0, 0)) as GameObject;
+          my_ling = Instantiate(ling, enemy_position, Quaternion.identity) as GameObject;
           my_ling_script = my_ling.GetComponent("ling_script") as ling_script;
           my_ling_script.turn = 2;
         }
@@ -385,7 +385,7 @@ public class enemy_controller2_script : MonoBehaviour {
         enemy_position.x = 50 + start_x + (end_x - start_x - 100) * Random.value;
         enemy_position.y = my_gg.transform.position.y;
         enemy_position.z = my_camera.transform.position.z + 400;
-        Instantiate(bronco, enemy_position, new Quaternion(0, 0, 0, 0));
+        Instantiate(bronco, enemy_position, Quaternion.identity);
       }
 
       rel[1] = rel[1] + 1;
@@ -394,7 +394,7 @@ public class enemy_controller2_script : MonoBehaviour {
         enemy_position.x = centr_x - 50;
         enemy_position.y = my_gg.transform.position.y;
         enemy_position.z = my_camera.transform.position.z + 400;
-        my_mig29 = Instantiate(mig29, enemy_position, new Quaternion(0, 0, 0, 0)) as GameObject;
+        my_mig29 = Instantiate(mig29, enemy_position, Quaternion.identity) as GameObject;
         my_mig29_script = my_mig29.GetComponent("mig29_script") as mig29_script;
         my_mig29_script.hp = 10;
         my_mig29_script.speed = 0.7f;
@@ -404,7 +404,7 @@ public class enemy_controller2_script : MonoBehaviour {
         enemy_position.x = centr_x + 50;
         enemy_position.y = my_gg.transform.position.y;
         enemy_position.z = my_camera.transform.position.z + 400;
-        my_mig29 = Instantiate(mig29, enemy_position, new Quaternion(0, 0, 0, 0)) as GameObject;
+        my_mig29 = Instantiate(mig29, enemy_position, Quaternion.identity) as GameObject;
         my_mig29_script = my_mig29.GetComponent("mig29_script") as mig29_script;
         my_mig29_script.hp = 10;
         my_mig29_script.speed = 0.7f;

@@ -84,21 +84,21 @@ public class enemy_controller10_script : MonoBehaviour
 			{
 				rel[0] = 0;
 				enemy_position = new Vector3(centr_x, my_gg.transform.position.y, my_camera.transform.position.z + 400f);
-				my_mig29 = (GameObject)(object)UnityEngine.Object.Instantiate(mig29, enemy_position, new Quaternion(0f, 0f, 0f, 0f));
+				my_mig29 = (GameObject)(object)UnityEngine.Object.Instantiate(mig29, enemy_position, Quaternion.identity);
 				my_mig29_script = RuntimeServices.Coerce<mig29_script>(my_mig29.GetComponent("mig29_script"));
 				my_mig29_script.hp = 20;
 				my_mig29_script.speed = 0.5f;
 				my_mig29_script.length = 100;
 				((Component)my_mig29_script).transform.localScale = new Vector3(1.3f, 1.3f, 1.3f);
 				enemy_position = new Vector3(centr_x - 50, my_gg.transform.position.y, my_camera.transform.position.z + 400f);
-				my_mig29 = (GameObject)(object)UnityEngine.Object.Instantiate(mig29, enemy_position, new Quaternion(0f, 0f, 0f, 0f));
+				my_mig29 = (GameObject)(object)UnityEngine.Object.Instantiate(mig29, enemy_position, Quaternion.identity);
 				my_mig29_script = RuntimeServices.Coerce<mig29_script>(my_mig29.GetComponent("mig29_script"));
 				my_mig29_script.hp = 20;
 				my_mig29_script.speed = 0.3f;
 				my_mig29_script.length = 130;
 				((Component)my_mig29_script).transform.localScale = new Vector3(1.5f, 1.5f, 1.5f);
 				enemy_position = new Vector3(centr_x + 50, my_gg.transform.position.y, my_camera.transform.position.z + 400f);
-				my_mig29 = (GameObject)(object)UnityEngine.Object.Instantiate(mig29, enemy_position, new Quaternion(0f, 0f, 0f, 0f));
+				my_mig29 = (GameObject)(object)UnityEngine.Object.Instantiate(mig29, enemy_position, Quaternion.identity);
 				my_mig29_script = RuntimeServices.Coerce<mig29_script>(my_mig29.GetComponent("mig29_script"));
 				my_mig29_script.hp = 20;
 				my_mig29_script.speed = 0.3f;
@@ -142,7 +142,7 @@ public class enemy_controller10_script : MonoBehaviour
 					if (!(UnityEngine.Random.value <= 0.5f))
 					{
 						enemy_position = new Vector3(start_x, my_gg.transform.position.y, my_camera.transform.position.z + 400f);
-						my_ling = (GameObject)(object)UnityEngine.Object.Instantiate(ling, enemy_position, new Quaternion(0f, 0f, 0f, 0f));
+						my_ling = (GameObject)(object)UnityEngine.Object.Instantiate(ling, enemy_position, Quaternion.identity);
 						my_ling_script = RuntimeServices.Coerce<ling_script>(my_ling.GetComponent("ling_script"));
 						my_ling_script.turn = 1;
 						my_ling_script.hp = 15;
@@ -150,7 +150,7 @@ public class enemy_controller10_script : MonoBehaviour
 					else
 					{
 						enemy_position = new Vector3(end_x, my_gg.transform.position.y, my_camera.transform.position.z + 400f);
-						my_ling = (GameObject)(object)UnityEngine.Object.Instantiate(ling, enemy_position, new Quaternion(0f, 0f, 0f, 0f));
+						my_ling = (GameObject)(object)UnityEngine.Object.Instantiate(ling, enemy_position, Quaternion.identity);
 						my_ling_script = RuntimeServices.Coerce<ling_script>(my_ling.GetComponent("ling_script"));
 						my_ling_script.turn = 2;
 						my_ling_script.hp = 15;

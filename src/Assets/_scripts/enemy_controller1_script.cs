@@ -159,11 +159,11 @@ public class enemy_controller1_script : MonoBehaviour
             {
                 rel[2] = 0;
                 enemy_position = new Vector3(start_x, my_gg.transform.position.y, my_camera.transform.position.z + 400f);
-                my_ling = (GameObject)(object)UnityEngine.Object.Instantiate(ling, enemy_position, new Quaternion(0f, 0f, 0f, 0f));
+                my_ling = (GameObject)(object)UnityEngine.Object.Instantiate(ling, enemy_position, Quaternion.identity);
                 my_ling_script = RuntimeServices.Coerce<ling_script>(my_ling.GetComponent("ling_script"));
                 my_ling_script.turn = 1;
                 enemy_position = new Vector3(end_x, my_gg.transform.position.y, my_camera.transform.position.z + 400f);
-                my_ling = (GameObject)(object)UnityEngine.Object.Instantiate(ling, enemy_position, new Quaternion(0f, 0f, 0f, 0f));
+                my_ling = (GameObject)(object)UnityEngine.Object.Instantiate(ling, enemy_position, Quaternion.identity);
                 my_ling_script = RuntimeServices.Coerce<ling_script>(my_ling.GetComponent("ling_script"));
                 my_ling_script.turn = 2;
             }

@@ -90,7 +90,7 @@ public class enemy_controller5_script : MonoBehaviour
             {
                 rel[2] = 0;
                 enemy_position = new Vector3(50 + start_x + (end_x - start_x - 100) * UnityEngine.Random.value, my_gg.transform.position.y, my_camera.transform.position.z + 400);
-                UnityEngine.Object.Instantiate(bronco, enemy_position, new Quaternion(0, 0, 0, 0));
+                UnityEngine.Object.Instantiate(bronco, enemy_position, Quaternion.identity);
             }
         }
         if (step == 1500)
@@ -104,11 +104,11 @@ public class enemy_controller5_script : MonoBehaviour
             {
                 rel[0] = 0;
                 enemy_position = new Vector3(start_x, my_gg.transform.position.y, my_camera.transform.position.z + 400);
-                my_ling = (GameObject)UnityEngine.Object.Instantiate(ling, enemy_position, new Quaternion(0, 0, 0, 0));
+                my_ling = (GameObject)UnityEngine.Object.Instantiate(ling, enemy_position, Quaternion.identity);
                 my_ling_script = (ling_script)my_ling.GetComponent("ling_script");
                 my_ling_script.turn = 1;
                 enemy_position = new Vector3(end_x, my_gg.transform.position.y, my_camera.transform.position.z + 400);
-                my_ling = (GameObject)UnityEngine.Object.Instantiate(ling, enemy_position, new Quaternion(0, 0, 0, 0));
+                my_ling = (GameObject)UnityEngine.Object.Instantiate(ling, enemy_position, Quaternion.identity);
                 my_ling_script = (ling_script)my_ling.GetComponent("ling_script");
                 my_ling_script.turn = 2;
             }

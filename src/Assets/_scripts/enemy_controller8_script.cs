@@ -90,14 +90,14 @@ public class enemy_controller8_script : MonoBehaviour
             {
                 rel[0] = 0;
                 enemy_position = new Vector3(centr_x - 50, my_gg.transform.position.y, my_camera.transform.position.z + 400);
-                my_mig29 = (GameObject)UnityEngine.Object.Instantiate(mig29, enemy_position, new Quaternion(0, 0, 0, 0));
+                my_mig29 = (GameObject)UnityEngine.Object.Instantiate(mig29, enemy_position, Quaternion.identity);
                 my_mig29_script = (mig29_script)my_mig29.GetComponent("mig29_script");
                 my_mig29_script.hp = 14;
                 my_mig29_script.speed = 0.5f;
                 my_mig29_script.length = 130;
                 my_mig29_script.transform.localScale = new Vector3(1.3f, 1.3f, 1.3f);
                 enemy_position = new Vector3(centr_x + 50, my_gg.transform.position.y, my_camera.transform.position.z + 400);
-                my_mig29 = (GameObject)UnityEngine.Object.Instantiate(mig29, enemy_position, new Quaternion(0, 0, 0, 0));
+                my_mig29 = (GameObject)UnityEngine.Object.Instantiate(mig29, enemy_position, Quaternion.identity);
                 my_mig29_script = (mig29_script)my_mig29.GetComponent("mig29_script");
                 my_mig29_script.hp = 14;
                 my_mig29_script.speed = 0.5f;
@@ -131,11 +131,11 @@ public class enemy_controller8_script : MonoBehaviour
             {
                 rel[0] = 0;
                 enemy_position = new Vector3(start_x, my_gg.transform.position.y, my_camera.transform.position.z + 400);
-                my_ling = (GameObject)UnityEngine.Object.Instantiate(ling, enemy_position, new Quaternion(0, 0, 0, 0));
+                my_ling = (GameObject)UnityEngine.Object.Instantiate(ling, enemy_position, Quaternion.identity);
                 my_ling_script = (ling_script)my_ling.GetComponent("ling_script");
                 my_ling_script.turn = 1;
                 enemy_position = new Vector3(end_x, my_gg.transform.position.y, my_camera.transform.position.z + 400);
-                my_ling = (GameObject)UnityEngine.Object.Instantiate(ling, enemy_position, new Quaternion(0, 0, 0, 0));
+                my_ling = (GameObject)UnityEngine.Object.Instantiate(ling, enemy_position, Quaternion.identity);
                 my_ling_script = (ling_script)my_ling.GetComponent("ling_script");
                 my_ling_script.turn = 2;
             }
@@ -144,7 +144,7 @@ public class enemy_controller8_script : MonoBehaviour
             {
                 rel[2] = 0;
                 enemy_position = new Vector3(50 + start_x + (end_x - start_x - 100) * UnityEngine.Random.value, my_gg.transform.position.y, my_camera.transform.position.z + 400);
-                UnityEngine.Object.Instantiate(bronco, enemy_position, new Quaternion(0, 0, 0, 0));
+                UnityEngine.Object.Instantiate(bronco, enemy_position, Quaternion.identity);
             }
         }
         if (step == 3100)

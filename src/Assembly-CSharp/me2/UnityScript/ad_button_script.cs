@@ -78,6 +78,7 @@ public class ad_button_script : MonoBehaviour
 	{
 		GUI.depth = 0;
 		GUIUtility.ScaleAroundPivot(new Vector2(this.scale, this.scale), new Vector2(this.x + this.width / 2, this.y + this.height / 2));
+		GUI.DrawTexture(new Rect(this.x, this.y, this.width, this.height), this.image);
 	}
 	
 	public virtual void  Main()

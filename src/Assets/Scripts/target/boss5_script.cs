@@ -190,7 +190,7 @@ public class boss5_script : MonoBehaviour
 						{
 							enemy_rel = 0;
 							enemy_position = new Vector3(centr_x, my_gg.transform.position.y + 20, my_camera.transform.position.z + 400);
-							my_mig29 = Instantiate(mig29, enemy_position, new Quaternion(0,0,0,0)) as GameObject;
+							my_mig29 = Instantiate(mig29, enemy_position, Quaternion.identity) as GameObject;
 							my_mig29_script = my_mig29.GetComponent("mig29_script") as mig29_script;
 							my_mig29_script.hp = 10;
 							my_mig29_script.speed = 0.5f;
@@ -198,7 +198,7 @@ public class boss5_script : MonoBehaviour
 							my_mig29_script.transform.localScale = new Vector3(1.3f, 1.3f, 1.3f);
 							
 							enemy_position = new Vector3(centr_x -50, my_gg.transform.position.y + 20, my_camera.transform.position.z + 400);
-							my_mig29 = Instantiate(mig29, enemy_position, new Quaternion(0,0,0,0)) as GameObject;
+							my_mig29 = Instantiate(mig29, enemy_position, Quaternion.identity) as GameObject;
 							my_mig29_script = my_mig29.GetComponent("mig29_script") as mig29_script;
 							my_mig29_script.hp = 10;
 							my_mig29_script.speed = 0.3f;
@@ -206,7 +206,7 @@ public class boss5_script : MonoBehaviour
 							my_mig29_script.transform.localScale = new Vector3(1.3f, 1.3f, 1.3f);
 							
 							enemy_position = new Vector3(centr_x +50, my_gg.transform.position.y + 20, my_camera.transform.position.z + 400);
-							my_mig29 = Instantiate(mig29, enemy_position, new Quaternion(0,0,0,0)) as GameObject;
+							my_mig29 = Instantiate(mig29, enemy_position, Quaternion.identity) as GameObject;
 							my_mig29_script = my_mig29.GetComponent("mig29_script") as mig29_script;
 							my_mig29_script.hp = 10;
 							my_mig29_script.speed = 0.3f;

@@ -102,10 +102,10 @@ public class bronco_script : MonoBehaviour {
 		if(step < 70){
 			bullet_rel++;
 			if(bullet_rel == 13){
-			my_bullet = Instantiate(shell, cannon_position1, new Quaternion(0, 0, 0, 0)) as GameObject;
+			my_bullet = Instantiate(shell, cannon_position1, Quaternion.identity) as GameObject;
 			my_bullet_script = my_bullet.GetComponent("enemy_bullet1_script") as enemy_bullet1_script;
 			my_bullet_script.speed = 5 / my_gg_script.fps_mode;
-			my_bullet = Instantiate(shell, cannon_position2, new Quaternion(0, 0, 0, 0)) as GameObject;
+			my_bullet = Instantiate(shell, cannon_position2, Quaternion.identity) as GameObject;
 			my_bullet_script = my_bullet.GetComponent("enemy_bullet1_script") as enemy_bullet1_script;
 			my_bullet_script.speed = 5 / my_gg_script.fps_mode;
 			bullet_rel = 0;
