@@ -60,13 +60,16 @@ static class Host
 
     public static void Tap(object script) => Tap(Middle(script));
 
-    /// <summary>A finger sliding across the screen from one x to another, at a height from the top.</summary>
-    public static void Swipe(float fromX, float toX, float yTop)
+    /// <summary>A finger sliding across the screen from one x to another, at a height from the top, over some frames.</summary>
+    public static void Swipe(float fromX, float toX, float yTop, int frames = 1)
     {
         Engine.Touch(fromX, Screen.height - yTop, TouchPhase.Began);
         Engine.Step();
-        Engine.Touch(toX, Screen.height - yTop, TouchPhase.Moved);
-        Engine.Step();
+        for (int i = 1; i <= frames; i++)
+        {
+            Engine.Touch(fromX + (toX - fromX) * i / frames, Screen.height - yTop, TouchPhase.Moved);
+            Engine.Step();
+        }
         Engine.Touch(toX, Screen.height - yTop, TouchPhase.Ended);
         Engine.Step();
     }

@@ -297,6 +297,17 @@ public class LevelTests
             Assert.True(shots > 0, boss + " fires");
             Assert.True(Host.Drew("boss_hp_layer3"), boss + " draws its hp bar");
             var holder = GameObject.FindGameObjectsWithTag(hpHolder).Single().GetComponent(hpHolder + "_script");
+            if (level == 2) // back in mode 1 boss1 heads straight for the middle of the map, 300 ahead of the camera
+            {
+                var boss1 = (boss1_script)Object.FindObjectsOfType(typeof(boss1_script)).Single();
+                foreach (var (field, value) in new[] { ("mode", 3), ("step", 300) })
+                    typeof(boss1_script).GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(boss1, value);
+                var from = new Vector3((GameObject.Find("cube1").transform.position.x + GameObject.Find("cube2").transform.position.x) / 2, boss1.transform.position.y, GameObject.Find("camera").transform.position.z + 400);
+                boss1.transform.position = from;
+                boss1.transform.rotation = Quaternion.identity;
+                Engine.Step();
+                Assert.Equal((0f, -1f), ((float)Math.Round(boss1.transform.position.x - from.x, 3), (float)Math.Round(boss1.transform.position.z - from.z, 3)));
+            }
             if (level == 10) // boss5's second kind of wave: three mig29s, each with a valid rotation
             {
                 var boss5 = Object.FindObjectsOfType(typeof(boss5_script)).Single();

@@ -152,7 +152,7 @@ public class MenuTests
         Assert.Contains("LoadBannerAd", AdmobAd.Calls);
         Assert.Equal(new[] { "difficulty:core" }, Object.FindObjectsOfType(typeof(text_drawer_script)).Cast<text_drawer_script>().Select(t => t.text));
 
-        Host.Swipe(600, 300, 100);
+        Host.Swipe(600, 560, 100, 8); // 5 px a frame
         Assert.Equal(2, selecter.current_mission);
         Engine.Press("d");
         Engine.Step();
@@ -205,6 +205,8 @@ public class MenuTests
         var play = Host.Make<button_play_mission_script>("button_play");
         Engine.Step(6);
         var pointer = (pointer_script)Object.FindObjectsOfType(typeof(pointer_script))[0];
+        Host.Swipe(600, 560, 100, 8); // 5 px a frame
+        Assert.Equal(1, selecter.current_mission);
         Host.Tap(left);
         Assert.Equal(0, selecter.current_mission);
         for (int i = 0; i < 4; i++) Host.Tap(right);

@@ -51,7 +51,7 @@ private  string now_clear;
 
 private  float selecter_y;
 
-public helicopter_selecter(){
+public virtual void Awake(){
 blocked_width = Screen.width/6;
 blocked_height = Screen.height/6;
 
@@ -146,7 +146,7 @@ drawed_x = drawed_x + 25.3f;
 if(drawed_x > start_x){drawed_x = start_x;foreach (Touch touch in Input.touches)
 {touch_x = touch.position.x;}};
 
-} else{
+} else if (drawed_x > start_x){
 drawed_x = drawed_x - 25.3f;
 if(drawed_x < start_x){drawed_x = start_x;foreach (Touch touch in Input.touches)
 {touch_x = touch.position.x;}};

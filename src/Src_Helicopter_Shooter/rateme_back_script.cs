@@ -5,7 +5,7 @@ public class rateme_back_script : MonoBehaviour {
     public Texture2D image, text1, text2, unlock_image;
     private float text1_width, text1_height, text1_x, text1_y, text2_width, text2_height, text2_x, text2_y, unlock_width, unlock_height, unlock_x, unlock_y;
     private back_rateme_script my_play_script;
-    public rateme_back_script()
+    public void Awake()
     {
         text1_width = Screen.width * 0.7f;
         text1_height = Screen.height * 0.1f;

@@ -110,9 +110,9 @@ public class boss1_script : MonoBehaviour
                 if (centr.x > transform.position.x) r1 = 1; else r1 = 2;
                 if (centr.z > transform.position.z) r2 = 1; else r2 = 2;
                 transform.position = new Vector3(
-                    transform.position.x + speed / 2 * Mathf.Sin(Mathf.Atan2(angle.x, angle.z) * Mathf.Rad2Deg),
+                    transform.position.x + speed / 2 * Mathf.Sin(Mathf.Atan2(angle.x, angle.z)),
                     transform.position.y,
-                    transform.position.z + speed / 2 * Mathf.Cos(Mathf.Atan2(angle.x, angle.z) * Mathf.Rad2Deg));
+                    transform.position.z + speed / 2 * Mathf.Cos(Mathf.Atan2(angle.x, angle.z)));
             } else {
                 if (bullet_rel > 20) {
                     bullet_rel = 0;

@@ -40,6 +40,10 @@ public class mission_selecter_script : MonoBehaviour
 		total_elements = 10; // this is count of images
 		all_mission_image = new Texture2D[total_elements]; // store every 'image_#' for specific mission. remember to drag 'game_logo' image in scene (fix)
 		all_mission_text = new string[total_elements]; // store every 'description' for specific mission_image. remember to count this in 'all_mission_image' is you change total_elements
+	}
+	
+	public virtual void Awake() // screen sizes are read once the scene is loaded
+	{
 		// SET DEFAULT BLOCKED IMAGE SIZE
 		blocked_width = (Screen.width/6);
 		blocked_height = (Screen.height/6);
@@ -144,7 +148,7 @@ public class mission_selecter_script : MonoBehaviour
 					touch_x = curr_finger.position.x;
 			}
 		}
-		else
+		else if (drawed_x > start_x)
 		{
 			drawed_x -= 25.3f;
 			if (drawed_x < start_x)
