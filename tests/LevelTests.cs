@@ -144,6 +144,15 @@ public class LevelTests
             Assert.True(spawned > 0, "level " + n + " spawns enemies");
             Assert.True((int)step.GetValue(controller) > 500);
 
+            if (n == 1) // the ling pair of level 1's middle waves, each with a valid rotation
+            {
+                step.SetValue(controller, 1301);
+                ((int[])controller.GetType().GetField("rel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(controller))[2] = 250;
+                var before = Object.FindObjectsOfType(typeof(ling_script)).ToList();
+                Engine.Step();
+                Assert.Equal(2, Object.FindObjectsOfType(typeof(ling_script)).Except(before).Count());
+                Assert.Equal(0, Engine.Errors);
+            }
             step.SetValue(controller, end[n] - 20);
             Engine.Step(150);
             if (boss[n] == null)
@@ -313,9 +322,9 @@ public class LevelTests
                 var boss5 = Object.FindObjectsOfType(typeof(boss5_script)).Single();
                 foreach (var (field, value) in new[] { ("step", 351), ("enemy_type", 2), ("enemy_rel", 40) })
                     typeof(boss5_script).GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(boss5, value);
-                int jets = Count("mig29(Clone)");
+                var before = Object.FindObjectsOfType(typeof(mig29_script)).ToList();
                 Engine.Step();
-                Assert.Equal(jets + 3, Count("mig29(Clone)"));
+                Assert.Equal(3, Object.FindObjectsOfType(typeof(mig29_script)).Except(before).Count());
                 Assert.Equal(0, Engine.Errors);
             }
 
