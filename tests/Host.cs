@@ -39,7 +39,7 @@ static class Host
     public static T Make<T>(string name = null) where T : MonoBehaviour =>
         (T)global::Level.Make(name ?? typeof(T).Name, typeof(T)).GetComponent(typeof(T));
 
-    static FieldInfo Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+    public static FieldInfo Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 
     /// <summary>The middle of where a script takes touches: its mask, else the button it draws (y from the top).</summary>
     public static Vector2 Middle(object script)

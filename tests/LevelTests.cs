@@ -147,7 +147,7 @@ public class LevelTests
             if (n == 1) // the ling pair of level 1's middle waves, each with a valid rotation
             {
                 step.SetValue(controller, 1301);
-                ((int[])controller.GetType().GetField("rel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(controller))[2] = 250;
+                ((int[])Host.Field(controller, "rel").GetValue(controller))[2] = 250;
                 var before = Object.FindObjectsOfType(typeof(ling_script)).ToList();
                 Engine.Step();
                 Assert.Equal(2, Object.FindObjectsOfType(typeof(ling_script)).Except(before).Count());
@@ -310,7 +310,7 @@ public class LevelTests
             {
                 var boss1 = (boss1_script)Object.FindObjectsOfType(typeof(boss1_script)).Single();
                 foreach (var (field, value) in new[] { ("mode", 3), ("step", 300) })
-                    typeof(boss1_script).GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(boss1, value);
+                    Host.Field(boss1, field).SetValue(boss1, value);
                 var from = new Vector3((GameObject.Find("cube1").transform.position.x + GameObject.Find("cube2").transform.position.x) / 2, boss1.transform.position.y, GameObject.Find("camera").transform.position.z + 400);
                 boss1.transform.position = from;
                 boss1.transform.rotation = Quaternion.identity;
@@ -321,7 +321,7 @@ public class LevelTests
             {
                 var boss5 = Object.FindObjectsOfType(typeof(boss5_script)).Single();
                 foreach (var (field, value) in new[] { ("step", 351), ("enemy_type", 2), ("enemy_rel", 40) })
-                    typeof(boss5_script).GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(boss5, value);
+                    Host.Field(boss5, field).SetValue(boss5, value);
                 var before = Object.FindObjectsOfType(typeof(mig29_script)).ToList();
                 Engine.Step();
                 Assert.Equal(3, Object.FindObjectsOfType(typeof(mig29_script)).Except(before).Count());
