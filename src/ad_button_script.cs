@@ -38,20 +38,18 @@ public class ad_button_script : MonoBehaviour
 		this.mask_y = this.y;
 		if (this.mask_width != this.width)
 		{
-			float c = this.mask_width - this.width;
-			this.mask_x = this.mask_x - c / 2;
+			float mask_for_width = this.mask_width - this.width;
+			this.mask_x = this.mask_x - mask_for_width / 2;
 		}
 		if (this.mask_height != this.height)
 		{
-			float d = this.mask_height - this.height;
-			this.mask_y = this.mask_y - d / 2;
+			float mask_for_height = this.mask_height - this.height;
+			this.mask_y = this.mask_y - mask_for_height / 2;
 		}
 	}
 	
 	public virtual void  Update()
 	{
-		float j = Input.mousePosition.x;
-		float k = Screen.height - Input.mousePosition.y;
 		int i = 0;
 		while (i < Input.touchCount)
 		{

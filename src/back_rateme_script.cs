@@ -34,8 +34,6 @@ public class back_rateme_script : MonoBehaviour {
     }
     public void Update()
     {
-        float mouse_x = Input.mousePosition.x;
-        float mouse_y = Screen.height - Input.mousePosition.y;
 
         int kk;
         for (kk = 0; kk < Input.touchCount; kk++)

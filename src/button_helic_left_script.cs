@@ -39,13 +39,13 @@ public class button_helic_left_script : MonoBehaviour
 		this.mask_y = this.y;
 		if (this.mask_width != this.width)
 		{
-			float c = this.mask_width - this.width;
-			this.mask_x = this.mask_x - c / 2;
+			float mask_for_width = this.mask_width - this.width;
+			this.mask_x = this.mask_x - mask_for_width / 2;
 		}
 		if (this.mask_height != this.height)
 		{
-			float d = this.mask_height - this.height;
-			this.mask_y = this.mask_y - d / 2;
+			float mask_for_height = this.mask_height - this.height;
+			this.mask_y = this.mask_y - mask_for_height / 2;
 		}
 		this.my_helicopter_selecter = GameObject.Find("helicopter_selecter");
 		this.my_helicopter_selecter_script = (helicopter_selecter) my_helicopter_selecter.GetComponent("helicopter_selecter");
@@ -53,21 +53,19 @@ public class button_helic_left_script : MonoBehaviour
 	
 	public virtual void  Update()
 	{
-		float h = Input.mousePosition.x;
-		float i = Screen.height - Input.mousePosition.y;
-		int g = 0;
-		while (g < Input.touchCount)
+		int i = 0;
+		while (i < Input.touchCount)
 		{
-			this.touch_x = Input.GetTouch(g).position.x;
-			this.touch_y = Screen.height - Input.GetTouch(g).position.y;
+			this.touch_x = Input.GetTouch(i).position.x;
+			this.touch_y = Screen.height - Input.GetTouch(i).position.y;
 			if (!(this.touch_x <= this.mask_x) && !(this.touch_x >= this.mask_x + this.mask_width) && !(this.touch_y <= this.mask_y) && !(this.touch_y >= this.mask_y + this.mask_height))
 			{
-				if (Input.GetTouch(g).phase == TouchPhase.Began && this.my_helicopter_selecter_script.current_mission > 0)
+				if (Input.GetTouch(i).phase == TouchPhase.Began && this.my_helicopter_selecter_script.current_mission > 0)
 				{
 					this.my_helicopter_selecter_script.current_mission = this.my_helicopter_selecter_script.current_mission - 1;
 				}
 			}
-			g++;
+			i++;
 		}
 		this.draw = 1;
 		if (this.my_helicopter_selecter_script.current_mission == 0)

@@ -39,13 +39,13 @@ public class button_helic_right_script : MonoBehaviour
 		this.mask_y = this.y;
 		if (this.mask_width != this.width)
 		{
-			float d = this.mask_width - this.width;
-			this.mask_x = this.mask_x - d / 2;
+			float mask_for_width = this.mask_width - this.width;
+			this.mask_x = this.mask_x - mask_for_width / 2;
 		}
 		if (this.mask_height != this.height)
 		{
-			float e = this.mask_height - this.height;
-			this.mask_y = this.mask_y - e / 2;
+			float mask_for_height = this.mask_height - this.height;
+			this.mask_y = this.mask_y - mask_for_height / 2;
 		}
 		this.my_helicopter_selecter = GameObject.Find("helicopter_selecter");
 		this.my_helicopter_selecter_script = (helicopter_selecter) my_helicopter_selecter.GetComponent("helicopter_selecter");
@@ -53,21 +53,19 @@ public class button_helic_right_script : MonoBehaviour
 	
 	public virtual void  Update()
 	{
-		float i = Input.mousePosition.x;
-		float j = Screen.height - Input.mousePosition.y;
-		int h = 0;
-		while (h < Input.touchCount)
+		int i = 0;
+		while (i < Input.touchCount)
 		{
-			this.touch_x = Input.GetTouch(h).position.x;
-			this.touch_y = Screen.height - Input.GetTouch(h).position.y;
+			this.touch_x = Input.GetTouch(i).position.x;
+			this.touch_y = Screen.height - Input.GetTouch(i).position.y;
 			if (!(this.touch_x <= this.mask_x) && !(this.touch_x >= this.mask_x + this.mask_width) && !(this.touch_y <= this.mask_y) && !(this.touch_y >= this.mask_y + this.mask_height))
 			{
-				if (Input.GetTouch(h).phase == TouchPhase.Began && this.my_helicopter_selecter_script.current_mission < ((System.Array) this.my_helicopter_selecter_script.all_mission_image).Length - 1)
+				if (Input.GetTouch(i).phase == TouchPhase.Began && this.my_helicopter_selecter_script.current_mission < this.my_helicopter_selecter_script.all_mission_image.Length - 1)
 				{
 					this.my_helicopter_selecter_script.current_mission = this.my_helicopter_selecter_script.current_mission + 1;
 				}
 			}
-			h++;
+			i++;
 		}
 		this.draw = 1;
 		if (this.my_helicopter_selecter_script.current_mission == 2)

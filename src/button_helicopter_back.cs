@@ -38,13 +38,13 @@ public class button_helicopter_back : MonoBehaviour
 		this.mask_y = this.y;
 		if (this.mask_width != this.width)
 		{
-			float e = this.mask_width - this.width;
-			this.mask_x = this.mask_x - e / 2;
+			float mask_for_width = this.mask_width - this.width;
+			this.mask_x = this.mask_x - mask_for_width / 2;
 		}
 		if (this.mask_height != this.height)
 		{
-			float f = this.mask_height - this.height;
-			this.mask_y = this.mask_y - f / 2;
+			float mask_for_height = this.mask_height - this.height;
+			this.mask_y = this.mask_y - mask_for_height / 2;
 		}
 	}
 	
@@ -52,8 +52,6 @@ public class button_helicopter_back : MonoBehaviour
 	{
 		if (this.button_play.draw_loading == 0)
 		{
-			float j = Input.mousePosition.x;
-			float k = Screen.height - Input.mousePosition.y;
 			int i = 0;
 			while (i < Input.touchCount)
 			{

@@ -39,20 +39,18 @@ public class button_play_script : MonoBehaviour
 		this.mask_y = this.y;
 		if (this.mask_width != this.width)
 		{
-			float d = this.mask_width - this.width;
-			this.mask_x = this.mask_x - d / 2;
+			float mask_for_width = this.mask_width - this.width;
+			this.mask_x = this.mask_x - mask_for_width / 2;
 		}
 		if (this.mask_height != this.height)
 		{
-			float e = this.mask_height - this.height;
-			this.mask_y = this.mask_y - e / 2;
+			float mask_for_height = this.mask_height - this.height;
+			this.mask_y = this.mask_y - mask_for_height / 2;
 		}
 	}
 	
 	public virtual void  Update()
 	{
-		float k = Input.mousePosition.x;
-		float l = Screen.height - Input.mousePosition.y;
 		int i = 0;
 		System.Collections.Generic.Dictionary<string,string> dimensions;
 		string dimensions_string;

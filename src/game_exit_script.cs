@@ -37,13 +37,13 @@ public class game_exit_script : MonoBehaviour
 		this.mask_y = this.y;
 		if (this.mask_width != this.width)
 		{
-			float c = this.mask_width - this.width;
-			this.mask_x = this.mask_x - c / 2;
+			float mask_for_width = this.mask_width - this.width;
+			this.mask_x = this.mask_x - mask_for_width / 2;
 		}
 		if (this.mask_height != this.height)
 		{
-			float d = this.mask_height - this.height;
-			this.mask_y = this.mask_y - d / 2;
+			float mask_for_height = this.mask_height - this.height;
+			this.mask_y = this.mask_y - mask_for_height / 2;
 		}
 	}
 	
@@ -52,21 +52,19 @@ public class game_exit_script : MonoBehaviour
 		this.time++;
 		if (this.time > 5)
 		{
-			float i = Input.mousePosition.x;
-			float j = Screen.height - Input.mousePosition.y;
-			int h = 0;
-			while (h < Input.touchCount)
+			int i = 0;
+			while (i < Input.touchCount)
 			{
-				this.touch_x = Input.GetTouch(h).position.x;
-				this.touch_y = Screen.height - Input.GetTouch(h).position.y;
+				this.touch_x = Input.GetTouch(i).position.x;
+				this.touch_y = Screen.height - Input.GetTouch(i).position.y;
 				if (!(this.touch_x <= this.mask_x) && !(this.touch_x >= this.mask_x + this.mask_width) && !(this.touch_y <= this.mask_y) && !(this.touch_y >= this.mask_y + this.mask_height))
 				{
-					if (Input.GetTouch(h).phase == TouchPhase.Ended)
+					if (Input.GetTouch(i).phase == TouchPhase.Ended)
 					{
 						Application.Quit();
 					}
 				}
-				h++;
+				i++;
 			}
 			if (Input.GetKeyUp(KeyCode.Escape))
 			{

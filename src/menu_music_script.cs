@@ -7,8 +7,7 @@ public class menu_music_script : MonoBehaviour
 	
 	public virtual void Start() 
 	{
-		GameObject[] object_music = null;
-		object_music = GameObject.FindGameObjectsWithTag("menu_music_obj");
+		GameObject[] object_music = GameObject.FindGameObjectsWithTag("menu_music_obj");
 		
 		if (object_music.Length==1)
 		{

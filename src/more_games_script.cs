@@ -38,29 +38,27 @@ public class more_games_script : MonoBehaviour
 		this.mask_y = this.y;
 		if (this.mask_width != this.width)
 		{
-			float c = this.mask_width - this.width;
-			this.mask_x = this.mask_x - c / 2;
+			float mask_for_width = this.mask_width - this.width;
+			this.mask_x = this.mask_x - mask_for_width / 2;
 		}
 		if (this.mask_height != this.height)
 		{
-			float d = this.mask_height - this.height;
-			this.mask_y = this.mask_y - d / 2;
+			float mask_for_height = this.mask_height - this.height;
+			this.mask_y = this.mask_y - mask_for_height / 2;
 		}
 	}
 	
 	public virtual void  Update()
 	{
-		float i = Input.mousePosition.x;
-		float j = Screen.height - Input.mousePosition.y;
-		int h = 0;
-		while (h < Input.touchCount)
+		int i = 0;
+		while (i < Input.touchCount)
 		{
-			this.touch_x = Input.GetTouch(h).position.x;
-			this.touch_y = Screen.height - Input.GetTouch(h).position.y;
+			this.touch_x = Input.GetTouch(i).position.x;
+			this.touch_y = Screen.height - Input.GetTouch(i).position.y;
 			if (!(this.touch_x <= this.mask_x) && !(this.touch_x >= this.mask_x + this.mask_width) && !(this.touch_y <= this.mask_y) && !(this.touch_y >= this.mask_y + this.mask_height))
 			{
 				this.scale = 1.2f;
-				if (Input.GetTouch(h).phase == TouchPhase.Ended)
+				if (Input.GetTouch(i).phase == TouchPhase.Ended)
 				{
 					Application.OpenURL("https://play.google.com/store/apps/developer?id=ValraTia+Publishing");
 					this.scale = 1f;
@@ -70,7 +68,7 @@ public class more_games_script : MonoBehaviour
 			{
 				this.scale = 1f;
 			}
-			h++;
+			i++;
 		}
 	}
 	

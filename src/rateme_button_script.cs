@@ -31,8 +31,6 @@ public class rateme_button_script : MonoBehaviour {
 
     public void Update()
     {
-        float mouse_x = Input.mousePosition.x;
-        float mouse_y = Screen.height - Input.mousePosition.y;
 
     
         int kk;

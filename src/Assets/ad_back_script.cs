@@ -39,8 +39,6 @@ public class ad_back_script : MonoBehaviour {
 	
 	// Update is called once per frame
 	void  Update (){
-		float mouse_x = Input.mousePosition.x;
-		float mouse_y = Screen.height - Input.mousePosition.y;
 		for(int i = 0; i < Input.touchCount; i++){
 			touch_x = Input.GetTouch(i).position.x;
 			touch_y = Screen.height - Input.GetTouch(i).position.y;			

@@ -88,8 +88,6 @@ public virtual void Update (){
 time++;
 
 if (time > 5){
-var mouse_x = Input.mousePosition.x;
-var mouse_y =  Screen.height - Input.mousePosition.y;
 
 
 

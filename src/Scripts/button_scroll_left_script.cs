@@ -98,8 +98,6 @@ my_mission_selecter_script = my_mission_selecter.GetComponent("mission_selecter_
 public virtual void Update (){
 
 
-var mouse_x = Input.mousePosition.x;
-var mouse_y =  Screen.height - Input.mousePosition.y;
 
 
 int i;	
