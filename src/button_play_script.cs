@@ -52,8 +52,6 @@ public class button_play_script : MonoBehaviour
 	public virtual void  Update()
 	{
 		int i = 0;
-		System.Collections.Generic.Dictionary<string,string> dimensions;
-		string dimensions_string;
 		while (i < Input.touchCount)
 		{
 			this.touch_x = Input.GetTouch(i).position.x;
@@ -76,22 +74,6 @@ public class button_play_script : MonoBehaviour
 									
 							Application.LoadLevel("menu_mission");
 						
-						
-						dimensions = new System.Collections.Generic.Dictionary<string,string>();
-						dimensions_string = null;
-						if (PlayerPrefs.GetString("game_mode")=="1")
-						{
-							dimensions_string = "novice";
-						}
-						if (PlayerPrefs.GetString("game_mode")=="2")
-						{
-							dimensions_string = "major";
-						}
-						if (PlayerPrefs.GetString("game_mode")=="3")
-						{
-							dimensions_string = "core";
-						}
-						dimensions.Add("Difficulty", dimensions_string);
 						
 						this.draw_loading = 1;
 					}

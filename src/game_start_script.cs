@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityScript.Lang;
-using System.Collections.Generic;
 
 public class game_start_script : MonoBehaviour 
 {
@@ -101,17 +100,6 @@ public class game_start_script : MonoBehaviour
 						PlayerPrefs.SetString("sens_value", "0.6");
 					
 					Application.LoadLevel("menu_mission");
-					
-					var difficulty = new Dictionary<string, string>();
-					string dif_parm = null;
-					if (PlayerPrefs.GetString("game_mode")=="1")
-						dif_parm = "novice";
-					if (PlayerPrefs.GetString("game_mode")=="2")
-						dif_parm = "major";
-					if (PlayerPrefs.GetString("game_mode")=="3")
-						dif_parm = "core";
-					
-					difficulty.Add("Difficulty", dif_parm);
 				}
 				else
 				{
@@ -147,17 +135,6 @@ public class game_start_script : MonoBehaviour
 							PlayerPrefs.SetString("sens_value", "0.6");
 						
 						Application.LoadLevel("menu_mission");
-						
-						var dif_difficulty = new Dictionary<string, string>();
-						string dif_dif_parm = null;
-						if (PlayerPrefs.GetString("game_mode")=="1")
-							dif_dif_parm = "novice";
-						if (PlayerPrefs.GetString("game_mode")=="2")
-							dif_dif_parm = "major";
-						if (PlayerPrefs.GetString("game_mode")=="3")
-							dif_dif_parm = "core";
-						
-						dif_difficulty.Add("Difficulty", dif_dif_parm);
 					}
 				}
 			}

@@ -19,13 +19,13 @@ public class rateme_button_script : MonoBehaviour {
         mask_y = y;
         if (mask_width != width)
         {
-            float xx = mask_width - width;
-            mask_x -= xx / 2;
+            float mask_for_width = mask_width - width;
+            mask_x -= mask_for_width / 2;
         }
         if (mask_height != height)
         {
-            float yy = mask_height - height;
-            mask_y -= yy / 2;
+            float mask_for_height = mask_height - height;
+            mask_y -= mask_for_height / 2;
         }
 	}
 
@@ -33,15 +33,15 @@ public class rateme_button_script : MonoBehaviour {
     {
 
     
-        int kk;
-        for (kk = 0; kk < Input.touchCount; kk++)
+        int i;
+        for (i = 0; i < Input.touchCount; i++)
         {
-            touch_x = Input.GetTouch(kk).position.x;
-            touch_y = Screen.height - Input.GetTouch(kk).position.y;
+            touch_x = Input.GetTouch(i).position.x;
+            touch_y = Screen.height - Input.GetTouch(i).position.y;
             if (touch_x > mask_x && touch_x < mask_x + mask_width && touch_y > mask_y && touch_y < mask_y + mask_height)
             {
                 scale = 1.2f;
-                if (Input.GetTouch(kk).phase == TouchPhase.Ended)
+                if (Input.GetTouch(i).phase == TouchPhase.Ended)
                 {
                     Application.OpenURL("market://details?id=com.example.helicoptershooter");
                     scale = 1;

@@ -38,11 +38,11 @@ public float mask_y;
 
 private  string now_clear;
 
-private  GameObject mission_selecter;
+private  GameObject my_helicopter_selecter;
 
-private  helicopter_selecter mission_selecter_script;
+private  helicopter_selecter my_helicopter_selecter_script;
 
-private  int to_mission;
+private  int chosen_helic;
 
 public  int draw_loading;
 
@@ -57,8 +57,8 @@ scale = 1;
 
 public virtual void Start (){
 
-mission_selecter= GameObject.Find("helicopter_selecter"); //find object mission_selecter;
-this.mission_selecter_script = mission_selecter.GetComponent("helicopter_selecter") as helicopter_selecter; //get script mission_selecter
+my_helicopter_selecter= GameObject.Find("helicopter_selecter"); //find object my_helicopter_selecter;
+this.my_helicopter_selecter_script = my_helicopter_selecter.GetComponent("helicopter_selecter") as helicopter_selecter; //get script my_helicopter_selecter
 
 
 now_clear = PlayerPrefs.GetString("level_clear");
@@ -164,8 +164,8 @@ if(draw_loading >0)
 }
 
 if(draw_loading == 250)
-{to_mission = mission_selecter_script.current_mission;
-PlayerPrefs.SetString("current_helic", to_mission.ToString());
+{chosen_helic = my_helicopter_selecter_script.current_mission;
+PlayerPrefs.SetString("current_helic", chosen_helic.ToString());
 
 	current_level = PlayerPrefs.GetString("current_level");
 	

@@ -45,7 +45,7 @@ private  float drawed_y;
 private  float touch_x;
 private  float touch_y;
 
-private  string now_clear;
+private  string saved_helic;
 
 
 
@@ -68,15 +68,15 @@ public virtual void Start (){
 mission_image_width = Screen.width*0.8f;
 mission_image_height = Screen.height/3;
 
-now_clear = PlayerPrefs.GetString("current_helic");
+saved_helic = PlayerPrefs.GetString("current_helic");
 
-if(now_clear == string.Empty)
+if(saved_helic == string.Empty)
 {
-now_clear = "0";
+saved_helic = "0";
 PlayerPrefs.SetString("current_helic", "0");
 }
 
-current_mission = int.Parse(now_clear);
+current_mission = int.Parse(saved_helic);
 
 
 start_x = Screen.width/2 - mission_image_width/2;
@@ -189,7 +189,7 @@ GUI.DrawTexture(new Rect(drawed, selecter_y, all_image_width[i], all_image_heigh
 
 
 
-if(float.Parse(now_clear) < i)
+if(float.Parse(saved_helic) < i)
 {
 }
 

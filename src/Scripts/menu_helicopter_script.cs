@@ -29,9 +29,9 @@ my_pointer_script.y = Screen.height * 0.47f;
 
 public virtual void Update (){
 
-GameObject mission_selecter= GameObject.Find("helicopter_selecter"); //find object mission_selecter;
-helicopter_selecter my_mission_selecter_script = mission_selecter.GetComponent("helicopter_selecter") as  helicopter_selecter; //get script mission_selecter;
-my_pointer_script.curr_point = my_mission_selecter_script.current_mission;
+GameObject my_helicopter_selecter= GameObject.Find("helicopter_selecter"); //find object my_helicopter_selecter;
+helicopter_selecter my_helicopter_selecter_script = my_helicopter_selecter.GetComponent("helicopter_selecter") as  helicopter_selecter; //get script my_helicopter_selecter;
+my_pointer_script.curr_point = my_helicopter_selecter_script.current_mission;
 }
 
 public virtual void OnGUI(){
