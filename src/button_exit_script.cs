@@ -79,9 +79,6 @@ public class button_exit_script : MonoBehaviour
 				{				
 					if (Input.GetTouch(i).phase == TouchPhase.Began) //Player TOUCHES item.
 					{
-						var clone_border = GameObject.Find("button_border(Clone)");
-						var clone_border_script = clone_border.GetComponent("button_border_script") as button_border_script;
-						
 						var e_shop = GameObject.Find("shop(Clone)");
 						var e_shop_script = e_shop.GetComponent("shop_script") as shop_script;
 						

@@ -47,29 +47,27 @@ public class button_rocket_script : MonoBehaviour
 
   if (mask_width != width)
   {
-   float dd = mask_width - width;
-   mask_x -= dd / 2;
+   float mask_for_width = mask_width - width;
+   mask_x -= mask_for_width / 2;
   }
   if (mask_height != height)
   {
-   float dd = mask_height - height;
-   mask_y -= dd / 2;
+   float mask_for_height = mask_height - height;
+   mask_y -= mask_for_height / 2;
   }
  }
 
  public virtual void Update()
  {
-  float mouse_x = Input.mousePosition.x;
-  float mouse_y = Screen.height - Input.mousePosition.y;
-  int j;
-  j = 0;
-  while (j < Input.touchCount)
+  int i;
+  i = 0;
+  while (i < Input.touchCount)
   {
-   touch_x = Input.GetTouch(j).position.x;
-   touch_y = Screen.height - Input.GetTouch(j).position.y;
+   touch_x = Input.GetTouch(i).position.x;
+   touch_y = Screen.height - Input.GetTouch(i).position.y;
    if ((touch_x > mask_x) && (touch_x < mask_x + mask_width) && (touch_y > mask_y) && (touch_y < mask_y + mask_height))
    {
-    if (Input.GetTouch(j).phase == TouchPhase.Began)
+    if (Input.GetTouch(i).phase == TouchPhase.Began)
     {
      GameObject my_button_border = GameObject.Find("button_border(Clone)");
      button_border_script my_button_border_script = my_button_border.GetComponent("button_border_script") as button_border_script;
@@ -78,7 +76,7 @@ public class button_rocket_script : MonoBehaviour
      my_button_border_script.my_y = y;
     }
    }
-   j++;
+   i++;
   }
  }
 

@@ -76,7 +76,7 @@ public class button_pause_script : MonoBehaviour {
 		
 		
 		screen_gui = GameObject.Find("screen_gui");
-		screen_gui_script =  screen_gui.GetComponent<screen_gui_script>() as screen_gui_script;
+		screen_gui_script =  screen_gui.GetComponent<screen_gui_script>();
 		
 	}
 	
@@ -87,11 +87,9 @@ public class button_pause_script : MonoBehaviour {
 			if(one_gg_load == 0) {
 				one_gg_load = 1;
 				my_gg = GameObject.Find("gg");
-				my_gg_script =  my_gg.GetComponent<gg_script>() as gg_script;
+				my_gg_script =  my_gg.GetComponent<gg_script>();
 			}
 			
-			float x1 = Input.mousePosition.x;
-			float y1 = Screen.height - Input.mousePosition.y;
 			
 			for(var i = 0; i < Input.touchCount; i++) {
 				touch_x = Input.GetTouch(i).position.x;
@@ -108,9 +106,9 @@ public class button_pause_script : MonoBehaviour {
 					
 					all_obj = (GameObject[])UnityEngine.Object.FindObjectsOfType(typeof(GameObject));
 					
-					foreach(GameObject ua in all_obj) {
-						if(ua.name != "pause_controller")
-						ua.SendMessage("pause", SendMessageOptions.DontRequireReceiver);
+					foreach(GameObject obj in all_obj) {
+						if(obj.name != "pause_controller")
+						obj.SendMessage("pause", SendMessageOptions.DontRequireReceiver);
 					}
 					
 					Instantiate(pause_continue, transform.position, transform.rotation);
@@ -124,8 +122,8 @@ public class button_pause_script : MonoBehaviour {
 					
 					
 					AudioSource[] all_audio = (AudioSource[])UnityEngine.Object.FindObjectsOfType(typeof(AudioSource));
-					foreach(AudioSource ua1 in all_audio) {
-						ua1.Stop();
+					foreach(AudioSource source in all_audio) {
+						source.Stop();
 					}
 					
 				}
@@ -142,9 +140,9 @@ public class button_pause_script : MonoBehaviour {
 					
 				all_obj = (GameObject[])UnityEngine.Object.FindObjectsOfType(typeof(GameObject));
 					
-				foreach(GameObject ua in all_obj) {
-					if(ua.name != "pause_controller")
-						ua.SendMessage("pause", SendMessageOptions.DontRequireReceiver);
+				foreach(GameObject obj in all_obj) {
+					if(obj.name != "pause_controller")
+						obj.SendMessage("pause", SendMessageOptions.DontRequireReceiver);
 				}
 					
 				Instantiate(pause_continue, transform.position, transform.rotation);
@@ -158,8 +156,8 @@ public class button_pause_script : MonoBehaviour {
 					
 					
 				AudioSource[] all_audio1 = (AudioSource[])UnityEngine.Object.FindObjectsOfType(typeof(AudioSource));
-				foreach(AudioSource ua1 in all_audio1) {
-					ua1.Stop();
+				foreach(AudioSource source in all_audio1) {
+					source.Stop();
 				}
 					
 			}

@@ -30,43 +30,43 @@ public class options_back_script : MonoBehaviour {
 		int speed = 15;
 		
 		if(end == 0) {
-			GameObject g1 = GameObject.Find("pause_back(Clone)");
-			if(g1!=null) {
-				g1.GetComponent<pause_back_script>().active2 = 0;
-				if(g1.GetComponent<pause_back_script>().x < Screen.width) {
-					g1.GetComponent<pause_back_script>().x += speed;
+			GameObject my_back = GameObject.Find("pause_back(Clone)");
+			if(my_back!=null) {
+				my_back.GetComponent<pause_back_script>().active2 = 0;
+				if(my_back.GetComponent<pause_back_script>().x < Screen.width) {
+					my_back.GetComponent<pause_back_script>().x += speed;
 				} else {
-					Destroy(g1);
+					Destroy(my_back);
 				}
 			}
 			
-			GameObject g2 = GameObject.Find("pause_options(Clone)");
-			if(g2!=null) {
-				g2.GetComponent<pause_options_script>().active2 = 0;
-				if(g2.GetComponent<pause_options_script>().x < Screen.width) {
-					g2.GetComponent<pause_options_script>().x += speed;
+			GameObject my_options = GameObject.Find("pause_options(Clone)");
+			if(my_options!=null) {
+				my_options.GetComponent<pause_options_script>().active2 = 0;
+				if(my_options.GetComponent<pause_options_script>().x < Screen.width) {
+					my_options.GetComponent<pause_options_script>().x += speed;
 				} else {
-					Destroy(g2);
+					Destroy(my_options);
 				}
 			}
 			
-			GameObject g3 = GameObject.Find("pause_continue(Clone)");
-			if(g3!=null) {
-				g3.GetComponent<pause_continue_script>().active2 = 0;
-				if(g3.GetComponent<pause_continue_script>().x < Screen.width) {
-					g3.GetComponent<pause_continue_script>().x += speed;
+			GameObject my_continue = GameObject.Find("pause_continue(Clone)");
+			if(my_continue!=null) {
+				my_continue.GetComponent<pause_continue_script>().active2 = 0;
+				if(my_continue.GetComponent<pause_continue_script>().x < Screen.width) {
+					my_continue.GetComponent<pause_continue_script>().x += speed;
 				} else {
-					Destroy(g3);
+					Destroy(my_continue);
 				}
 			}
 			
-			GameObject g4 = GameObject.Find("pause_exit(Clone)");
-			if(g4!=null) {
-				g4.GetComponent<pause_exit_script>().active2 = 0;
-				if(g4.GetComponent<pause_exit_script>().x < Screen.width) {
-					g4.GetComponent<pause_exit_script>().x += speed;
+			GameObject my_exit = GameObject.Find("pause_exit(Clone)");
+			if(my_exit!=null) {
+				my_exit.GetComponent<pause_exit_script>().active2 = 0;
+				if(my_exit.GetComponent<pause_exit_script>().x < Screen.width) {
+					my_exit.GetComponent<pause_exit_script>().x += speed;
 				} else {
-					Destroy(g4);
+					Destroy(my_exit);
 				}
 			}
 			
@@ -79,8 +79,8 @@ public class options_back_script : MonoBehaviour {
 			y += 20;
 			if(y > Screen.height) {
 				Destroy(gameObject);
-				GameObject g2 = GameObject.Find("button_pause");
-				g2.GetComponent<button_pause_script>().pause = 0;
+				GameObject my_pause_button = GameObject.Find("button_pause");
+				my_pause_button.GetComponent<button_pause_script>().pause = 0;
 			}
 		}
 	}

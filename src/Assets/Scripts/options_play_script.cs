@@ -70,8 +70,6 @@ public class options_play_script : MonoBehaviour {
 		
 		if(end==0){
 		if(active2==1) {
-			float x1 = Input.mousePosition.x;
-			float y1 = Screen.height - Input.mousePosition.y;
 			
 			for(var i = 0; i < Input.touchCount; i++) {
 				touch_x = Input.GetTouch(i).position.x;
@@ -81,28 +79,28 @@ public class options_play_script : MonoBehaviour {
 				if(touch_y > mask_y && touch_y < mask_y+mask_height) {
 				if(Input.GetTouch(i).phase == TouchPhase.Began && GameObject.Find("pause_back(Clone)") == null) {
 					
-					GameObject g1 = GameObject.Find("options_back(Clone)");
-					g1.GetComponent<options_back_script>().end = 1;
+					GameObject my_back = GameObject.Find("options_back(Clone)");
+					my_back.GetComponent<options_back_script>().end = 1;
 					
-					GameObject g2 = GameObject.Find("options_sound(Clone)");
-					g2.GetComponent<options_sound_script>().end = 1;
+					GameObject my_sound = GameObject.Find("options_sound(Clone)");
+					my_sound.GetComponent<options_sound_script>().end = 1;
 					
-					GameObject g3 = GameObject.Find("options_music(Clone)");
-					g3.GetComponent<options_music_script>().end = 1;
+					GameObject my_music = GameObject.Find("options_music(Clone)");
+					my_music.GetComponent<options_music_script>().end = 1;
 					
-					GameObject g4 = GameObject.Find("options_play(Clone)");
-					g4.GetComponent<options_play_script>().end = 1;
+					GameObject my_play = GameObject.Find("options_play(Clone)");
+					my_play.GetComponent<options_play_script>().end = 1;
 					
-					GameObject g5 = GameObject.Find("sens_slider(Clone)");
-					g5.GetComponent<sens_slider_script>().end = 1;
+					GameObject my_slider = GameObject.Find("sens_slider(Clone)");
+					my_slider.GetComponent<sens_slider_script>().end = 1;
 					
 					
 					Time.timeScale = 1;
 					GameObject[] all_obj = (GameObject[])UnityEngine.Object.FindObjectsOfType(typeof(GameObject));
 					
-					foreach(GameObject ua in all_obj) {
-						if(ua.name != "pause_controller")
-						ua.SendMessage("play", SendMessageOptions.DontRequireReceiver);
+					foreach(GameObject obj in all_obj) {
+						if(obj.name != "pause_controller")
+						obj.SendMessage("play", SendMessageOptions.DontRequireReceiver);
 					}
 					
 				}

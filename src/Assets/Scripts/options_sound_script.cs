@@ -75,10 +75,10 @@ public class options_sound_script : MonoBehaviour {
 		me_enabled = (int)(UnityBuiltins.parseFloat(PlayerPrefs.GetString("sound_enabled")));
 		
 		my_gg = GameObject.Find("gg");
-		my_gg_script =  my_gg.GetComponent<gg_script>() as gg_script;
+		my_gg_script =  my_gg.GetComponent<gg_script>();
 		
 		my_gg_creater = GameObject.Find("1gg_creater");
-		my_gg_creater_script = my_gg_creater.GetComponent<gg_creater_script>() as gg_creater_script;
+		my_gg_creater_script = my_gg_creater.GetComponent<gg_creater_script>();
 			
 	}
 	
@@ -88,8 +88,6 @@ public class options_sound_script : MonoBehaviour {
 		
 		if(end==0){
 		if(active2==1) {
-			float x1 = Input.mousePosition.x;
-			float y1 = Screen.height - Input.mousePosition.y;
 			
 			
 			for(var i = 0; i < Input.touchCount; i++) {
@@ -114,8 +112,8 @@ public class options_sound_script : MonoBehaviour {
 						
 						
 						AudioSource[] all_audio = (AudioSource[])UnityEngine.Object.FindObjectsOfType(typeof(AudioSource));
-						foreach(AudioSource ua in all_audio) {
-							ua.Stop();
+						foreach(AudioSource source in all_audio) {
+							source.Stop();
 						}
 					}
 					

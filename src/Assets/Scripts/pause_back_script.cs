@@ -38,53 +38,53 @@ public class pause_back_script : MonoBehaviour {
 		if(active2 == 1) {
 			int speed = 15;
 			
-			GameObject g1 = GameObject.Find("pause_back(Clone)");
-			pause_back_script s1 = g1.GetComponent<pause_back_script>() as pause_back_script;
+			GameObject my_back = GameObject.Find("pause_back(Clone)");
+			pause_back_script my_back_script = my_back.GetComponent<pause_back_script>();
 			
-			if(s1.x > 0) {
-				s1.x -= speed;
-				if(s1.x < 0) s1.x = 0;
+			if(my_back_script.x > 0) {
+				my_back_script.x -= speed;
+				if(my_back_script.x < 0) my_back_script.x = 0;
 			}
 			
 			
 			
 			
 			
-			GameObject g2 = GameObject.Find("pause_options(Clone)");
-			pause_options_script s2 = g2.GetComponent<pause_options_script>() as pause_options_script;
+			GameObject my_options = GameObject.Find("pause_options(Clone)");
+			pause_options_script my_options_script = my_options.GetComponent<pause_options_script>();
 			
-			if(s2.x > Screen.width - s2.width - s2.width/5) {
-				s2.x -= speed;
-				if(s2.x < Screen.width - s2.width - s2.width/5) s2.x = Screen.width - s2.width - s2.width/5;
+			if(my_options_script.x > Screen.width - my_options_script.width - my_options_script.width/5) {
+				my_options_script.x -= speed;
+				if(my_options_script.x < Screen.width - my_options_script.width - my_options_script.width/5) my_options_script.x = Screen.width - my_options_script.width - my_options_script.width/5;
 			}
 			
 			
 			
 			
-			GameObject g3 = GameObject.Find("pause_continue(Clone)");
-			pause_continue_script s3 = g3.GetComponent<pause_continue_script>() as pause_continue_script;
+			GameObject my_continue = GameObject.Find("pause_continue(Clone)");
+			pause_continue_script my_continue_script = my_continue.GetComponent<pause_continue_script>();
 			
-			if(s3.x > Screen.width - s3.width - s3.width/5) {
-				s3.x -= speed;
-				if(s3.x < Screen.width - s3.width - s3.width/5) s3.x = Screen.width - s3.width - s3.width/5;
+			if(my_continue_script.x > Screen.width - my_continue_script.width - my_continue_script.width/5) {
+				my_continue_script.x -= speed;
+				if(my_continue_script.x < Screen.width - my_continue_script.width - my_continue_script.width/5) my_continue_script.x = Screen.width - my_continue_script.width - my_continue_script.width/5;
 			}
 			
 			
 			
-			GameObject g4 = GameObject.Find("pause_exit(Clone)");
-			pause_exit_script s4 = g4.GetComponent<pause_exit_script>() as pause_exit_script;
+			GameObject my_exit = GameObject.Find("pause_exit(Clone)");
+			pause_exit_script my_exit_script = my_exit.GetComponent<pause_exit_script>();
 			
-			if(s4.x > Screen.width - s3.width - s3.width/3) {
-				s4.x -= speed;
-				if(s4.x < Screen.width - s4.width - s4.width/3) s4.x = Screen.width - s4.width - s4.width/3;
+			if(my_exit_script.x > Screen.width - my_continue_script.width - my_continue_script.width/3) {
+				my_exit_script.x -= speed;
+				if(my_exit_script.x < Screen.width - my_exit_script.width - my_exit_script.width/3) my_exit_script.x = Screen.width - my_exit_script.width - my_exit_script.width/3;
 			}
 		}
 		} else {
 			x += 15;
 			if(x > Screen.width) {
 				Destroy(gameObject);
-				GameObject g2 = GameObject.Find("button_pause");
-				g2.GetComponent<button_pause_script>().pause = 0;
+				GameObject my_pause_button = GameObject.Find("button_pause");
+				my_pause_button.GetComponent<button_pause_script>().pause = 0;
 			}
 		}
 	}

@@ -64,8 +64,6 @@ public class pause_continue_script : MonoBehaviour {
 			
 		if(active2 == 1){	
 	
-		float asd = Input.mousePosition.x;
-		float sdf = Screen.height - Input.mousePosition.y;
 		
 		int i = 0;
 		while (i < Input.touchCount) {

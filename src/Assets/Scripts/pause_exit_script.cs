@@ -59,8 +59,6 @@ public class pause_exit_script : MonoBehaviour {
 	public virtual void Update (){
 		if(end == 0){
 			if(active2 == 1){
-				float asd = Input.mousePosition.x;
-				float sdf = Screen.height - Input.mousePosition.y;
 				
 				int i = 0;
 				while (i < Input.touchCount) {

@@ -82,8 +82,6 @@ public class sens_slider_script : MonoBehaviour {
 		
 		if(end==0) {
 			
-			float x1 = Input.mousePosition.x;
-			float y1 = Screen.height - Input.mousePosition.y;
 			
 			for(var i = 0; i < Input.touchCount; i++) {
 				touch_x = Input.GetTouch(i).position.x;
@@ -118,9 +116,7 @@ public class sens_slider_script : MonoBehaviour {
 				if(y < (height*5.37f)) y = (height*5.37f);
 			}
 			
-			string val = null;
-			
-			val = ((x-min_x)/(max_x-min_x)).ToString("#.##");
+			string val = ((x-min_x)/(max_x-min_x)).ToString("#.##");
 			
 			if(val == String.Empty) 
 				val = "0";
@@ -128,8 +124,8 @@ public class sens_slider_script : MonoBehaviour {
 			value = UnityBuiltins.parseFloat(val);
 			
 			
-			joy_script my_gui_script = GameObject.Find("joy").GetComponent<joy_script>() as joy_script;
-			my_gui_script.slide_value = value;
+			joy_script my_joy_script = GameObject.Find("joy").GetComponent<joy_script>();
+			my_joy_script.slide_value = value;
 		} else {
 			y += 20;
 			if(y > Screen.height) Destroy(gameObject);
