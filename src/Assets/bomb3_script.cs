@@ -17,7 +17,7 @@ public class bomb3_script : UnityEngine.MonoBehaviour
 	// Use this for initialization
 	public virtual void Start()
 	{
-		my_gg = UnityEngine.GameObject.Find( "gg" ) as UnityEngine.GameObject;
+		my_gg = UnityEngine.GameObject.Find( "gg" );
 		my_gg_script = ( my_gg.GetComponent( "gg_script" ) ) as gg_script;
 		
 		if( my_gg_script.sound_enabled == 1 )

@@ -100,7 +100,7 @@ public class debug_info_script3 : MonoBehaviour
 
     public virtual void  OnGUI ()
     {
-        GUI.Label(new Rect(0.0f, 90.0f, 500.0f, (float)Screen.width), my_text, my_font);
+        GUI.Label(new Rect(0.0f, 90.0f, 500.0f, Screen.width), my_text, my_font);
     }
 
     public virtual void  Main ()

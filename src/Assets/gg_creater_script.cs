@@ -79,43 +79,43 @@ public class gg_creater_script : MonoBehaviour
             helic_report_3.Add("Helicopter", "3");
         }
         Destroy(GameObject.Find("menu_music"));
-        if (GameObject.Find("1enemy_controller1") != (GameObject)null)
+        if (GameObject.Find("1enemy_controller1") != null)
         {
             this.find_curr_level = 1;
         }
-        if (GameObject.Find("1enemy_controller2") != (GameObject)null)
+        if (GameObject.Find("1enemy_controller2") != null)
         {
             this.find_curr_level = 2;
         }
-        if (GameObject.Find("1enemy_controller3") != (GameObject)null)
+        if (GameObject.Find("1enemy_controller3") != null)
         {
             this.find_curr_level = 3;
         }
-        if (GameObject.Find("1enemy_controller4") != (GameObject)null)
+        if (GameObject.Find("1enemy_controller4") != null)
         {
             this.find_curr_level = 4;
         }
-        if (GameObject.Find("1enemy_controller5") != (GameObject)null)
+        if (GameObject.Find("1enemy_controller5") != null)
         {
             this.find_curr_level = 5;
         }
-        if (GameObject.Find("1enemy_controller6") != (GameObject)null)
+        if (GameObject.Find("1enemy_controller6") != null)
         {
             this.find_curr_level = 6;
         }
-        if (GameObject.Find("1enemy_controller7") != (GameObject)null)
+        if (GameObject.Find("1enemy_controller7") != null)
         {
             this.find_curr_level = 7;
         }
-        if (GameObject.Find("1enemy_controller8") != (GameObject)null)
+        if (GameObject.Find("1enemy_controller8") != null)
         {
             this.find_curr_level = 8;
         }
-        if (GameObject.Find("1enemy_controller9") != (GameObject)null)
+        if (GameObject.Find("1enemy_controller9") != null)
         {
             this.find_curr_level = 9;
         }
-        if (GameObject.Find("1enemy_controller10") != (GameObject)null)
+        if (GameObject.Find("1enemy_controller10") != null)
         {
             this.find_curr_level = 10;
         }

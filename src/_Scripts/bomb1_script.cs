@@ -3,33 +3,33 @@ public class bomb1_script : UnityEngine.MonoBehaviour
 {
 	public virtual void Start()
 	{
-		my_gg = ((UnityEngine.GameObject)(UnityEngine.GameObject.Find("gg")));
-		my_gg_script = ((gg_script)(((UnityEngine.GameObject)(my_gg)).GetComponent("gg_script")));
+		my_gg = UnityEngine.GameObject.Find("gg");
+		my_gg_script = (gg_script)(my_gg.GetComponent("gg_script"));
 		if (my_gg_script.sound_enabled == 1)
 		{
-			((UnityEngine.Component)(this)).audio.Play();
+			this.audio.Play();
 		}
-		((UnityEngine.Component)(this)).transform.rotation = UnityEngine.Quaternion.Euler(((float)(0)), ((float)(0)), ((float)(0)));
-		((UnityEngine.Component)(this)).transform.localScale = new UnityEngine.Vector3(((float)(0)), ((float)(0)), ((float)(0)));
+		this.transform.rotation = UnityEngine.Quaternion.Euler(0, 0, 0);
+		this.transform.localScale = new UnityEngine.Vector3(0, 0, 0);
 		i = 0;
 		for (; i < 18; i++)
 		{
-			UnityEngine.GameObject Instantiate_result = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(bomb1_part, ((UnityEngine.Component)(this)).transform.position, ((UnityEngine.Component)(this)).transform.rotation)));
-			Instantiate_result.transform.rotation = UnityEngine.Quaternion.Euler(((float)(0)), ((float)((i * 20))), ((float)(0)));
+			UnityEngine.GameObject Instantiate_result = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(bomb1_part, this.transform.position, this.transform.rotation));
+			Instantiate_result.transform.rotation = UnityEngine.Quaternion.Euler(0, i * 20, 0);
 		}
 	}
 
 	public virtual void Update()
 	{
 		my_gg_script.shake = 5;
-		plane1.transform.Rotate(((float)(0)), ((float)(0)), ((float)(5)));
-		plane2.transform.Rotate(((float)(0)), ((float)(0)), -scale * 3);
+		plane1.transform.Rotate(0, 0, 5);
+		plane2.transform.Rotate(0, 0, -scale * 3);
 		scale2 += 0.07f;
 		scale += scale2;
-		((UnityEngine.Component)(this)).transform.localScale = new UnityEngine.Vector3(scale, scale, scale);
+		this.transform.localScale = new UnityEngine.Vector3(scale, scale, scale);
 		if (scale > 25)
 		{
-			UnityEngine.Object.Destroy(((UnityEngine.Component)(this)).gameObject);
+			UnityEngine.Object.Destroy(this.gameObject);
 		}
 	}
 

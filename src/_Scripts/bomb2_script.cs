@@ -29,12 +29,12 @@ public class bomb2_script : UnityEngine.MonoBehaviour
 
 	public virtual void Start()
 	{
-		my_gg = ((UnityEngine.GameObject)(UnityEngine.GameObject.Find("gg")));
-		my_gg_script = ((gg_script)(((UnityEngine.GameObject)(my_gg)).GetComponent("gg_script")));
-		my_camera = ((UnityEngine.GameObject)(UnityEngine.GameObject.Find("camera")));
+		my_gg = UnityEngine.GameObject.Find("gg");
+		my_gg_script = (gg_script)(my_gg.GetComponent("gg_script"));
+		my_camera = UnityEngine.GameObject.Find("camera");
 		if (my_gg_script.sound_enabled == 1)
 		{
-			((UnityEngine.Component)(this)).audio.Play();
+			this.audio.Play();
 		}
 		damage_var = 10;
 		if (my_gg_script.game_mode == 3)
@@ -46,42 +46,42 @@ public class bomb2_script : UnityEngine.MonoBehaviour
 	public virtual void Update()
 	{
 		offset -= 0.2f;
-		part1.renderer.material.mainTextureOffset = new UnityEngine.Vector2(((float)(0)), offset);
-		part2.renderer.material.mainTextureOffset = new UnityEngine.Vector2(((float)(0)), -offset);
-		part3.renderer.material.mainTextureOffset = new UnityEngine.Vector2(((float)(0)), offset);
-		part2.transform.Rotate(((float)(0)), ((float)(30)), ((float)(0)));
-		part3.transform.Rotate(((float)(0)), ((float)((-30))), ((float)(0)));
-		part4.transform.Rotate(((float)(0)), ((float)(0)), UnityEngine.Random.value * 360);
+		part1.renderer.material.mainTextureOffset = new UnityEngine.Vector2(0, offset);
+		part2.renderer.material.mainTextureOffset = new UnityEngine.Vector2(0, -offset);
+		part3.renderer.material.mainTextureOffset = new UnityEngine.Vector2(0, offset);
+		part2.transform.Rotate(0, 30, 0);
+		part3.transform.Rotate(0, -30, 0);
+		part4.transform.Rotate(0, 0, UnityEngine.Random.value * 360);
 		del_rel++;
 		if (del_rel == 200)
 		{
-			UnityEngine.Object.Destroy(((UnityEngine.Component)(this)).gameObject);
+			UnityEngine.Object.Destroy(this.gameObject);
 		}
-		((UnityEngine.Component)(this)).transform.position = my_gg.transform.position;
+		this.transform.position = my_gg.transform.position;
 		if (1 == 1)
 		{
-			all_tank1 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("tank1")));
-			all_tank2 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("tank2")));
-			all_f16 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("f16")));
-			all_ling = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("ling")));
-			all_mig29 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("mig29")));
-			all_bronco = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("bronco")));
-			all_stealth = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("stealth")));
-			all_f111 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("f111")));
-			all_gunsite = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("gunsite")));
-			all_mig29_2 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("mig29_2")));
-			all_truck = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("truck")));
-			all_tank3 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("tank3")));
-			all_boss1 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("boss1")));
-			all_boss2 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("boss2")));
-			all_boss3 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("boss3")));
-			all_train1 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("train1")));
-			all_train2 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("train2")));
-			all_booth = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("booth")));
-			all_boss5_core = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("boss5_core")));
-			all_kosmo = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("kosmo")));
-			all_boss4 = ((UnityEngine.GameObject[])(UnityEngine.GameObject.FindGameObjectsWithTag("boss4")));
-			pos_bullet = my_camera.camera.WorldToViewportPoint(((UnityEngine.Component)(this)).transform.position);
+			all_tank1 = UnityEngine.GameObject.FindGameObjectsWithTag("tank1");
+			all_tank2 = UnityEngine.GameObject.FindGameObjectsWithTag("tank2");
+			all_f16 = UnityEngine.GameObject.FindGameObjectsWithTag("f16");
+			all_ling = UnityEngine.GameObject.FindGameObjectsWithTag("ling");
+			all_mig29 = UnityEngine.GameObject.FindGameObjectsWithTag("mig29");
+			all_bronco = UnityEngine.GameObject.FindGameObjectsWithTag("bronco");
+			all_stealth = UnityEngine.GameObject.FindGameObjectsWithTag("stealth");
+			all_f111 = UnityEngine.GameObject.FindGameObjectsWithTag("f111");
+			all_gunsite = UnityEngine.GameObject.FindGameObjectsWithTag("gunsite");
+			all_mig29_2 = UnityEngine.GameObject.FindGameObjectsWithTag("mig29_2");
+			all_truck = UnityEngine.GameObject.FindGameObjectsWithTag("truck");
+			all_tank3 = UnityEngine.GameObject.FindGameObjectsWithTag("tank3");
+			all_boss1 = UnityEngine.GameObject.FindGameObjectsWithTag("boss1");
+			all_boss2 = UnityEngine.GameObject.FindGameObjectsWithTag("boss2");
+			all_boss3 = UnityEngine.GameObject.FindGameObjectsWithTag("boss3");
+			all_train1 = UnityEngine.GameObject.FindGameObjectsWithTag("train1");
+			all_train2 = UnityEngine.GameObject.FindGameObjectsWithTag("train2");
+			all_booth = UnityEngine.GameObject.FindGameObjectsWithTag("booth");
+			all_boss5_core = UnityEngine.GameObject.FindGameObjectsWithTag("boss5_core");
+			all_kosmo = UnityEngine.GameObject.FindGameObjectsWithTag("kosmo");
+			all_boss4 = UnityEngine.GameObject.FindGameObjectsWithTag("boss4");
+			pos_bullet = my_camera.camera.WorldToViewportPoint(this.transform.position);
 			foreach (UnityEngine.GameObject enemy in all_tank1)
 			{
 				if (enemy != null)
@@ -92,7 +92,7 @@ public class bomb2_script : UnityEngine.MonoBehaviour
 						point_x = pos_enemy.x - pos_bullet.x;
 						if (!(point_x <= -tank1_size) && !(point_x >= tank1_size))
 						{
-							curr_tank1_script = ((tank1_script)(((UnityEngine.GameObject)(enemy)).GetComponent("tank1_script")));
+							curr_tank1_script = (tank1_script)(enemy.GetComponent("tank1_script"));
 							curr_tank1_script.hp = ((int)((curr_tank1_script.hp - damage_var)));
 						}
 					}
@@ -108,7 +108,7 @@ public class bomb2_script : UnityEngine.MonoBehaviour
 						point_x = pos_enemy.x - pos_bullet.x;
 						if (!(point_x <= -f16_size) && !(point_x >= f16_size))
 						{
-							curr_f16_script = ((f16_script)(((UnityEngine.GameObject)(enemy)).GetComponent("f16_script")));
+							curr_f16_script = (f16_script)(enemy.GetComponent("f16_script"));
 							curr_f16_script.hp = ((int)((curr_f16_script.hp - damage_var)));
 						}
 					}
@@ -124,7 +124,7 @@ public class bomb2_script : UnityEngine.MonoBehaviour
 						point_x = pos_enemy.x - pos_bullet.x;
 						if (!(point_x <= -ling_size) && !(point_x >= ling_size))
 						{
-							curr_ling_script = ((ling_script)(((UnityEngine.GameObject)(enemy)).GetComponent("ling_script")));
+							curr_ling_script = (ling_script)(enemy.GetComponent("ling_script"));
 							curr_ling_script.hp = ((int)((curr_ling_script.hp - damage_var)));
 						}
 					}
@@ -140,7 +140,7 @@ public class bomb2_script : UnityEngine.MonoBehaviour
 						point_x = pos_enemy.x - pos_bullet.x;
 						if (!(point_x <= -mig29_size) && !(point_x >= mig29_size))
 						{
-							curr_mig29_script = ((mig29_script)(((UnityEngine.GameObject)(enemy)).GetComponent("mig29_script")));
+							curr_mig29_script = (mig29_script)(enemy.GetComponent("mig29_script"));
 							curr_mig29_script.hp = ((int)((curr_mig29_script.hp - damage_var)));
 						}
 					}
@@ -156,7 +156,7 @@ public class bomb2_script : UnityEngine.MonoBehaviour
 						point_x = pos_enemy.x - pos_bullet.x;
 						if (!(point_x <= -bronco_size) && !(point_x >= bronco_size))
 						{
-							curr_bronco_script = ((bronco_script)(((UnityEngine.GameObject)(enemy)).GetComponent("bronco_script")));
+							curr_bronco_script = (bronco_script)(enemy.GetComponent("bronco_script"));
 							curr_bronco_script.hp = ((int)((curr_bronco_script.hp - damage_var)));
 						}
 					}
@@ -172,7 +172,7 @@ public class bomb2_script : UnityEngine.MonoBehaviour
 						point_x = pos_enemy.x - pos_bullet.x;
 						if (!(point_x <= -stealth_size) && !(point_x >= stealth_size))
 						{
-							curr_stealth_script = ((stealth_script)(((UnityEngine.GameObject)(enemy)).GetComponent("stealth_script")));
+							curr_stealth_script = (stealth_script)(enemy.GetComponent("stealth_script"));
 							curr_stealth_script.hp = ((int)((curr_stealth_script.hp - damage_var)));
 						}
 					}
@@ -188,7 +188,7 @@ public class bomb2_script : UnityEngine.MonoBehaviour
 						point_x = pos_enemy.x - pos_bullet.x;
 						if (!(point_x <= -tank2_size) && !(point_x >= tank2_size))
 						{
-							curr_tank2_script = ((tank2_script)(((UnityEngine.GameObject)(enemy)).GetComponent("tank2_script")));
+							curr_tank2_script = (tank2_script)(enemy.GetComponent("tank2_script"));
 							curr_tank2_script.hp = ((int)((curr_tank2_script.hp - damage_var)));
 						}
 					}
@@ -204,7 +204,7 @@ public class bomb2_script : UnityEngine.MonoBehaviour
 						point_x = pos_enemy.x - pos_bullet.x;
 						if (!(point_x <= -f111_size) && !(point_x >= f111_size))
 						{
-							curr_f111_script = ((f111_script)(((UnityEngine.GameObject)(enemy)).GetComponent("f111_script")));
+							curr_f111_script = (f111_script)(enemy.GetComponent("f111_script"));
 							curr_f111_script.hp = ((int)((curr_f111_script.hp - damage_var)));
 						}
 					}
@@ -220,7 +220,7 @@ public class bomb2_script : UnityEngine.MonoBehaviour
 						point_x = pos_enemy.x - pos_bullet.x;
 						if (!(point_x <= -gunsite_size) && !(point_x >= gunsite_size))
 						{
-							curr_gunsite_script = ((gunsite_script)(((UnityEngine.GameObject)(enemy)).GetComponent("gunsite_script")));
+							curr_gunsite_script = (gunsite_script)(enemy.GetComponent("gunsite_script"));
 							curr_gunsite_script.hp = ((int)((curr_gunsite_script.hp - damage_var)));
 						}
 					}
@@ -236,7 +236,7 @@ public class bomb2_script : UnityEngine.MonoBehaviour
 						point_x = pos_enemy.x - pos_bullet.x;
 						if (!(point_x <= -mig29_2_size) && !(point_x >= mig29_2_size))
 						{
-							curr_mig29_2_script = ((mig29_2_script)(((UnityEngine.GameObject)(enemy)).GetComponent("mig29_2_script")));
+							curr_mig29_2_script = (mig29_2_script)(enemy.GetComponent("mig29_2_script"));
 							curr_mig29_2_script.hp = ((int)((curr_mig29_2_script.hp - damage_var)));
 						}
 					}
@@ -252,7 +252,7 @@ public class bomb2_script : UnityEngine.MonoBehaviour
 						point_x = pos_enemy.x - pos_bullet.x;
 						if (!(point_x <= -truck_size) && !(point_x >= truck_size))
 						{
-							curr_truck_script = ((truck_script)(((UnityEngine.GameObject)(enemy)).GetComponent("truck_script")));
+							curr_truck_script = (truck_script)(enemy.GetComponent("truck_script"));
 							curr_truck_script.hp = ((int)((curr_truck_script.hp - damage_var)));
 						}
 					}
@@ -268,7 +268,7 @@ public class bomb2_script : UnityEngine.MonoBehaviour
 						point_x = pos_enemy.x - pos_bullet.x;
 						if (!(point_x <= -tank3_size) && !(point_x >= tank3_size))
 						{
-							curr_tank3_script = ((tank3_script)(((UnityEngine.GameObject)(enemy)).GetComponent("tank3_script")));
+							curr_tank3_script = (tank3_script)(enemy.GetComponent("tank3_script"));
 							curr_tank3_script.hp = ((int)((curr_tank3_script.hp - damage_var)));
 						}
 					}
@@ -284,7 +284,7 @@ public class bomb2_script : UnityEngine.MonoBehaviour
 						point_x = pos_enemy.x - pos_bullet.x;
 						if (!(point_x <= -boss1_size) && !(point_x >= boss1_size))
 						{
-							curr_boss1_script = ((boss1_script)(((UnityEngine.GameObject)(enemy)).GetComponent("boss1_script")));
+							curr_boss1_script = (boss1_script)(enemy.GetComponent("boss1_script"));
 							if (!(UnityEngine.Random.value <= 0.5f))
 							{
 								if (damage_var == 10)
@@ -315,7 +315,7 @@ public class bomb2_script : UnityEngine.MonoBehaviour
 							point_x = pos_enemy.x - pos_bullet.x;
 							if (!(pos_enemy.y <= 0) && !(pos_enemy.y >= 1) && !(point_x <= -boss2_size) && !(point_x >= boss2_size))
 							{
-								curr_boss2_script = ((boss2_script)(((UnityEngine.GameObject)(enemy)).GetComponent("boss2_script")));
+								curr_boss2_script = (boss2_script)(enemy.GetComponent("boss2_script"));
 								if (damage_var == 10)
 								{
 									if (!(UnityEngine.Random.value <= 0.4f))
@@ -347,7 +347,7 @@ public class bomb2_script : UnityEngine.MonoBehaviour
 							point_x = pos_enemy.x - pos_bullet.x;
 							if (!(pos_enemy.y <= 0) && !(pos_enemy.y >= 1) && !(point_x <= -boss3_size) && !(point_x >= boss3_size))
 							{
-								curr_boss3_script = ((boss3_script)(((UnityEngine.GameObject)(enemy)).GetComponent("boss3_script")));
+								curr_boss3_script = (boss3_script)(enemy.GetComponent("boss3_script"));
 								if (damage_var == 10)
 								{
 									if (!(UnityEngine.Random.value <= 0.5f))
@@ -379,7 +379,7 @@ public class bomb2_script : UnityEngine.MonoBehaviour
 							point_x = pos_enemy.x - pos_bullet.x;
 							if (!(pos_enemy.y <= 0) && !(pos_enemy.y >= 1) && !(point_x <= -train1_size) && !(point_x >= train1_size))
 							{
-								curr_train1_script = ((train1_script)(((UnityEngine.GameObject)(enemy)).GetComponent("train1_script")));
+								curr_train1_script = (train1_script)(enemy.GetComponent("train1_script"));
 								if (!(UnityEngine.Random.value <= 0.5f))
 								{
 									curr_train1_script.hp = curr_train1_script.hp - 1;
@@ -401,7 +401,7 @@ public class bomb2_script : UnityEngine.MonoBehaviour
 							point_x = pos_enemy.x - pos_bullet.x;
 							if (!(pos_enemy.y <= 0) && !(pos_enemy.y >= 1) && !(point_x <= -train1_size) && !(point_x >= train1_size))
 							{
-								curr_train2_script = ((train2_script)(((UnityEngine.GameObject)(enemy)).GetComponent("train2_script")));
+								curr_train2_script = (train2_script)(enemy.GetComponent("train2_script"));
 								if (!(UnityEngine.Random.value <= 0.5f))
 								{
 									curr_train2_script.hp = curr_train2_script.hp - 2;
@@ -425,7 +425,7 @@ public class bomb2_script : UnityEngine.MonoBehaviour
 								point_x = pos_enemy.x - pos_bullet.x;
 								if (!(pos_enemy.y <= 0) && !(pos_enemy.y >= 1) && !(point_x <= -booth_size) && !(point_x >= booth_size))
 								{
-									curr_booth_script = ((booth_script)(((UnityEngine.GameObject)(enemy)).GetComponent("booth_script")));
+									curr_booth_script = (booth_script)(enemy.GetComponent("booth_script"));
 									curr_booth_script.hp = curr_booth_script.hp - 5;
 								}
 							}
@@ -447,7 +447,7 @@ public class bomb2_script : UnityEngine.MonoBehaviour
 								point_x = pos_enemy.x - pos_bullet.x;
 								if (!(pos_enemy.y <= 0) && !(pos_enemy.y >= 1) && !(point_x <= -boss5_core_size) && !(point_x >= boss5_core_size))
 								{
-									curr_boss5_core_script = ((boss5_core_script)(((UnityEngine.GameObject)(enemy)).GetComponent("boss5_core_script")));
+									curr_boss5_core_script = (boss5_core_script)(enemy.GetComponent("boss5_core_script"));
 									if (damage_var == 10)
 									{
 										curr_boss5_core_script.hp = curr_boss5_core_script.hp - 1;
@@ -477,7 +477,7 @@ public class bomb2_script : UnityEngine.MonoBehaviour
 							point_x = pos_enemy.x - pos_bullet.x;
 							if (!(pos_enemy.y <= 0) && !(pos_enemy.y >= 1) && !(point_x <= -kosmo_size) && !(point_x >= kosmo_size))
 							{
-								curr_kosmo_script = ((kosmo_script)(((UnityEngine.GameObject)(enemy)).GetComponent("kosmo_script")));
+								curr_kosmo_script = (kosmo_script)(enemy.GetComponent("kosmo_script"));
 								if (!(UnityEngine.Random.value <= 0.5f))
 								{
 									curr_kosmo_script.hp = curr_kosmo_script.hp - 3;
@@ -499,7 +499,7 @@ public class bomb2_script : UnityEngine.MonoBehaviour
 							point_x = pos_enemy.x - pos_bullet.x;
 							if (!(pos_enemy.y <= 0) && !(pos_enemy.y >= 1) && !(point_x <= -boss4_size) && !(point_x >= boss4_size))
 							{
-								curr_boss4_script = ((boss4_script)(((UnityEngine.GameObject)(enemy)).GetComponent("boss4_script")));
+								curr_boss4_script = (boss4_script)(enemy.GetComponent("boss4_script"));
 								if (damage_var == 10)
 								{
 									if (!(UnityEngine.Random.value <= 0.5f))
@@ -524,7 +524,7 @@ public class bomb2_script : UnityEngine.MonoBehaviour
 		if (screen_verefy == 15)
 		{
 			screen_verefy = 0;
-			pos = my_camera.camera.WorldToViewportPoint(((UnityEngine.Component)(this)).transform.position);
+			pos = my_camera.camera.WorldToViewportPoint(this.transform.position);
 		}
 	}
 
