@@ -170,8 +170,8 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
         if (this.transform.position.z > this.my_camera.transform.position.z + 500) UnityEngine.Object.Destroy(this.gameObject);
         if (this.transform.position.x < this.my_camera.transform.position.x - 155) UnityEngine.Object.Destroy(this.gameObject);
         if (this.transform.position.x > this.my_camera.transform.position.x + 155) UnityEngine.Object.Destroy(this.gameObject);
-        System.Int32 i = 0;
-        UnityEngine.GameObject gg = null;
+        int height_factor;
+        UnityEngine.GameObject enemy;
         this.verefy_rel++;
         if (this.verefy_rel > this.verefy_need)
         {
@@ -179,17 +179,17 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
             this.pos_bullet = this.my_camera.camera.WorldToViewportPoint(this.transform.position);
             foreach (UnityEngine.GameObject item in this.all_tank1)
             {
-                gg = item;
-                if (!(gg == null))
+                enemy = item;
+                if (!(enemy == null))
                 {
-                    if (!(gg.transform.position.z >= this.my_camera.transform.position.z + 450))
+                    if (!(enemy.transform.position.z >= this.my_camera.transform.position.z + 450))
                     {
-                        this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(gg.transform.position);
+                        this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(enemy.transform.position);
                         this.point_x = this.pos_enemy.x - this.pos_bullet.x;
                         this.point_y = this.pos_enemy.y - this.pos_bullet.y;
                         if (!(this.point_x <= -this.tank1_size) && !(this.point_x >= this.tank1_size) && !(this.point_y <= -this.tank1_size) && !(this.point_y >= this.tank1_size))
                         {
-                            this.curr_tank1_script = ((tank1_script)gg.GetComponent("tank1_script"));
+                            this.curr_tank1_script = ((tank1_script)enemy.GetComponent("tank1_script"));
                             this.curr_tank1_script.hp = (System.Int32)(this.curr_tank1_script.hp - this.damage_var);
                             this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                             UnityEngine.Object.Destroy(this.gameObject);
@@ -199,17 +199,17 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
             }
             foreach (UnityEngine.GameObject item in this.all_f16)
             {
-                gg = item;
-                if (!(gg == null))
+                enemy = item;
+                if (!(enemy == null))
                 {
-                    if (!(gg.transform.position.z >= this.my_camera.transform.position.z + 450))
+                    if (!(enemy.transform.position.z >= this.my_camera.transform.position.z + 450))
                     {
-                        this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(gg.transform.position);
+                        this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(enemy.transform.position);
                         this.point_x = this.pos_enemy.x - this.pos_bullet.x;
                         this.point_y = this.pos_enemy.y - this.pos_bullet.y;
                         if (!(this.point_x <= -this.f16_size) && !(this.point_x >= this.f16_size) && !(this.point_y <= -this.f16_size) && !(this.point_y >= this.f16_size))
                         {
-                            this.curr_f16_script = ((f16_script)gg.GetComponent("f16_script"));
+                            this.curr_f16_script = ((f16_script)enemy.GetComponent("f16_script"));
                             this.curr_f16_script.hp = (System.Int32)(this.curr_f16_script.hp - this.damage_var);
                             this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                             UnityEngine.Object.Destroy(this.gameObject);
@@ -219,17 +219,17 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
             }
             foreach (UnityEngine.GameObject item in this.all_ling)
             {
-                gg = item;
-                if (!(gg == null))
+                enemy = item;
+                if (!(enemy == null))
                 {
-                    if (!(gg.transform.position.z >= this.my_camera.transform.position.z + 450))
+                    if (!(enemy.transform.position.z >= this.my_camera.transform.position.z + 450))
                     {
-                        this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(gg.transform.position);
+                        this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(enemy.transform.position);
                         this.point_x = this.pos_enemy.x - this.pos_bullet.x;
                         this.point_y = this.pos_enemy.y - this.pos_bullet.y;
                         if (!(this.point_x <= -this.ling_size) && !(this.point_x >= this.ling_size) && !(this.point_y <= -this.ling_size) && !(this.point_y >= this.ling_size))
                         {
-                            this.curr_ling_script = ((ling_script)gg.GetComponent("ling_script"));
+                            this.curr_ling_script = ((ling_script)enemy.GetComponent("ling_script"));
                             this.curr_ling_script.hp = (System.Int32)(this.curr_ling_script.hp - this.damage_var);
                             this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                             UnityEngine.Object.Destroy(this.gameObject);
@@ -239,17 +239,17 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
             }
             foreach (UnityEngine.GameObject item in this.all_mig29)
             {
-                gg = item;
-                if (!(gg == null))
+                enemy = item;
+                if (!(enemy == null))
                 {
-                    if (!(gg.transform.position.z >= this.my_camera.transform.position.z + 450))
+                    if (!(enemy.transform.position.z >= this.my_camera.transform.position.z + 450))
                     {
-                        this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(gg.transform.position);
+                        this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(enemy.transform.position);
                         this.point_x = this.pos_enemy.x - this.pos_bullet.x;
                         this.point_y = this.pos_enemy.y - this.pos_bullet.y;
                         if (!(this.point_x <= -this.mig29_size) && !(this.point_x >= this.mig29_size) && !(this.point_y <= -this.mig29_size) && !(this.point_y >= this.mig29_size))
                         {
-                            this.curr_mig29_script = ((mig29_script)gg.GetComponent("mig29_script"));
+                            this.curr_mig29_script = ((mig29_script)enemy.GetComponent("mig29_script"));
                             this.curr_mig29_script.hp = (System.Int32)(this.curr_mig29_script.hp - this.damage_var);
                             this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                             UnityEngine.Object.Destroy(this.gameObject);
@@ -259,17 +259,17 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
             }
             foreach (UnityEngine.GameObject item in this.all_bronco)
             {
-                gg = item;
-                if (!(gg == null))
+                enemy = item;
+                if (!(enemy == null))
                 {
-                    if (!(gg.transform.position.z >= this.my_camera.transform.position.z + 450))
+                    if (!(enemy.transform.position.z >= this.my_camera.transform.position.z + 450))
                     {
-                        this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(gg.transform.position);
+                        this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(enemy.transform.position);
                         this.point_x = this.pos_enemy.x - this.pos_bullet.x;
                         this.point_y = this.pos_enemy.y - this.pos_bullet.y;
                         if (!(this.point_x <= -this.bronco_size) && !(this.point_x >= this.bronco_size) && !(this.point_y <= -this.bronco_size) && !(this.point_y >= this.bronco_size))
                         {
-                            this.curr_bronco_script = ((bronco_script)gg.GetComponent("bronco_script"));
+                            this.curr_bronco_script = ((bronco_script)enemy.GetComponent("bronco_script"));
                             this.curr_bronco_script.hp = (System.Int32)(this.curr_bronco_script.hp - this.damage_var);
                             this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                             UnityEngine.Object.Destroy(this.gameObject);
@@ -279,17 +279,17 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
             }
             foreach (UnityEngine.GameObject item in this.all_stealth)
             {
-                gg = item;
-                if (!(gg == null))
+                enemy = item;
+                if (!(enemy == null))
                 {
-                    if (!(gg.transform.position.z >= this.my_camera.transform.position.z + 450))
+                    if (!(enemy.transform.position.z >= this.my_camera.transform.position.z + 450))
                     {
-                        this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(gg.transform.position);
+                        this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(enemy.transform.position);
                         this.point_x = this.pos_enemy.x - this.pos_bullet.x;
                         this.point_y = this.pos_enemy.y - this.pos_bullet.y;
                         if (!(this.point_x <= -this.stealth_size) && !(this.point_x >= this.stealth_size) && !(this.point_y <= -this.stealth_size) && !(this.point_y >= this.stealth_size))
                         {
-                            this.curr_stealth_script = ((stealth_script)gg.GetComponent("stealth_script"));
+                            this.curr_stealth_script = ((stealth_script)enemy.GetComponent("stealth_script"));
                             this.curr_stealth_script.hp = (System.Int32)(this.curr_stealth_script.hp - this.damage_var);
                             this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                             UnityEngine.Object.Destroy(this.gameObject);
@@ -299,17 +299,17 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
             }
             foreach (UnityEngine.GameObject item in this.all_tank2)
             {
-                gg = item;
-                if (!(gg == null))
+                enemy = item;
+                if (!(enemy == null))
                 {
-                    if (!(gg.transform.position.z >= this.my_camera.transform.position.z + 450))
+                    if (!(enemy.transform.position.z >= this.my_camera.transform.position.z + 450))
                     {
-                        this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(gg.transform.position);
+                        this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(enemy.transform.position);
                         this.point_x = this.pos_enemy.x - this.pos_bullet.x;
                         this.point_y = this.pos_enemy.y - this.pos_bullet.y;
                         if (!(this.point_x <= -this.tank2_size) && !(this.point_x >= this.tank2_size) && !(this.point_y <= -this.tank2_size) && !(this.point_y >= this.tank2_size))
                         {
-                            this.curr_tank2_script = ((tank2_script)gg.GetComponent("tank2_script"));
+                            this.curr_tank2_script = ((tank2_script)enemy.GetComponent("tank2_script"));
                             this.curr_tank2_script.hp = (System.Int32)(this.curr_tank2_script.hp - this.damage_var);
                             this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                             UnityEngine.Object.Destroy(this.gameObject);
@@ -319,17 +319,17 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
             }
             foreach (UnityEngine.GameObject item in this.all_f111)
             {
-                gg = item;
-                if (!(gg == null))
+                enemy = item;
+                if (!(enemy == null))
                 {
-                    if (!(gg.transform.position.z >= this.my_camera.transform.position.z + 450))
+                    if (!(enemy.transform.position.z >= this.my_camera.transform.position.z + 450))
                     {
-                        this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(gg.transform.position);
+                        this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(enemy.transform.position);
                         this.point_x = this.pos_enemy.x - this.pos_bullet.x;
                         this.point_y = this.pos_enemy.y - this.pos_bullet.y;
                         if (!(this.point_x <= -this.f111_size) && !(this.point_x >= this.f111_size) && !(this.point_y <= -this.f111_size) && !(this.point_y >= this.f111_size))
                         {
-                            this.curr_f111_script = ((f111_script)gg.GetComponent("f111_script"));
+                            this.curr_f111_script = ((f111_script)enemy.GetComponent("f111_script"));
                             this.curr_f111_script.hp = (System.Int32)(this.curr_f111_script.hp - this.damage_var);
                             this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                             UnityEngine.Object.Destroy(this.gameObject);
@@ -339,17 +339,17 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
             }
             foreach (UnityEngine.GameObject item in this.all_gunsite)
             {
-                gg = item;
-                if (!(gg == null))
+                enemy = item;
+                if (!(enemy == null))
                 {
-                    if (!(gg.transform.position.z >= this.my_camera.transform.position.z + 450))
+                    if (!(enemy.transform.position.z >= this.my_camera.transform.position.z + 450))
                     {
-                        this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(gg.transform.position);
+                        this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(enemy.transform.position);
                         this.point_x = this.pos_enemy.x - this.pos_bullet.x;
                         this.point_y = this.pos_enemy.y - this.pos_bullet.y;
                         if (!(this.point_x <= -this.gunsite_size) && !(this.point_x >= this.gunsite_size) && !(this.point_y <= -this.gunsite_size) && !(this.point_y >= this.gunsite_size))
                         {
-                            this.curr_gunsite_script = ((gunsite_script)gg.GetComponent("gunsite_script"));
+                            this.curr_gunsite_script = ((gunsite_script)enemy.GetComponent("gunsite_script"));
                             this.curr_gunsite_script.hp = (System.Int32)(this.curr_gunsite_script.hp - this.damage_var);
                             this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                             UnityEngine.Object.Destroy(this.gameObject);
@@ -359,17 +359,17 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
             }
             foreach (UnityEngine.GameObject item in this.all_mig29_2)
             {
-                gg = item;
-                if (!(gg == null))
+                enemy = item;
+                if (!(enemy == null))
                 {
-                    if (!(gg.transform.position.z >= this.my_camera.transform.position.z + 450))
+                    if (!(enemy.transform.position.z >= this.my_camera.transform.position.z + 450))
                     {
-                        this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(gg.transform.position);
+                        this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(enemy.transform.position);
                         this.point_x = this.pos_enemy.x - this.pos_bullet.x;
                         this.point_y = this.pos_enemy.y - this.pos_bullet.y;
                         if (!(this.point_x <= -this.mig29_2_size) && !(this.point_x >= this.mig29_2_size) && !(this.point_y <= -this.mig29_2_size) && !(this.point_y >= this.mig29_2_size))
                         {
-                            this.curr_mig29_2_script = ((mig29_2_script)gg.GetComponent("mig29_2_script"));
+                            this.curr_mig29_2_script = ((mig29_2_script)enemy.GetComponent("mig29_2_script"));
                             this.curr_mig29_2_script.hp = (System.Int32)(this.curr_mig29_2_script.hp - this.damage_var);
                             this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                             UnityEngine.Object.Destroy(this.gameObject);
@@ -379,17 +379,17 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
             }
             foreach (UnityEngine.GameObject item in this.all_truck)
             {
-                gg = item;
-                if (!(gg == null))
+                enemy = item;
+                if (!(enemy == null))
                 {
-                    if (!(gg.transform.position.z >= this.my_camera.transform.position.z + 450))
+                    if (!(enemy.transform.position.z >= this.my_camera.transform.position.z + 450))
                     {
-                        this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(gg.transform.position);
+                        this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(enemy.transform.position);
                         this.point_x = this.pos_enemy.x - this.pos_bullet.x;
                         this.point_y = this.pos_enemy.y - this.pos_bullet.y;
                         if (!(this.point_x <= -this.truck_size) && !(this.point_x >= this.truck_size) && !(this.point_y <= -this.truck_size) && !(this.point_y >= this.truck_size))
                         {
-                            this.curr_truck_script = ((truck_script)gg.GetComponent("truck_script"));
+                            this.curr_truck_script = ((truck_script)enemy.GetComponent("truck_script"));
                             this.curr_truck_script.hp = (System.Int32)(this.curr_truck_script.hp - this.damage_var);
                             this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                             UnityEngine.Object.Destroy(this.gameObject);
@@ -399,17 +399,17 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
             }
             foreach (UnityEngine.GameObject item in this.all_tank3)
             {
-                gg = item;
-                if (!(gg == null))
+                enemy = item;
+                if (!(enemy == null))
                 {
-                    if (!(gg.transform.position.z >= this.my_camera.transform.position.z + 450))
+                    if (!(enemy.transform.position.z >= this.my_camera.transform.position.z + 450))
                     {
-                        this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(gg.transform.position);
+                        this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(enemy.transform.position);
                         this.point_x = this.pos_enemy.x - this.pos_bullet.x;
                         this.point_y = this.pos_enemy.y - this.pos_bullet.y;
                         if (!(this.point_x <= -this.tank3_size) && !(this.point_x >= this.tank3_size) && !(this.point_y <= -this.tank3_size) && !(this.point_y >= this.tank3_size))
                         {
-                            this.curr_tank3_script = ((tank3_script)gg.GetComponent("tank3_script"));
+                            this.curr_tank3_script = ((tank3_script)enemy.GetComponent("tank3_script"));
                             this.curr_tank3_script.hp = (System.Int32)(this.curr_tank3_script.hp - this.damage_var);
                             this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                             UnityEngine.Object.Destroy(this.gameObject);
@@ -419,17 +419,17 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
             }
             foreach (UnityEngine.GameObject item in this.all_boss1)
             {
-                gg = item;
-                if (!(gg == null))
+                enemy = item;
+                if (!(enemy == null))
                 {
-                    if (!(gg.transform.position.z >= this.my_camera.transform.position.z + 450))
+                    if (!(enemy.transform.position.z >= this.my_camera.transform.position.z + 450))
                     {
-                        this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(gg.transform.position);
+                        this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(enemy.transform.position);
                         this.point_x = this.pos_enemy.x - this.pos_bullet.x;
                         this.point_y = this.pos_enemy.y - this.pos_bullet.y;
                         if (!(this.point_x <= -this.boss1_size) && !(this.point_x >= this.boss1_size) && !(this.point_y <= -this.boss1_size) && !(this.point_y >= this.boss1_size))
                         {
-                            this.curr_boss1_script = ((boss1_script)gg.GetComponent("boss1_script"));
+                            this.curr_boss1_script = ((boss1_script)enemy.GetComponent("boss1_script"));
                             this.curr_boss1_script.hp = this.curr_boss1_script.hp - this.damage_var;
                             this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                             UnityEngine.Object.Destroy(this.gameObject);
@@ -439,19 +439,19 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
             }
             foreach (UnityEngine.GameObject item in this.all_boss2)
             {
-                gg = item;
-                if (!(gg == null))
+                enemy = item;
+                if (!(enemy == null))
                 {
-                    if (!(gg.transform.position.z >= this.my_camera.transform.position.z + 450))
+                    if (!(enemy.transform.position.z >= this.my_camera.transform.position.z + 450))
                     {
-                        if (!(gg.transform.position.z <= this.my_camera.transform.position.z))
+                        if (!(enemy.transform.position.z <= this.my_camera.transform.position.z))
                         {
-                            this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(gg.transform.position);
+                            this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(enemy.transform.position);
                             this.point_x = this.pos_enemy.x - this.pos_bullet.x;
                             this.point_y = this.pos_enemy.y - this.pos_bullet.y;
                             if (!(this.pos_enemy.y <= 0) && !(this.pos_enemy.y >= 1) && !(this.point_x <= -this.boss2_size) && !(this.point_x >= this.boss2_size) && !(this.point_y <= -this.boss2_size) && !(this.point_y >= this.boss2_size))
                             {
-                                this.curr_boss2_script = ((boss2_script)gg.GetComponent("boss2_script"));
+                                this.curr_boss2_script = ((boss2_script)enemy.GetComponent("boss2_script"));
                                 this.curr_boss2_script.hp = this.curr_boss2_script.hp - 2;
                                 this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                                 UnityEngine.Object.Destroy(this.gameObject);
@@ -462,19 +462,19 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
             }
             foreach (UnityEngine.GameObject item in this.all_boss3)
             {
-                gg = item;
-                if (!(gg == null))
+                enemy = item;
+                if (!(enemy == null))
                 {
-                    if (!(gg.transform.position.z >= this.my_camera.transform.position.z + 450))
+                    if (!(enemy.transform.position.z >= this.my_camera.transform.position.z + 450))
                     {
-                        if (!(gg.transform.position.z <= this.my_camera.transform.position.z))
+                        if (!(enemy.transform.position.z <= this.my_camera.transform.position.z))
                         {
-                            this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(gg.transform.position);
+                            this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(enemy.transform.position);
                             this.point_x = this.pos_enemy.x - this.pos_bullet.x;
                             this.point_y = this.pos_enemy.y - this.pos_bullet.y;
                             if (!(this.pos_enemy.y <= 0) && !(this.pos_enemy.y >= 1) && !(this.point_x <= -this.boss3_size) && !(this.point_x >= this.boss3_size) && !(this.point_y <= -this.boss3_size) && !(this.point_y >= this.boss3_size))
                             {
-                                this.curr_boss3_script = ((boss3_script)gg.GetComponent("boss3_script"));
+                                this.curr_boss3_script = ((boss3_script)enemy.GetComponent("boss3_script"));
                                 this.curr_boss3_script.hp = this.curr_boss3_script.hp - 2;
                                 this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                                 UnityEngine.Object.Destroy(this.gameObject);
@@ -485,19 +485,19 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
             }
             foreach (UnityEngine.GameObject item in this.all_train1)
             {
-                gg = item;
-                if (!(gg == null))
+                enemy = item;
+                if (!(enemy == null))
                 {
-                    if (!(gg.transform.position.z >= this.my_camera.transform.position.z + 450))
+                    if (!(enemy.transform.position.z >= this.my_camera.transform.position.z + 450))
                     {
-                        if (!(gg.transform.position.z <= this.my_camera.transform.position.z))
+                        if (!(enemy.transform.position.z <= this.my_camera.transform.position.z))
                         {
-                            this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(gg.transform.position);
+                            this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(enemy.transform.position);
                             this.point_x = this.pos_enemy.x - this.pos_bullet.x;
                             this.point_y = this.pos_enemy.y - this.pos_bullet.y;
                             if (!(this.pos_enemy.y <= 0) && !(this.pos_enemy.y >= 1) && !(this.point_x <= -this.train1_size) && !(this.point_x >= this.train1_size) && !(this.point_y <= -this.train1_size / 1.3f) && !(this.point_y >= this.train1_size / 1.3f))
                             {
-                                this.curr_train1_script = ((train1_script)gg.GetComponent("train1_script"));
+                                this.curr_train1_script = ((train1_script)enemy.GetComponent("train1_script"));
                                 this.curr_train1_script.hp = (System.Int32)(this.curr_train1_script.hp - this.damage_var);
                                 this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                                 UnityEngine.Object.Destroy(this.gameObject);
@@ -508,19 +508,19 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
             }
             foreach (UnityEngine.GameObject item in this.all_train2)
             {
-                gg = item;
-                if (!(gg == null))
+                enemy = item;
+                if (!(enemy == null))
                 {
-                    if (!(gg.transform.position.z >= this.my_camera.transform.position.z + 450))
+                    if (!(enemy.transform.position.z >= this.my_camera.transform.position.z + 450))
                     {
-                        if (!(gg.transform.position.z <= this.my_camera.transform.position.z))
+                        if (!(enemy.transform.position.z <= this.my_camera.transform.position.z))
                         {
-                            this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(gg.transform.position);
+                            this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(enemy.transform.position);
                             this.point_x = this.pos_enemy.x - this.pos_bullet.x;
                             this.point_y = this.pos_enemy.y - this.pos_bullet.y;
                             if (!(this.pos_enemy.y <= 0) && !(this.pos_enemy.y >= 1) && !(this.point_x <= -this.train2_size) && !(this.point_x >= this.train2_size) && !(this.point_y <= -this.train2_size / 1.3f) && !(this.point_y >= this.train2_size / 1.3f))
                             {
-                                this.curr_train2_script = ((train2_script)gg.GetComponent("train2_script"));
+                                this.curr_train2_script = ((train2_script)enemy.GetComponent("train2_script"));
                                 this.curr_train2_script.hp = (System.Int32)(this.curr_train2_script.hp - this.damage_var);
                                 this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                                 UnityEngine.Object.Destroy(this.gameObject);
@@ -531,19 +531,19 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
             }
             foreach (UnityEngine.GameObject item in this.all_booth)
             {
-                gg = item;
-                if (!(gg == null))
+                enemy = item;
+                if (!(enemy == null))
                 {
-                    if (!(gg.transform.position.z >= this.my_camera.transform.position.z + 450))
+                    if (!(enemy.transform.position.z >= this.my_camera.transform.position.z + 450))
                     {
-                        if (!(gg.transform.position.z <= this.my_camera.transform.position.z))
+                        if (!(enemy.transform.position.z <= this.my_camera.transform.position.z))
                         {
-                            this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(gg.transform.position);
+                            this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(enemy.transform.position);
                             this.point_x = this.pos_enemy.x - this.pos_bullet.x;
                             this.point_y = this.pos_enemy.y - this.pos_bullet.y;
                             if (!(this.pos_enemy.y <= 0) && !(this.pos_enemy.y >= 1) && !(this.point_x <= -this.booth_size) && !(this.point_x >= this.booth_size) && !(this.point_y <= -this.booth_size) && !(this.point_y >= this.booth_size))
                             {
-                                this.curr_booth_script = ((booth_script)gg.GetComponent("booth_script"));
+                                this.curr_booth_script = ((booth_script)enemy.GetComponent("booth_script"));
                                 this.curr_booth_script.hp = (System.Int32)(this.curr_booth_script.hp - this.damage_var);
                                 this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                                 UnityEngine.Object.Destroy(this.gameObject);
@@ -554,19 +554,19 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
             }
             foreach (UnityEngine.GameObject item in this.all_boss5_core)
             {
-                gg = item;
-                if (!(gg == null))
+                enemy = item;
+                if (!(enemy == null))
                 {
-                    if (!(gg.transform.position.z >= this.my_camera.transform.position.z + 450))
+                    if (!(enemy.transform.position.z >= this.my_camera.transform.position.z + 450))
                     {
-                        if (!(gg.transform.position.z <= this.my_camera.transform.position.z))
+                        if (!(enemy.transform.position.z <= this.my_camera.transform.position.z))
                         {
-                            this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(gg.transform.position);
+                            this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(enemy.transform.position);
                             this.point_x = this.pos_enemy.x - this.pos_bullet.x;
                             this.point_y = this.pos_enemy.y - this.pos_bullet.y;
                             if (!(this.pos_enemy.y <= 0) && !(this.pos_enemy.y >= 1) && !(this.point_x <= -this.boss5_core_size) && !(this.point_x >= this.boss5_core_size) && !(this.point_y <= -this.boss5_core_size) && !(this.point_y >= this.boss5_core_size))
                             {
-                                this.curr_boss5_core_script = ((boss5_core_script)gg.GetComponent("boss5_core_script"));
+                                this.curr_boss5_core_script = ((boss5_core_script)enemy.GetComponent("boss5_core_script"));
                                 this.curr_boss5_core_script.hp = (System.Int32)(this.curr_boss5_core_script.hp - this.damage_var);
                                 this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                                 UnityEngine.Object.Destroy(this.gameObject);
@@ -577,19 +577,19 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
             }
             foreach (UnityEngine.GameObject item in this.all_kosmo)
             {
-                gg = item;
-                if (!(gg == null))
+                enemy = item;
+                if (!(enemy == null))
                 {
-                    if (!(gg.transform.position.z >= this.my_camera.transform.position.z + 450))
+                    if (!(enemy.transform.position.z >= this.my_camera.transform.position.z + 450))
                     {
-                        if (!(gg.transform.position.z <= this.my_camera.transform.position.z))
+                        if (!(enemy.transform.position.z <= this.my_camera.transform.position.z))
                         {
-                            this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(gg.transform.position);
+                            this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(enemy.transform.position);
                             this.point_x = this.pos_enemy.x - this.pos_bullet.x;
                             this.point_y = this.pos_enemy.y - this.pos_bullet.y;
                             if (!(this.pos_enemy.y <= 0) && !(this.pos_enemy.y >= 1) && !(this.point_x <= -this.kosmo_size) && !(this.point_x >= this.kosmo_size) && !(this.point_y <= -this.kosmo_size) && !(this.point_y >= this.kosmo_size))
                             {
-                                this.curr_kosmo_script = ((kosmo_script)gg.GetComponent("kosmo_script"));
+                                this.curr_kosmo_script = ((kosmo_script)enemy.GetComponent("kosmo_script"));
                                 this.curr_kosmo_script.hp = (System.Int32)(this.curr_kosmo_script.hp - this.damage_var);
                                 this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                                 UnityEngine.Object.Destroy(this.gameObject);
@@ -600,22 +600,21 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
             }
             foreach (UnityEngine.GameObject item in this.all_boss4)
             {
-                gg = item;
-                if (!(gg == null))
+                enemy = item;
+                if (!(enemy == null))
                 {
-                    if (!(gg.transform.position.z >= this.my_camera.transform.position.z + 600))
+                    if (!(enemy.transform.position.z >= this.my_camera.transform.position.z + 600))
                     {
-                        if (!(gg.transform.position.z <= this.my_camera.transform.position.z))
+                        if (!(enemy.transform.position.z <= this.my_camera.transform.position.z))
                         {
-                            this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(gg.transform.position);
+                            this.pos_enemy = this.my_camera.camera.WorldToViewportPoint(enemy.transform.position);
                             this.point_x = this.pos_enemy.x - this.pos_bullet.x;
                             this.point_y = this.pos_enemy.y - this.pos_bullet.y;
-                            this.curr_boss4_script = ((boss4_script)gg.GetComponent("boss4_script"));
-                            i = 0;
-                            if (this.curr_boss4_script.mode == 1 && this.curr_boss4_script.mode1_z == 2) i = 3;
+                            this.curr_boss4_script = ((boss4_script)enemy.GetComponent("boss4_script"));
+                            if (this.curr_boss4_script.mode == 1 && this.curr_boss4_script.mode1_z == 2) height_factor = 3;
                             else
-                                i = 1;
-                            if (!(this.pos_enemy.y <= 0) && !(this.pos_enemy.y >= 1.5f) && !(this.point_x <= -this.boss4_size) && !(this.point_x >= this.boss4_size) && !(this.point_y <= -this.boss4_size * i) && !(this.point_y >= this.boss4_size * i))
+                                height_factor = 1;
+                            if (!(this.pos_enemy.y <= 0) && !(this.pos_enemy.y >= 1.5f) && !(this.point_x <= -this.boss4_size) && !(this.point_x >= this.boss4_size) && !(this.point_y <= -this.boss4_size * height_factor) && !(this.point_y >= this.boss4_size * height_factor))
                             {
                                 this.curr_boss4_script.hp = (System.Int32)(this.curr_boss4_script.hp - this.damage_var);
                                 this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);

@@ -194,7 +194,7 @@ public class bullet_script : MonoBehaviour {
 		
 		
 		
-		GameObject curr_target=null;
+		GameObject curr_target;
 		
 		
 		verefy_rel+=1;
@@ -793,7 +793,7 @@ public class bullet_script : MonoBehaviour {
 						
 							curr_boss4_script=curr_target.GetComponent("boss4_script") as boss4_script; 
 							
-							float z=0;
+							float z;
 							if (curr_boss4_script.mode==1 && curr_boss4_script.mode1_z==2)
 							{
 								z=3;

@@ -119,8 +119,7 @@ public class gg_creater_script : MonoBehaviour
         {
             this.find_curr_level = 10;
         }
-        float game_mode = 0f;
-        game_mode = UnityScript.Lang.UnityBuiltins.parseFloat(PlayerPrefs.GetString("game_mode"));
+        float game_mode = UnityScript.Lang.UnityBuiltins.parseFloat(PlayerPrefs.GetString("game_mode"));
         if (game_mode == 2f)
         {
             this.find_curr_level = this.find_curr_level + 10;

@@ -82,8 +82,7 @@ public class mission_complete_script : MonoBehaviour {
 			PlayerPrefs.SetString("bomb_level",my_gg_script.bomb_level.ToString());
 			PlayerPrefs.SetString("life_level",my_gg_script.life_level.ToString());
 			PlayerPrefs.SetString("last_completed",curr_level.ToString());	
-			int temp = 0;
-			temp = (int)float.Parse(PlayerPrefs.GetString("level_clear"), CultureInfo.InvariantCulture);
+			int temp = (int)float.Parse(PlayerPrefs.GetString("level_clear"), CultureInfo.InvariantCulture);
 			if(curr_level > temp && curr_level != 10){
 				PlayerPrefs.SetString("level_clear",curr_level.ToString());
 				int level = 0;
@@ -97,8 +96,7 @@ public class mission_complete_script : MonoBehaviour {
 				if(GameObject.Find("1enemy_controller8") != null) level = 8;
 				if(GameObject.Find("1enemy_controller9") != null) level = 9;
 				if(GameObject.Find("1enemy_controller10") != null) level = 10;
-				float mode = 0;
-				mode = float.Parse(PlayerPrefs.GetString("game_mode"), CultureInfo.InvariantCulture);
+				float mode = float.Parse(PlayerPrefs.GetString("game_mode"), CultureInfo.InvariantCulture);
 				if(mode == 2) level += 10;
 				if(mode == 3) level += 20;
 				level ++;

@@ -40,8 +40,6 @@ public class touch_button_script : MonoBehaviour {
 	// Update is called once per frame
 	//--update--
 	void  Update (){
-		float mouse_x = Input.mousePosition.x;
-		float mouse_y = Screen.height - Input.mousePosition.y;
 		int i;
 		for(i = 0; i < Input.touchCount; i++){
 			touch_x = Input.GetTouch(i).position.x;

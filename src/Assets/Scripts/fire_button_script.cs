@@ -74,8 +74,6 @@ public class fire_button_script : MonoBehaviour {
 			my_gg_script = my_gg.GetComponent("gg_script") as gg_script;
 		}
 		
-		float asd = Input.mousePosition.x;
-		float sdf = Screen.height - Input.mousePosition.y;
 		
 		int i = 0;
 		touch_block = 0;

@@ -92,7 +92,6 @@ public class joy_script : MonoBehaviour {
 			current_x = 0;
 			current_y = 0;
 			
-			int i = 0;
 			foreach(Touch touch in Input.touches){
 				
 				touch_x = touch.position.x;			

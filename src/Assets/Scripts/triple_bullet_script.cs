@@ -129,7 +129,7 @@ public class triple_bullet_script : MonoBehaviour
 		++verefy_rel;
 		if (verefy_rel > 2)
 		{
-			GameObject go = null;
+			GameObject go;
 			verefy_rel = 0;
 			pos_bullet = my_camera.camera.WorldToViewportPoint(transform.position);
 			IEnumerator enumerator = all_tank1.GetEnumerator();
@@ -502,7 +502,7 @@ public class triple_bullet_script : MonoBehaviour
 					point_x = pos_enemy.x - pos_bullet.x;
 					point_y = pos_enemy.y - pos_bullet.y;
 					curr_boss4_script = go.GetComponent("boss4_script") as boss4_script;
-					float height_factor = 0f;
+					float height_factor;
 					if (curr_boss4_script.mode == 1 && curr_boss4_script.mode1_z == 2)
 					{
 						height_factor = 3f;
