@@ -22,9 +22,9 @@ public class exp_part_script : MonoBehaviour
 		speed = speed - 1 + Random.value*2;
 		Destroy (gameObject, 3.0f);
 		
-		GameObject a = (GameObject)Instantiate (smoke, transform.position, transform.rotation);
-		a.transform.parent = transform;
-		Destroy (a, 1.5f);
+		GameObject my_smoke = (GameObject)Instantiate (smoke, transform.position, transform.rotation);
+		my_smoke.transform.parent = transform;
+		Destroy (my_smoke, 1.5f);
 		
 		my_gg = GameObject.Find ("gg");
 		my_gg_script = my_gg.GetComponent ("gg_script") as gg_script;

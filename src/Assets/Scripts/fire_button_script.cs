@@ -131,8 +131,8 @@ public class fire_button_script : MonoBehaviour {
 		
 		if(double_touch>0) double_touch--;
 		
-		var pl = Application.platform;
-		switch(pl){
+		var platform = Application.platform;
+		switch(platform){
 		case RuntimePlatform.WindowsEditor:
 			if(Input.GetMouseButton(0)) my_gg_script.activate_fire = 1;
 			break;	
