@@ -39,7 +39,7 @@ public class f16_script : MonoBehaviour
 		this.pre_hp = this.hp;
 		this.light_shader = Shader.Find("VertexLit");
 		this.norm_shader = Shader.Find("Diffuse");
-		this.renderers = ((Component)this).gameObject.GetComponentsInChildren(typeof(Renderer));
+		this.renderers = this.gameObject.GetComponentsInChildren(typeof(Renderer));
 		this.self_mat = ((Renderer)this.renderers[0]).renderer.material;
 		this.my_camera = GameObject.Find("camera");
 		this.my_gg = GameObject.Find("gg");
@@ -47,23 +47,23 @@ public class f16_script : MonoBehaviour
 		this.cube1 = GameObject.Find("cube1");
 		this.cube2 = GameObject.Find("cube2");
 		var tempVar_0 = this.my_gg.transform.position.y;
-		var tempVar_1 = ((Component)this).transform.position;
+		var tempVar_1 = this.transform.position;
 		tempVar_1.y = tempVar_0;
-		((Component)this).transform.position = tempVar_1;
+		this.transform.position = tempVar_1;
 	}
 
 	public virtual void Update()
 	{
 		this.step++;
-		((Component)this).transform.rotation = Quaternion.Slerp(((Component)this).transform.rotation, Quaternion.Euler((float)0, (float)this.angle, (float)this.rot_angle), 0.05f);
-		((Component)this).transform.Translate(-Vector3.forward * this.speed);
+		this.transform.rotation = Quaternion.Slerp(this.transform.rotation, Quaternion.Euler(0, this.angle, this.rot_angle), 0.05f);
+		this.transform.Translate(-Vector3.forward * this.speed);
 		if (this.step < 200)
 		{
 			this.bullet_rel++;
 			if (this.bullet_rel == 40)
 			{
 				GameObject my_shell;
-				my_shell = (GameObject)Instantiate(this.shell, ((Component)this).transform.position, Quaternion.Euler((float)0, (float)0, (float)0));
+				my_shell = (GameObject)Instantiate(this.shell, this.transform.position, Quaternion.Euler(0, 0, 0));
 				this.bullet_rel = 0;
 			}
 		}
@@ -72,16 +72,16 @@ public class f16_script : MonoBehaviour
 		{
 			if (UnityEngine.Random.value < this.my_gg_script.bonus_chance / 1.5f)
 			{
-				Instantiate(this.bonus_creator, ((Component)this).transform.position, Quaternion.Euler((float)0, (float)0, (float)0));
+				Instantiate(this.bonus_creator, this.transform.position, Quaternion.Euler(0, 0, 0));
 			}
 
 			if (UnityEngine.Random.value > 0.5f)
 			{
-				((GameObject)Instantiate(this.my_end, ((Component)this).transform.position, ((Component)this).transform.rotation)).transform.localScale = ((Component)this).transform.localScale;
+				((GameObject)Instantiate(this.my_end, this.transform.position, this.transform.rotation)).transform.localScale = this.transform.localScale;
 			}
 
-			Destroy(((Component)this).gameObject);
-			Instantiate(this.exp, new Vector3(((Component)this).transform.position.x, ((Component)this).transform.position.y + 20, ((Component)this).transform.position.z), ((Component)this).transform.rotation);
+			Destroy(this.gameObject);
+			Instantiate(this.exp, new Vector3(this.transform.position.x, this.transform.position.y + 20, this.transform.position.z), this.transform.rotation);
 		}
 
 		if (this.hp > 0)
@@ -101,7 +101,7 @@ public class f16_script : MonoBehaviour
 				for (int i = tempVar_3; i < tempVar_5; i++)
 				{
 					Renderer componentInChildren = (Renderer)tempVar_4[i];
-					((Renderer)componentInChildren).renderer.material = this.white_mat;
+					componentInChildren.renderer.material = this.white_mat;
 				}
 			}
 			else
@@ -112,7 +112,7 @@ public class f16_script : MonoBehaviour
 				for (int j = tempVar_6; j < tempVar_8; j++)
 				{
 					Renderer componentInChildren = (Renderer)tempVar_7[j];
-					((Renderer)componentInChildren).renderer.material = this.self_mat;
+					componentInChildren.renderer.material = this.self_mat;
 				}
 			}
 		}
@@ -123,19 +123,19 @@ public class f16_script : MonoBehaviour
 			if (this.rel == 30)
 			{
 				this.rel = 0;
-				if (((Component)this).transform.position.z < this.my_camera.transform.position.z - 50)
+				if (this.transform.position.z < this.my_camera.transform.position.z - 50)
 				{
-					Destroy(((Component)this).gameObject);
+					Destroy(this.gameObject);
 				}
 
-				if (((Component)this).transform.position.x < this.cube1.transform.position.x)
+				if (this.transform.position.x < this.cube1.transform.position.x)
 				{
-					Destroy(((Component)this).gameObject);
+					Destroy(this.gameObject);
 				}
 
-				if (((Component)this).transform.position.x > this.cube2.transform.position.x)
+				if (this.transform.position.x > this.cube2.transform.position.x)
 				{
-					Destroy(((Component)this).gameObject);
+					Destroy(this.gameObject);
 				}
 			}
 		}
@@ -143,12 +143,12 @@ public class f16_script : MonoBehaviour
 
 	public virtual void pause()
 	{
-		((Behaviour)this).enabled = false;
+		this.enabled = false;
 	}
 
 	public virtual void play()
 	{
-		((Behaviour)this).enabled = true;
+		this.enabled = true;
 	}
 
 	public virtual void Main()

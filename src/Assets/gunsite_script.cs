@@ -33,7 +33,7 @@ public class gunsite_script : MonoBehaviour
 		this.pre_hp = this.hp;
 		this.light_shader = Shader.Find("VertexLit");
 		this.norm_shader = Shader.Find("Diffuse");
-		this.renderers = ((Component)this).gameObject.GetComponentsInChildren(typeof(Renderer));
+		this.renderers = this.gameObject.GetComponentsInChildren(typeof(Renderer));
 		this.self_mat = ((Renderer)this.renderers[0]).renderer.material;
 	}
 
@@ -47,14 +47,14 @@ public class gunsite_script : MonoBehaviour
 			this.my_gg_script = (gg_script)this.my_gg.GetComponent("gg_script");
 		}
 
-		if (this.my_camera.transform.position.z > ((Component)this).transform.position.z - 450)
+		if (this.my_camera.transform.position.z > this.transform.position.z - 450)
 		{
 			this.bullet_rel++;
 			if (this.bullet_rel == 130 || this.bullet_rel == 140 || this.bullet_rel == 150 || this.bullet_rel == 160 || this.bullet_rel == 170)
 			{
-				this.bullet = (GameObject)Instantiate(this.shell, ((Component)this).transform.position, ((Component)this).transform.rotation);
+				this.bullet = (GameObject)Instantiate(this.shell, this.transform.position, this.transform.rotation);
 				this.bullet.transform.LookAt(this.my_gg.transform);
-				this.bullet.transform.Rotate((float)0, (float)180, (float)0);
+				this.bullet.transform.Rotate(0, 180, 0);
 				this.bullet.transform.localScale = new Vector3(1.5f, 1.5f, 2);
 				enemy_bullet1_script script = (enemy_bullet1_script)this.bullet.GetComponent("enemy_bullet1_script");
 				script.speed = 4;
@@ -68,11 +68,11 @@ public class gunsite_script : MonoBehaviour
 			{
 				if (UnityEngine.Random.value < this.my_gg_script.bonus_chance)
 				{
-					Instantiate(this.bonus_creator, ((Component)this).transform.position, Quaternion.Euler((float)0, (float)0, (float)0));
+					Instantiate(this.bonus_creator, this.transform.position, Quaternion.Euler(0, 0, 0));
 				}
 
-				Instantiate(this.exp, new Vector3(((Component)this).transform.position.x, ((Component)this).transform.position.y + 20, ((Component)this).transform.position.z), ((Component)this).transform.rotation);
-				Destroy(((Component)this).gameObject);
+				Instantiate(this.exp, new Vector3(this.transform.position.x, this.transform.position.y + 20, this.transform.position.z), this.transform.rotation);
+				Destroy(this.gameObject);
 			}
 
 			if (this.hp > 0)
@@ -92,7 +92,7 @@ public class gunsite_script : MonoBehaviour
 					for (int i = tempVar_0; i < tempVar_2; i++)
 					{
 						Renderer componentInChildren = (Renderer)tempVar_1[i];
-						((Renderer)componentInChildren).renderer.material = this.white_mat;
+						componentInChildren.renderer.material = this.white_mat;
 					}
 				}
 				else
@@ -103,7 +103,7 @@ public class gunsite_script : MonoBehaviour
 					for (int j = tempVar_3; j < tempVar_5; j++)
 					{
 						Renderer componentInChildren = (Renderer)tempVar_4[j];
-						((Renderer)componentInChildren).renderer.material = this.self_mat;
+						componentInChildren.renderer.material = this.self_mat;
 					}
 				}
 			}
@@ -112,9 +112,9 @@ public class gunsite_script : MonoBehaviour
 			if (this.destroy_rel == 30)
 			{
 				this.destroy_rel = 0;
-				if (((Component)this).transform.position.z < this.my_camera.transform.position.z - 50)
+				if (this.transform.position.z < this.my_camera.transform.position.z - 50)
 				{
-					Destroy(((Component)this).gameObject);
+					Destroy(this.gameObject);
 				}
 			}
 		}
@@ -122,12 +122,12 @@ public class gunsite_script : MonoBehaviour
 
 	public virtual void pause()
 	{
-		((Behaviour)this).enabled = false;
+		this.enabled = false;
 	}
 
 	public virtual void play()
 	{
-		((Behaviour)this).enabled = true;
+		this.enabled = true;
 	}
 
 	public virtual void Main()

@@ -41,7 +41,7 @@ public class kosmo_script : MonoBehaviour
 		this.pre_hp = this.hp;
 		this.light_shader = Shader.Find("VertexLit");
 		this.norm_shader = Shader.Find("Specular");
-		this.renderers = ((Component)this).gameObject.GetComponentsInChildren(typeof(Renderer));
+		this.renderers = this.gameObject.GetComponentsInChildren(typeof(Renderer));
 		this.self_mat = ((Renderer)this.renderers[0]).renderer.material;
 		this.my_camera = GameObject.Find("camera");
 		this.speed = 0.7f;
@@ -56,9 +56,9 @@ public class kosmo_script : MonoBehaviour
 			this.my_gg = GameObject.Find("gg");
 			this.my_gg_script = (gg_script)this.my_gg.GetComponent("gg_script");
 			var tempVar_0 = this.my_gg.transform.position.y + 5;
-			var tempVar_1 = ((Component)this).transform.position;
+			var tempVar_1 = this.transform.position;
 			tempVar_1.y = tempVar_0;
-			((Component)this).transform.position = tempVar_1;
+			this.transform.position = tempVar_1;
 		}
 
 		if (this.step < 250)
@@ -76,54 +76,54 @@ public class kosmo_script : MonoBehaviour
 			}
 
 			this.speed += 0.08f;
-			var tempVar_3 = ((Component)this).transform.position.y + 1.5f;
-			var tempVar_4 = ((Component)this).transform.position;
+			var tempVar_3 = this.transform.position.y + 1.5f;
+			var tempVar_4 = this.transform.position;
 			tempVar_4.y = tempVar_3;
-			((Component)this).transform.position = tempVar_4;
+			this.transform.position = tempVar_4;
 		}
 
 		this.step++;
 		if (this.step == 90 || this.step == 120 || this.step == 150)
 		{
-			this.my_shell = (GameObject)Instantiate(this.shell, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			this.my_shell = (GameObject)Instantiate(this.shell, this.transform.position, this.transform.rotation);
 			this.my_shell_script = (enemy_bullet1_script)this.my_shell.GetComponent("enemy_bullet1_script");
 			this.my_shell_script.speed = 4;
-			((Component)this.my_shell_script).transform.localScale = new Vector3(4, 2, 2);
-			((Component)this.my_shell_script).transform.Rotate((float)0, (float)45, (float)0);
-			this.my_shell = (GameObject)Instantiate(this.shell, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			this.my_shell_script.transform.localScale = new Vector3(4, 2, 2);
+			this.my_shell_script.transform.Rotate(0, 45, 0);
+			this.my_shell = (GameObject)Instantiate(this.shell, this.transform.position, this.transform.rotation);
 			this.my_shell_script = (enemy_bullet1_script)this.my_shell.GetComponent("enemy_bullet1_script");
 			this.my_shell_script.speed = 4;
-			((Component)this.my_shell_script).transform.localScale = new Vector3(4, 2, 2);
-			((Component)this.my_shell_script).transform.Rotate((float)0, -((float)45), (float)0);
-			this.my_shell = (GameObject)Instantiate(this.shell, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			this.my_shell_script.transform.localScale = new Vector3(4, 2, 2);
+			this.my_shell_script.transform.Rotate(0, -((float)45), 0);
+			this.my_shell = (GameObject)Instantiate(this.shell, this.transform.position, this.transform.rotation);
 			this.my_shell_script = (enemy_bullet1_script)this.my_shell.GetComponent("enemy_bullet1_script");
 			this.my_shell_script.speed = 4;
-			((Component)this.my_shell_script).transform.localScale = new Vector3(4, 2, 2);
-			((Component)this.my_shell_script).transform.Rotate((float)0, (float)0, (float)0);
+			this.my_shell_script.transform.localScale = new Vector3(4, 2, 2);
+			this.my_shell_script.transform.Rotate(0, 0, 0);
 		}
 
-		((Component)this).transform.Rotate(this.koef, (float)0, this.koef / 300);
+		this.transform.Rotate(this.koef, 0, this.koef / 300);
 		if (this.step > 100)
 		{
 			if (this.step == 101)
 			{
-				this.koef = (float)0;
-				this.koef2 = (float)0;
+				this.koef = 0;
+				this.koef2 = 0;
 			}
 
-			((Component)this).transform.Rotate((float)0, -this.koef, (float)0);
+			this.transform.Rotate(0, -this.koef, 0);
 		}
 
-		((Component)this).transform.Translate(-Vector3.forward * this.speed);
+		this.transform.Translate(-Vector3.forward * this.speed);
 		if (this.hp <= 0)
 		{
 			if (UnityEngine.Random.value < this.my_gg_script.bonus_chance * 2)
 			{
-				Instantiate(this.bonus_creator, ((Component)this).transform.position, Quaternion.Euler((float)0, (float)0, (float)0));
+				Instantiate(this.bonus_creator, this.transform.position, Quaternion.Euler(0, 0, 0));
 			}
 
-			Destroy(((Component)this).gameObject);
-			Instantiate(this.exp, new Vector3(((Component)this).transform.position.x, ((Component)this).transform.position.y + 20, ((Component)this).transform.position.z), ((Component)this).transform.rotation);
+			Destroy(this.gameObject);
+			Instantiate(this.exp, new Vector3(this.transform.position.x, this.transform.position.y + 20, this.transform.position.z), this.transform.rotation);
 		}
 
 		if (this.hp > 0)
@@ -143,7 +143,7 @@ public class kosmo_script : MonoBehaviour
 				for (int i = tempVar_6; i < tempVar_8; i++)
 				{
 					Renderer componentInChildren = (Renderer)tempVar_7[i];
-					((Renderer)componentInChildren).renderer.material = this.white_mat;
+					componentInChildren.renderer.material = this.white_mat;
 				}
 			}
 			else
@@ -154,7 +154,7 @@ public class kosmo_script : MonoBehaviour
 				for (int j = tempVar_9; j < tempVar_11; j++)
 				{
 					Renderer componentInChildren = (Renderer)tempVar_10[j];
-					((Renderer)componentInChildren).renderer.material = this.self_mat;
+					componentInChildren.renderer.material = this.self_mat;
 				}
 			}
 		}
@@ -163,21 +163,21 @@ public class kosmo_script : MonoBehaviour
 		if (this.rel == 15)
 		{
 			this.rel = 0;
-			if (((Component)this).transform.position.z < this.my_camera.transform.position.z - 50)
+			if (this.transform.position.z < this.my_camera.transform.position.z - 50)
 			{
-				Destroy(((Component)this).gameObject);
+				Destroy(this.gameObject);
 			}
 		}
 	}
 
 	public virtual void pause()
 	{
-		((Behaviour)this).enabled = false;
+		this.enabled = false;
 	}
 
 	public virtual void play()
 	{
-		((Behaviour)this).enabled = true;
+		this.enabled = true;
 	}
 
 	public virtual void Main()

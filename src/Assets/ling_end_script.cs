@@ -12,33 +12,33 @@ public class ling_end_script : MonoBehaviour
 
 	public virtual void Start()
 	{
-		((Component)this).transform.rotation = Quaternion.Euler(-((float)60), (float)0, (float)0);
-		((GameObject)Instantiate(this.my_ef, ((Component)this).transform.position, ((Component)this).transform.rotation)).transform.parent = ((Component)this).transform;
+		this.transform.rotation = Quaternion.Euler(-((float)60), 0, 0);
+		((GameObject)Instantiate(this.my_ef, this.transform.position, this.transform.rotation)).transform.parent = this.transform;
 	}
 
 	public virtual void Update()
 	{
-		((Component)this).transform.Rotate((float)0, (float)5, (float)0);
-		((Component)this).transform.Translate(-Vector3.forward * 2);
-		var tempVar_0 = ((Component)this).transform.position.y - 1;
-		var tempVar_1 = ((Component)this).transform.position;
+		this.transform.Rotate(0, 5, 0);
+		this.transform.Translate(-Vector3.forward * 2);
+		var tempVar_0 = this.transform.position.y - 1;
+		var tempVar_1 = this.transform.position;
 		tempVar_1.y = tempVar_0;
-		((Component)this).transform.position = tempVar_1;
+		this.transform.position = tempVar_1;
 		this.step++;
 		if (this.step == 80)
 		{
-			Destroy(((Component)this).gameObject);
+			Destroy(this.gameObject);
 		}
 	}
 
 	public virtual void pause()
 	{
-		((Behaviour)this).enabled = false;
+		this.enabled = false;
 	}
 
 	public virtual void play()
 	{
-		((Behaviour)this).enabled = true;
+		this.enabled = true;
 	}
 
 	public virtual void Main()

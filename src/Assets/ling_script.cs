@@ -36,7 +36,7 @@ public class ling_script : MonoBehaviour
 		this.pre_hp = this.hp;
 		this.light_shader = Shader.Find("VertexLit");
 		this.norm_shader = Shader.Find("Diffuse");
-		this.renderers = ((Component)this).gameObject.GetComponentsInChildren(typeof(Renderer));
+		this.renderers = this.gameObject.GetComponentsInChildren(typeof(Renderer));
 		this.self_mat = ((Renderer)this.renderers[0]).renderer.material;
 		this.my_camera = GameObject.Find("camera");
 		this.my_gg = GameObject.Find("gg");
@@ -49,24 +49,24 @@ public class ling_script : MonoBehaviour
 		this.step++;
 		if (this.turn == 1)
 		{
-			((Component)this).transform.rotation = Quaternion.Euler((float)0, -((float)this.step), -((float)this.step) * 2);
+			this.transform.rotation = Quaternion.Euler(0, -((float)this.step), -((float)this.step) * 2);
 		}
 		else
 		{
-			((Component)this).transform.rotation = Quaternion.Euler((float)0, (float)this.step, ((float)this.step) * 2);
+			this.transform.rotation = Quaternion.Euler(0, this.step, ((float)this.step) * 2);
 		}
 
-		((Component)this).transform.Translate(-Vector3.forward * this.speed);
+		this.transform.Translate(-Vector3.forward * this.speed);
 		this.bullet_rel++;
 		var tempVar_0 = this.my_gg.transform.position.y;
-		var tempVar_1 = ((Component)this).transform.position;
+		var tempVar_1 = this.transform.position;
 		tempVar_1.y = tempVar_0;
-		((Component)this).transform.position = tempVar_1;
+		this.transform.position = tempVar_1;
 		if (this.bullet_rel == 20 * this.my_gg_script.fps_mode)
 		{
 			GameObject my_shell;
-			my_shell = (GameObject)Instantiate(this.shell, ((Component)this).transform.position, Quaternion.Euler((float)0, ((Component)this).transform.rotation.eulerAngles.y, (float)0));
-			enemy_bullet1_script my_shell_script = (enemy_bullet1_script)null;
+			my_shell = (GameObject)Instantiate(this.shell, this.transform.position, Quaternion.Euler(0, this.transform.rotation.eulerAngles.y, 0));
+			enemy_bullet1_script my_shell_script = null;
 			my_shell.transform.Translate(-Vector3.forward * 20);
 			my_shell_script = (enemy_bullet1_script)my_shell.GetComponent("enemy_bullet1_script");
 			my_shell_script.speed = 2;
@@ -77,11 +77,11 @@ public class ling_script : MonoBehaviour
 		{
 			if (UnityEngine.Random.value < this.my_gg_script.bonus_chance)
 			{
-				Instantiate(this.bonus_creator, ((Component)this).transform.position, Quaternion.Euler((float)0, (float)0, (float)0));
+				Instantiate(this.bonus_creator, this.transform.position, Quaternion.Euler(0, 0, 0));
 			}
 
-			Destroy(((Component)this).gameObject);
-			Instantiate(this.exp, new Vector3(((Component)this).transform.position.x, ((Component)this).transform.position.y + 20, ((Component)this).transform.position.z), ((Component)this).transform.rotation);
+			Destroy(this.gameObject);
+			Instantiate(this.exp, new Vector3(this.transform.position.x, this.transform.position.y + 20, this.transform.position.z), this.transform.rotation);
 		}
 
 		if (this.hp > 0)
@@ -101,7 +101,7 @@ public class ling_script : MonoBehaviour
 				for (int i = tempVar_3; i < tempVar_5; i++)
 				{
 					Renderer componentInChildren = (Renderer)tempVar_4[i];
-					((Renderer)componentInChildren).renderer.material = this.white_mat;
+					componentInChildren.renderer.material = this.white_mat;
 				}
 			}
 			else
@@ -112,7 +112,7 @@ public class ling_script : MonoBehaviour
 				for (int j = tempVar_6; j < tempVar_8; j++)
 				{
 					Renderer componentInChildren = (Renderer)tempVar_7[j];
-					((Renderer)componentInChildren).renderer.material = this.self_mat;
+					componentInChildren.renderer.material = this.self_mat;
 				}
 			}
 		}
@@ -121,26 +121,26 @@ public class ling_script : MonoBehaviour
 		if (this.rel == 15)
 		{
 			this.rel = 0;
-			if (((Component)this).transform.position.z < this.my_camera.transform.position.z - 50)
+			if (this.transform.position.z < this.my_camera.transform.position.z - 50)
 			{
-				Destroy(((Component)this).gameObject);
+				Destroy(this.gameObject);
 			}
 		}
 
 		var tempVar_9 = this.my_gg.transform.position.y;
-		var tempVar_10 = ((Component)this).transform.position;
+		var tempVar_10 = this.transform.position;
 		tempVar_10.y = tempVar_9;
-		((Component)this).transform.position = tempVar_10;
+		this.transform.position = tempVar_10;
 	}
 
 	public virtual void pause()
 	{
-		((Behaviour)this).enabled = false;
+		this.enabled = false;
 	}
 
 	public virtual void play()
 	{
-		((Behaviour)this).enabled = true;
+		this.enabled = true;
 	}
 
 	public virtual void Main()

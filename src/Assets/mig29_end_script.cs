@@ -12,28 +12,28 @@ public class mig29_end_script : MonoBehaviour
 
 	public virtual void Start()
 	{
-		((GameObject)Instantiate(this.my_ef, ((Component)this).transform.position, ((Component)this).transform.rotation)).transform.parent = ((Component)this).transform;
+		((GameObject)Instantiate(this.my_ef, this.transform.position, this.transform.rotation)).transform.parent = this.transform;
 	}
 
 	public virtual void Update()
 	{
-		((Component)this).transform.rotation = Quaternion.Lerp(((Component)this).transform.rotation, Quaternion.Euler(-((float)80), (float)0, (float)0), 0.05f);
-		((Component)this).transform.Translate(-Vector3.forward * 0.8f);
+		this.transform.rotation = Quaternion.Lerp(this.transform.rotation, Quaternion.Euler(-((float)80), 0, 0), 0.05f);
+		this.transform.Translate(-Vector3.forward * 0.8f);
 		this.step++;
 		if (this.step == 50)
 		{
-			Destroy(((Component)this).gameObject);
+			Destroy(this.gameObject);
 		}
 	}
 
 	public virtual void pause()
 	{
-		((Behaviour)this).enabled = false;
+		this.enabled = false;
 	}
 
 	public virtual void play()
 	{
-		((Behaviour)this).enabled = true;
+		this.enabled = true;
 	}
 
 	public virtual void Main()

@@ -39,18 +39,18 @@ public class mig29_script : MonoBehaviour
 		this.pre_hp = this.hp;
 		this.light_shader = Shader.Find("VertexLit");
 		this.norm_shader = Shader.Find("Diffuse");
-		this.renderers = ((Component)this).gameObject.GetComponentsInChildren(typeof(Renderer));
+		this.renderers = this.gameObject.GetComponentsInChildren(typeof(Renderer));
 		this.self_mat = ((Renderer)this.renderers[0]).renderer.material;
 		this.my_camera = GameObject.Find("camera");
 		this.my_gg = GameObject.Find("gg");
 		this.my_gg_script = (gg_script)this.my_gg.GetComponent("gg_script");
-		this.start_x = ((Component)this).transform.position.x;
-		((Component)this).transform.Rotate((float)0, (float)0, (float)50);
+		this.start_x = this.transform.position.x;
+		this.transform.Rotate(0, 0, 50);
 	}
 
 	public virtual void Update()
 	{
-		((Component)this).transform.Translate(-Vector3.forward * this.speed);
+		this.transform.Translate(-Vector3.forward * this.speed);
 		this.rel1 += 3;
 		if (this.sp == 0)
 		{
@@ -69,41 +69,41 @@ public class mig29_script : MonoBehaviour
 		this.rel2 += 3;
 		if (this.rel2 < this.length)
 		{
-			var tempVar_0 = ((Component)this).transform.position.x + this.sp / (this.length * 0.1f);
-			var tempVar_1 = ((Component)this).transform.position;
+			var tempVar_0 = this.transform.position.x + this.sp / (this.length * 0.1f);
+			var tempVar_1 = this.transform.position;
 			tempVar_1.x = tempVar_0;
-			((Component)this).transform.position = tempVar_1;
+			this.transform.position = tempVar_1;
 			if (this.rel2 > this.length / 2)
 			{
-				((Component)this).transform.rotation = Quaternion.Slerp(((Component)this).transform.rotation, Quaternion.Euler((float)0, (float)0, (this.length / 3)), 0.09f);
+				this.transform.rotation = Quaternion.Slerp(this.transform.rotation, Quaternion.Euler(0, 0, this.length / 3), 0.09f);
 			}
 		}
 		else
 		{
-			var tempVar_3 = ((Component)this).transform.position.x - this.sp / (this.length * 0.1f);
-			var tempVar_4 = ((Component)this).transform.position;
+			var tempVar_3 = this.transform.position.x - this.sp / (this.length * 0.1f);
+			var tempVar_4 = this.transform.position;
 			tempVar_4.x = tempVar_3;
-			((Component)this).transform.position = tempVar_4;
+			this.transform.position = tempVar_4;
 			if (this.rel2 > this.length + this.length / 2)
 			{
-				((Component)this).transform.rotation = Quaternion.Slerp(((Component)this).transform.rotation, Quaternion.Euler((float)0, (float)0, -(this.length / 3)), 0.09f);
+				this.transform.rotation = Quaternion.Slerp(this.transform.rotation, Quaternion.Euler(0, 0, -(this.length / 3)), 0.09f);
 			}
 
-			if (((Component)this).transform.position.x < this.start_x)
+			if (this.transform.position.x < this.start_x)
 			{
 				var tempVar_6 = this.start_x;
-				var tempVar_7 = ((Component)this).transform.position;
+				var tempVar_7 = this.transform.position;
 				tempVar_7.x = tempVar_6;
-				((Component)this).transform.position = tempVar_7;
+				this.transform.position = tempVar_7;
 			}
 		}
 
 		if (this.rel2 > this.length * 2 - 1)
 		{
 			var tempVar_9 = this.start_x;
-			var tempVar_10 = ((Component)this).transform.position;
+			var tempVar_10 = this.transform.position;
 			tempVar_10.x = tempVar_9;
-			((Component)this).transform.position = tempVar_10;
+			this.transform.position = tempVar_10;
 			this.rel2 = 0;
 			this.rel1 = 0;
 			this.sp = 0;
@@ -114,9 +114,9 @@ public class mig29_script : MonoBehaviour
 		{
 			this.bullet_rel = 0;
 			GameObject my_shell;
-			my_shell = (GameObject)Instantiate(this.shell, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			my_shell = (GameObject)Instantiate(this.shell, this.transform.position, this.transform.rotation);
 			my_shell.transform.LookAt(this.my_gg.transform);
-			my_shell.transform.Rotate((float)0, (float)180, (float)0);
+			my_shell.transform.Rotate(0, 180, 0);
 			enemy_bullet1_script my_shell_script = (enemy_bullet1_script)my_shell.GetComponent("enemy_bullet1_script");
 			my_shell_script.speed = 4;
 		}
@@ -125,12 +125,12 @@ public class mig29_script : MonoBehaviour
 		{
 			if (UnityEngine.Random.value < this.my_gg_script.bonus_chance)
 			{
-				Instantiate(this.bonus_creator, ((Component)this).transform.position, Quaternion.Euler((float)0, (float)0, (float)0));
+				Instantiate(this.bonus_creator, this.transform.position, Quaternion.Euler(0, 0, 0));
 			}
 
-			((GameObject)Instantiate(this.my_end, ((Component)this).transform.position, ((Component)this).transform.rotation)).transform.localScale = ((Component)this).transform.localScale;
-			Destroy(((Component)this).gameObject);
-			Instantiate(this.exp, new Vector3(((Component)this).transform.position.x, ((Component)this).transform.position.y + 20, ((Component)this).transform.position.z), ((Component)this).transform.rotation);
+			((GameObject)Instantiate(this.my_end, this.transform.position, this.transform.rotation)).transform.localScale = this.transform.localScale;
+			Destroy(this.gameObject);
+			Instantiate(this.exp, new Vector3(this.transform.position.x, this.transform.position.y + 20, this.transform.position.z), this.transform.rotation);
 		}
 
 		if (this.hp > 0)
@@ -150,7 +150,7 @@ public class mig29_script : MonoBehaviour
 				for (int i = tempVar_12; i < tempVar_14; i++)
 				{
 					Renderer componentInChildren = (Renderer)tempVar_13[i];
-					((Renderer)componentInChildren).renderer.material = this.white_mat;
+					componentInChildren.renderer.material = this.white_mat;
 				}
 			}
 			else
@@ -161,7 +161,7 @@ public class mig29_script : MonoBehaviour
 				for (int j = tempVar_15; j < tempVar_17; j++)
 				{
 					Renderer componentInChildren = (Renderer)tempVar_16[j];
-					((Renderer)componentInChildren).renderer.material = this.self_mat;
+					componentInChildren.renderer.material = this.self_mat;
 				}
 			}
 		}
@@ -170,21 +170,21 @@ public class mig29_script : MonoBehaviour
 		if (this.rel == 15)
 		{
 			this.rel = 0;
-			if (((Component)this).transform.position.z < this.my_camera.transform.position.z - 50)
+			if (this.transform.position.z < this.my_camera.transform.position.z - 50)
 			{
-				Destroy(((Component)this).gameObject);
+				Destroy(this.gameObject);
 			}
 		}
 	}
 
 	public virtual void pause()
 	{
-		((Behaviour)this).enabled = false;
+		this.enabled = false;
 	}
 
 	public virtual void play()
 	{
-		((Behaviour)this).enabled = true;
+		this.enabled = true;
 	}
 
 	public virtual void Main()

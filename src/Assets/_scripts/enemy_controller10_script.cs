@@ -84,41 +84,41 @@ public class enemy_controller10_script : MonoBehaviour
 			{
 				rel[0] = 0;
 				enemy_position = new Vector3(centr_x, my_gg.transform.position.y, my_camera.transform.position.z + 400f);
-				my_mig29 = (GameObject)(object)UnityEngine.Object.Instantiate(mig29, enemy_position, Quaternion.identity);
+				my_mig29 = (GameObject)UnityEngine.Object.Instantiate(mig29, enemy_position, Quaternion.identity);
 				my_mig29_script = RuntimeServices.Coerce<mig29_script>(my_mig29.GetComponent("mig29_script"));
 				my_mig29_script.hp = 20;
 				my_mig29_script.speed = 0.5f;
 				my_mig29_script.length = 100;
-				((Component)my_mig29_script).transform.localScale = new Vector3(1.3f, 1.3f, 1.3f);
+				my_mig29_script.transform.localScale = new Vector3(1.3f, 1.3f, 1.3f);
 				enemy_position = new Vector3(centr_x - 50, my_gg.transform.position.y, my_camera.transform.position.z + 400f);
-				my_mig29 = (GameObject)(object)UnityEngine.Object.Instantiate(mig29, enemy_position, Quaternion.identity);
+				my_mig29 = (GameObject)UnityEngine.Object.Instantiate(mig29, enemy_position, Quaternion.identity);
 				my_mig29_script = RuntimeServices.Coerce<mig29_script>(my_mig29.GetComponent("mig29_script"));
 				my_mig29_script.hp = 20;
 				my_mig29_script.speed = 0.3f;
 				my_mig29_script.length = 130;
-				((Component)my_mig29_script).transform.localScale = new Vector3(1.5f, 1.5f, 1.5f);
+				my_mig29_script.transform.localScale = new Vector3(1.5f, 1.5f, 1.5f);
 				enemy_position = new Vector3(centr_x + 50, my_gg.transform.position.y, my_camera.transform.position.z + 400f);
-				my_mig29 = (GameObject)(object)UnityEngine.Object.Instantiate(mig29, enemy_position, Quaternion.identity);
+				my_mig29 = (GameObject)UnityEngine.Object.Instantiate(mig29, enemy_position, Quaternion.identity);
 				my_mig29_script = RuntimeServices.Coerce<mig29_script>(my_mig29.GetComponent("mig29_script"));
 				my_mig29_script.hp = 20;
 				my_mig29_script.speed = 0.3f;
 				my_mig29_script.length = 130;
-				((Component)my_mig29_script).transform.localScale = new Vector3(1.3f, 1.3f, 1.3f);
+				my_mig29_script.transform.localScale = new Vector3(1.3f, 1.3f, 1.3f);
 			}
 			rel[1] = rel[1] + 1;
 			if (60 < rel[1])
 			{
 				rel[1] = 0;
-				my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)(object)UnityEngine.Object.Instantiate(f16, new Vector3(centr_x - 100, my_gg.transform.position.y, my_camera.transform.position.z + 350f), ((Component)this).transform.rotation)).GetComponent("f16_script"));
+				my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)UnityEngine.Object.Instantiate(f16, new Vector3(centr_x - 100, my_gg.transform.position.y, my_camera.transform.position.z + 350f), this.transform.rotation)).GetComponent("f16_script"));
 				my_f16_script.speed = 2;
 				my_f16_script.angle = 0;
 				my_f16_script.hp = 14;
-				((Component)my_f16_script).transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
-				my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)(object)UnityEngine.Object.Instantiate(f16, new Vector3(centr_x + 100, my_gg.transform.position.y, my_camera.transform.position.z + 350f), ((Component)this).transform.rotation)).GetComponent("f16_script"));
+				my_f16_script.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
+				my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)UnityEngine.Object.Instantiate(f16, new Vector3(centr_x + 100, my_gg.transform.position.y, my_camera.transform.position.z + 350f), this.transform.rotation)).GetComponent("f16_script"));
 				my_f16_script.speed = 2;
 				my_f16_script.angle = 0;
 				my_f16_script.hp = 14;
-				((Component)my_f16_script).transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
+				my_f16_script.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
 			}
 		}
 		if (600 < step && step < 1000)
@@ -142,7 +142,7 @@ public class enemy_controller10_script : MonoBehaviour
 					if (!(UnityEngine.Random.value <= 0.5f))
 					{
 						enemy_position = new Vector3(start_x, my_gg.transform.position.y, my_camera.transform.position.z + 400f);
-						my_ling = (GameObject)(object)UnityEngine.Object.Instantiate(ling, enemy_position, Quaternion.identity);
+						my_ling = (GameObject)UnityEngine.Object.Instantiate(ling, enemy_position, Quaternion.identity);
 						my_ling_script = RuntimeServices.Coerce<ling_script>(my_ling.GetComponent("ling_script"));
 						my_ling_script.turn = 1;
 						my_ling_script.hp = 15;
@@ -150,7 +150,7 @@ public class enemy_controller10_script : MonoBehaviour
 					else
 					{
 						enemy_position = new Vector3(end_x, my_gg.transform.position.y, my_camera.transform.position.z + 400f);
-						my_ling = (GameObject)(object)UnityEngine.Object.Instantiate(ling, enemy_position, Quaternion.identity);
+						my_ling = (GameObject)UnityEngine.Object.Instantiate(ling, enemy_position, Quaternion.identity);
 						my_ling_script = RuntimeServices.Coerce<ling_script>(my_ling.GetComponent("ling_script"));
 						my_ling_script.turn = 2;
 						my_ling_script.hp = 15;
@@ -165,7 +165,7 @@ public class enemy_controller10_script : MonoBehaviour
 		}
 		if (step == 2800)
 		{
-			UnityEngine.Object.Instantiate(zeppeline, new Vector3(centr_x, my_gg.transform.position.y, my_camera.transform.position.z + 400f), ((Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(zeppeline, new Vector3(centr_x, my_gg.transform.position.y, my_camera.transform.position.z + 400f), this.transform.rotation);
 		}
 		if (step == 2900)
 		{
@@ -180,12 +180,12 @@ public class enemy_controller10_script : MonoBehaviour
 
 	public virtual void pause()
 	{
-		((Behaviour)this).enabled = false;
+		this.enabled = false;
 	}
 
 	public virtual void play()
 	{
-		((Behaviour)this).enabled = true;
+		this.enabled = true;
 	}
 
 	public virtual void Main()

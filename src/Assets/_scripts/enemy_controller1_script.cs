@@ -106,11 +106,11 @@ public class enemy_controller1_script : MonoBehaviour
             if (50 < rel[1])
             {
                 rel[1] = 0;
-                my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)(object)UnityEngine.Object.Instantiate(f16, new Vector3(start_x, my_gg.transform.position.y, my_camera.transform.position.z + 450f), ((Component)this).transform.rotation)).GetComponent("f16_script"));
+                my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)UnityEngine.Object.Instantiate(f16, new Vector3(start_x, my_gg.transform.position.y, my_camera.transform.position.z + 450f), this.transform.rotation)).GetComponent("f16_script"));
                 my_f16_script.speed = 2.2f;
                 my_f16_script.angle = -70;
                 my_f16_script.hp = 5;
-                ((Component)my_f16_script).transform.localScale = new Vector3(0.4f, 0.4f, 0.4f);
+                my_f16_script.transform.localScale = new Vector3(0.4f, 0.4f, 0.4f);
             }
         }
         if (900 < step && step < 1100)
@@ -119,11 +119,11 @@ public class enemy_controller1_script : MonoBehaviour
             if (50 < rel[1])
             {
                 rel[1] = 0;
-                my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)(object)UnityEngine.Object.Instantiate(f16, new Vector3(end_x, my_gg.transform.position.y, my_camera.transform.position.z + 450f), ((Component)this).transform.rotation)).GetComponent("f16_script"));
+                my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)UnityEngine.Object.Instantiate(f16, new Vector3(end_x, my_gg.transform.position.y, my_camera.transform.position.z + 450f), this.transform.rotation)).GetComponent("f16_script"));
                 my_f16_script.speed = 2.2f;
                 my_f16_script.angle = 70;
                 my_f16_script.hp = 5;
-                ((Component)my_f16_script).transform.localScale = new Vector3(0.4f, 0.4f, 0.4f);
+                my_f16_script.transform.localScale = new Vector3(0.4f, 0.4f, 0.4f);
             }
         }
         if (1100 < step && step < 1300)
@@ -132,16 +132,16 @@ public class enemy_controller1_script : MonoBehaviour
             if (90 < rel[1])
             {
                 rel[1] = 0;
-                my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)(object)UnityEngine.Object.Instantiate(f16, new Vector3(end_x, my_gg.transform.position.y, my_camera.transform.position.z + 450f), ((Component)this).transform.rotation)).GetComponent("f16_script"));
+                my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)UnityEngine.Object.Instantiate(f16, new Vector3(end_x, my_gg.transform.position.y, my_camera.transform.position.z + 450f), this.transform.rotation)).GetComponent("f16_script"));
                 my_f16_script.speed = 2.2f;
                 my_f16_script.angle = 70;
                 my_f16_script.hp = 5;
-                ((Component)my_f16_script).transform.localScale = new Vector3(0.4f, 0.4f, 0.4f);
-                my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)(object)UnityEngine.Object.Instantiate(f16, new Vector3(start_x, my_gg.transform.position.y, my_camera.transform.position.z + 400f), ((Component)this).transform.rotation)).GetComponent("f16_script"));
+                my_f16_script.transform.localScale = new Vector3(0.4f, 0.4f, 0.4f);
+                my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)UnityEngine.Object.Instantiate(f16, new Vector3(start_x, my_gg.transform.position.y, my_camera.transform.position.z + 400f), this.transform.rotation)).GetComponent("f16_script"));
                 my_f16_script.speed = 2.2f;
                 my_f16_script.angle = -70;
                 my_f16_script.hp = 5;
-                ((Component)my_f16_script).transform.localScale = new Vector3(0.4f, 0.4f, 0.4f);
+                my_f16_script.transform.localScale = new Vector3(0.4f, 0.4f, 0.4f);
             }
         }
         if (1300 < step && step < 2000)
@@ -150,27 +150,27 @@ public class enemy_controller1_script : MonoBehaviour
             if (120 < rel[1])
             {
                 rel[1] = 0;
-                UnityEngine.Object.Instantiate(f111, new Vector3(centr_x - 40f, my_gg.transform.position.y, my_camera.transform.position.z + 400f), ((Component)this).transform.rotation);
-                UnityEngine.Object.Instantiate(f111, new Vector3(centr_x + 40f, my_gg.transform.position.y, my_camera.transform.position.z + 400f), ((Component)this).transform.rotation);
-                UnityEngine.Object.Instantiate(f111, new Vector3(centr_x, my_gg.transform.position.y, my_camera.transform.position.z + 400f), ((Component)this).transform.rotation);
+                UnityEngine.Object.Instantiate(f111, new Vector3(centr_x - 40f, my_gg.transform.position.y, my_camera.transform.position.z + 400f), this.transform.rotation);
+                UnityEngine.Object.Instantiate(f111, new Vector3(centr_x + 40f, my_gg.transform.position.y, my_camera.transform.position.z + 400f), this.transform.rotation);
+                UnityEngine.Object.Instantiate(f111, new Vector3(centr_x, my_gg.transform.position.y, my_camera.transform.position.z + 400f), this.transform.rotation);
             }
             rel[2] = rel[2] + 1;
             if (250 < rel[2])
             {
                 rel[2] = 0;
                 enemy_position = new Vector3(start_x, my_gg.transform.position.y, my_camera.transform.position.z + 400f);
-                my_ling = (GameObject)(object)UnityEngine.Object.Instantiate(ling, enemy_position, Quaternion.identity);
+                my_ling = (GameObject)UnityEngine.Object.Instantiate(ling, enemy_position, Quaternion.identity);
                 my_ling_script = RuntimeServices.Coerce<ling_script>(my_ling.GetComponent("ling_script"));
                 my_ling_script.turn = 1;
                 enemy_position = new Vector3(end_x, my_gg.transform.position.y, my_camera.transform.position.z + 400f);
-                my_ling = (GameObject)(object)UnityEngine.Object.Instantiate(ling, enemy_position, Quaternion.identity);
+                my_ling = (GameObject)UnityEngine.Object.Instantiate(ling, enemy_position, Quaternion.identity);
                 my_ling_script = RuntimeServices.Coerce<ling_script>(my_ling.GetComponent("ling_script"));
                 my_ling_script.turn = 2;
             }
         }
         if (2100 == step)
         {
-            UnityEngine.Object.Instantiate(zeppeline, new Vector3(centr_x, my_gg.transform.position.y, my_camera.transform.position.z + 400f), ((Component)this).transform.rotation);
+            UnityEngine.Object.Instantiate(zeppeline, new Vector3(centr_x, my_gg.transform.position.y, my_camera.transform.position.z + 400f), this.transform.rotation);
         }
         if (2200 < step && step < 2300)
         {
@@ -178,16 +178,16 @@ public class enemy_controller1_script : MonoBehaviour
             if (10 < rel[1])
             {
                 rel[1] = 0;
-                my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)(object)UnityEngine.Object.Instantiate(f16, new Vector3(end_x, my_gg.transform.position.y, my_camera.transform.position.z + 450f), ((Component)this).transform.rotation)).GetComponent("f16_script"));
+                my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)UnityEngine.Object.Instantiate(f16, new Vector3(end_x, my_gg.transform.position.y, my_camera.transform.position.z + 450f), this.transform.rotation)).GetComponent("f16_script"));
                 my_f16_script.speed = 3;
                 my_f16_script.angle = 70;
                 my_f16_script.hp = 1;
-                ((Component)my_f16_script).transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
-                my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)(object)UnityEngine.Object.Instantiate(f16, new Vector3(start_x, my_gg.transform.position.y, my_camera.transform.position.z + 400f), ((Component)this).transform.rotation)).GetComponent("f16_script"));
+                my_f16_script.transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
+                my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)UnityEngine.Object.Instantiate(f16, new Vector3(start_x, my_gg.transform.position.y, my_camera.transform.position.z + 400f), this.transform.rotation)).GetComponent("f16_script"));
                 my_f16_script.speed = 3;
                 my_f16_script.angle = -70;
                 my_f16_script.hp = 1;
-                ((Component)my_f16_script).transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
+                my_f16_script.transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
             }
         }
         if (2340 < step && step < 2600)
@@ -196,24 +196,24 @@ public class enemy_controller1_script : MonoBehaviour
             if (30 < rel[1])
             {
                 rel[1] = 0;
-                my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)(object)UnityEngine.Object.Instantiate(f16, new Vector3(end_x, my_gg.transform.position.y, my_camera.transform.position.z + 450f), ((Component)this).transform.rotation)).GetComponent("f16_script"));
+                my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)UnityEngine.Object.Instantiate(f16, new Vector3(end_x, my_gg.transform.position.y, my_camera.transform.position.z + 450f), this.transform.rotation)).GetComponent("f16_script"));
                 my_f16_script.speed = 1;
                 my_f16_script.angle = 40;
                 my_f16_script.hp = 1;
-                ((Component)my_f16_script).transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
-                my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)(object)UnityEngine.Object.Instantiate(f16, new Vector3(start_x, my_gg.transform.position.y, my_camera.transform.position.z + 400f), ((Component)this).transform.rotation)).GetComponent("f16_script"));
+                my_f16_script.transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
+                my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)UnityEngine.Object.Instantiate(f16, new Vector3(start_x, my_gg.transform.position.y, my_camera.transform.position.z + 400f), this.transform.rotation)).GetComponent("f16_script"));
                 my_f16_script.speed = 1;
                 my_f16_script.angle = -40;
                 my_f16_script.hp = 1;
-                ((Component)my_f16_script).transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
+                my_f16_script.transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
             }
             rel[0] = rel[0] + 1;
             if (100 < rel[0])
             {
                 rel[0] = 0;
-                UnityEngine.Object.Instantiate(f111, new Vector3(my_camera.transform.position.x - 30f, my_gg.transform.position.y, my_camera.transform.position.z + 400f), ((Component)this).transform.rotation);
-                UnityEngine.Object.Instantiate(f111, new Vector3(my_camera.transform.position.x, my_gg.transform.position.y, my_camera.transform.position.z + 400f), ((Component)this).transform.rotation);
-                UnityEngine.Object.Instantiate(f111, new Vector3(my_camera.transform.position.x + 60f, my_gg.transform.position.y, my_camera.transform.position.z + 400f), ((Component)this).transform.rotation);
+                UnityEngine.Object.Instantiate(f111, new Vector3(my_camera.transform.position.x - 30f, my_gg.transform.position.y, my_camera.transform.position.z + 400f), this.transform.rotation);
+                UnityEngine.Object.Instantiate(f111, new Vector3(my_camera.transform.position.x, my_gg.transform.position.y, my_camera.transform.position.z + 400f), this.transform.rotation);
+                UnityEngine.Object.Instantiate(f111, new Vector3(my_camera.transform.position.x + 60f, my_gg.transform.position.y, my_camera.transform.position.z + 400f), this.transform.rotation);
             }
         }
         if (2650 < step && step < 2800)
@@ -222,11 +222,11 @@ public class enemy_controller1_script : MonoBehaviour
             if (30 < rel[1])
             {
                 rel[1] = 0;
-                my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)(object)UnityEngine.Object.Instantiate(f16, new Vector3(end_x, my_gg.transform.position.y, my_camera.transform.position.z + 450f), ((Component)this).transform.rotation)).GetComponent("f16_script"));
+                my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)UnityEngine.Object.Instantiate(f16, new Vector3(end_x, my_gg.transform.position.y, my_camera.transform.position.z + 450f), this.transform.rotation)).GetComponent("f16_script"));
                 my_f16_script.speed = 3;
                 my_f16_script.angle = (int)UnityEngine.Mathf.Ceil(UnityEngine.Random.value * 70f);
                 my_f16_script.hp = 1;
-                ((Component)my_f16_script).transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
+                my_f16_script.transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
             }
         }
         if (2800 < step && step < 3000)
@@ -235,11 +235,11 @@ public class enemy_controller1_script : MonoBehaviour
             if (30 < rel[1])
             {
                 rel[1] = 0;
-                my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)(object)UnityEngine.Object.Instantiate(f16, new Vector3(start_x, my_gg.transform.position.y, my_camera.transform.position.z + 450f), ((Component)this).transform.rotation)).GetComponent("f16_script"));
+                my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)UnityEngine.Object.Instantiate(f16, new Vector3(start_x, my_gg.transform.position.y, my_camera.transform.position.z + 450f), this.transform.rotation)).GetComponent("f16_script"));
                 my_f16_script.speed = 3;
                 my_f16_script.angle = (int)(-UnityEngine.Mathf.Ceil(UnityEngine.Random.value * 70f));
                 my_f16_script.hp = 1;
-                ((Component)my_f16_script).transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
+                my_f16_script.transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
             }
         }
         if (3050 < step && step < 3300)
@@ -248,22 +248,22 @@ public class enemy_controller1_script : MonoBehaviour
             if (60 < rel[1])
             {
                 rel[1] = 0;
-                my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)(object)UnityEngine.Object.Instantiate(f16, new Vector3(start_x, my_gg.transform.position.y, my_camera.transform.position.z + 450f), ((Component)this).transform.rotation)).GetComponent("f16_script"));
+                my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)UnityEngine.Object.Instantiate(f16, new Vector3(start_x, my_gg.transform.position.y, my_camera.transform.position.z + 450f), this.transform.rotation)).GetComponent("f16_script"));
                 my_f16_script.speed = 3;
                 my_f16_script.angle = (int)(-UnityEngine.Mathf.Ceil(UnityEngine.Random.value * 70f));
                 my_f16_script.hp = 1;
-                ((Component)my_f16_script).transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
-                my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)(object)UnityEngine.Object.Instantiate(f16, new Vector3(end_x, my_gg.transform.position.y, my_camera.transform.position.z + 450f), ((Component)this).transform.rotation)).GetComponent("f16_script"));
+                my_f16_script.transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
+                my_f16_script = RuntimeServices.Coerce<f16_script>(((GameObject)UnityEngine.Object.Instantiate(f16, new Vector3(end_x, my_gg.transform.position.y, my_camera.transform.position.z + 450f), this.transform.rotation)).GetComponent("f16_script"));
                 my_f16_script.speed = 3;
                 my_f16_script.angle = (int)UnityEngine.Mathf.Ceil(UnityEngine.Random.value * 70f);
                 my_f16_script.hp = 1;
-                ((Component)my_f16_script).transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
+                my_f16_script.transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
             }
             rel[0] = rel[0] + 1;
             if (50 < rel[0])
             {
                 rel[0] = 0;
-                UnityEngine.Object.Instantiate(f111, new Vector3(my_camera.transform.position.x, my_gg.transform.position.y, my_camera.transform.position.z + 400f), ((Component)this).transform.rotation);
+                UnityEngine.Object.Instantiate(f111, new Vector3(my_camera.transform.position.x, my_gg.transform.position.y, my_camera.transform.position.z + 400f), this.transform.rotation);
             }
         }
         if (step == 3450)
@@ -277,7 +277,7 @@ public class enemy_controller1_script : MonoBehaviour
             if (Extensions.get_length(tmp_a) == 0 && one_complete == 0)
             {
                 one_complete = 1;
-                GameObject tmp_b = (GameObject)(object)UnityEngine.Object.Instantiate(mission_complete, ((Component)this).transform.position, ((Component)this).transform.rotation);
+                GameObject tmp_b = (GameObject)UnityEngine.Object.Instantiate(mission_complete, this.transform.position, this.transform.rotation);
                 mission_complete_script tmp_c = RuntimeServices.Coerce<mission_complete_script>(tmp_b.GetComponent("mission_complete_script"));
                 tmp_c.curr_level = 1;
             }
@@ -286,12 +286,12 @@ public class enemy_controller1_script : MonoBehaviour
 
     public virtual void pause()
     {
-        ((Behaviour)this).enabled = false;
+        this.enabled = false;
     }
 
     public virtual void play()
     {
-        ((Behaviour)this).enabled = true;
+        this.enabled = true;
     }
 
     public virtual void Main()
