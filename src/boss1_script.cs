@@ -106,9 +106,6 @@ public class boss1_script : MonoBehaviour
             if (Vector3.Distance(transform.position, centr) > 30) {
                 centr = new Vector3(start_x + (end_x - start_x) / 2, my_gg.transform.position.y, my_camera.transform.position.z + 300);
                 angle = transform.InverseTransformPoint(centr);
-                int r1; int r2;
-                if (centr.x > transform.position.x) r1 = 1; else r1 = 2;
-                if (centr.z > transform.position.z) r2 = 1; else r2 = 2;
                 transform.position = new Vector3(
                     transform.position.x + speed / 2 * Mathf.Sin(Mathf.Atan2(angle.x, angle.z)),
                     transform.position.y,
@@ -251,11 +248,11 @@ public class boss1_script : MonoBehaviour
         transform.position = new Vector3(transform.position.x, my_gg.transform.position.y, transform.position.z);
         if (hp <= 0) {
             my_gg_script.boss_time = 2;
-            GameObject my_end = (GameObject)Instantiate(end, transform.position, transform.rotation);
+            Instantiate(end, transform.position, transform.rotation);
             Instantiate(exp, new Vector3(transform.position.x, transform.position.y + 20, transform.position.z), transform.rotation);
-            GameObject g = (GameObject)Instantiate(mission_complete, transform.position, transform.rotation);
-            mission_complete_script mcs = g.GetComponent("mission_complete_script") as mission_complete_script;
-            mcs.curr_level = 2;
+            GameObject my_mission_complete = (GameObject)Instantiate(mission_complete, transform.position, transform.rotation);
+            mission_complete_script my_mission_complete_script = my_mission_complete.GetComponent("mission_complete_script") as mission_complete_script;
+            my_mission_complete_script.curr_level = 2;
             MonoBehaviour.print("END");
             Destroy(gameObject);
         }

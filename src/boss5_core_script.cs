@@ -114,7 +114,7 @@ public class boss5_core_script : MonoBehaviour
 			Destroy(gameObject);
 
 			// 爆発エフェクトを生成
-			GameObject tmp = Instantiate(end, transform.position, transform.rotation) as GameObject;
+			Instantiate(end, transform.position, transform.rotation);
 			Instantiate(end2, transform.position, transform.rotation);
 			Instantiate(exp, new Vector3(transform.position.x, transform.position.y +20 , transform.position.z), transform.rotation);
 

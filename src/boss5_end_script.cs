@@ -45,9 +45,9 @@ public class boss5_end_script : MonoBehaviour
 			if (PlayerPrefs.GetString("game_mode") == "3") tmp_mode = "core";
 			parameters.Add("difficulty", tmp_mode);
 
-			GameObject tmp_mc = Instantiate(mission_complete, transform.position, transform.rotation) as GameObject;
-			mission_complete_script my_mc_script = tmp_mc.GetComponent("mission_complete_script") as mission_complete_script;
-			my_mc_script.curr_level = 10;
+			GameObject my_mission_complete = Instantiate(mission_complete, transform.position, transform.rotation) as GameObject;
+			mission_complete_script my_mission_complete_script = my_mission_complete.GetComponent("mission_complete_script") as mission_complete_script;
+			my_mission_complete_script.curr_level = 10;
 		}
 	}
 

@@ -306,7 +306,7 @@ public class boss5_script : MonoBehaviour
 				tmp_all1 = (GameObject[])RuntimeServices.AddArrays(typeof(GameObject), tmp_all1, tmp_all3);
 				tmp_all1 = (GameObject[])RuntimeServices.AddArrays(typeof(GameObject), tmp_all1, tmp_all4);
 				tmp_all1 = (GameObject[])RuntimeServices.AddArrays(typeof(GameObject), tmp_all1, tmp_all5);
-				GameObject tmp_gameobject = null;
+				GameObject tmp_gameobject;
 				
 				foreach (GameObject tmp_each in tmp_all1){
 					tmp_gameobject = tmp_each;

@@ -126,7 +126,7 @@ public class tank1_script : MonoBehaviour {
 		if (rel1 > 70) {
 			rel2++;
 			
-			GameObject my_bullet = null;
+			GameObject my_bullet;
 			
 			if (rel2 == 30) {
 				my_bullet = Instantiate(shell, transform.position, transform.rotation) as GameObject;

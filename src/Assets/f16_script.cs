@@ -62,8 +62,7 @@ public class f16_script : MonoBehaviour
 			this.bullet_rel++;
 			if (this.bullet_rel == 40)
 			{
-				GameObject my_shell;
-				my_shell = (GameObject)Instantiate(this.shell, this.transform.position, Quaternion.Euler(0, 0, 0));
+				Instantiate(this.shell, this.transform.position, Quaternion.Euler(0, 0, 0));
 				this.bullet_rel = 0;
 			}
 		}

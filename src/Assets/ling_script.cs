@@ -66,9 +66,8 @@ public class ling_script : MonoBehaviour
 		{
 			GameObject my_shell;
 			my_shell = (GameObject)Instantiate(this.shell, this.transform.position, Quaternion.Euler(0, this.transform.rotation.eulerAngles.y, 0));
-			enemy_bullet1_script my_shell_script = null;
 			my_shell.transform.Translate(-Vector3.forward * 20);
-			my_shell_script = (enemy_bullet1_script)my_shell.GetComponent("enemy_bullet1_script");
+			enemy_bullet1_script my_shell_script = (enemy_bullet1_script)my_shell.GetComponent("enemy_bullet1_script");
 			my_shell_script.speed = 2;
 			this.bullet_rel = 0;
 		}

@@ -190,7 +190,7 @@ public class boss2_script : MonoBehaviour
 		{
 			my_gg_script.boss_time=2;
 			Destroy(gameObject);
-			GameObject my_end=Instantiate(end,transform.position,transform.rotation) as GameObject;
+			Instantiate(end,transform.position,transform.rotation);
 			Instantiate(exp,new Vector3(transform.position.x,transform.position.y+20,transform.position.z),transform.rotation);
 			GameObject my_mission_complete=Instantiate(mission_complete,transform.position,transform.rotation) as GameObject;
 			mission_complete_script my_mission_complete_script=my_mission_complete.GetComponent("mission_complete_script") as mission_complete_script;

@@ -227,7 +227,7 @@ public class boss3_script : MonoBehaviour
 		{
 			my_gg_script.boss_time=2;
 			Destroy(gameObject);
-			GameObject my_end=Instantiate(end,transform.position,transform.rotation) as GameObject;
+			Instantiate(end,transform.position,transform.rotation);
 			Instantiate(exp,new Vector3(transform.position.x,transform.position.y+20,transform.position.z),transform.rotation);
 		}			
 		

@@ -281,14 +281,13 @@ public class enemy_controller3_script : MonoBehaviour
         }
         if (step > 4900)
         {
-            GameObject[] array = null;
-            array = GameObject.FindGameObjectsWithTag("gunsite");
-            if (Extensions.get_length(array) == 0 && one_complete == 0)
+            GameObject[] all_gunsite = GameObject.FindGameObjectsWithTag("gunsite");
+            if (Extensions.get_length(all_gunsite) == 0 && one_complete == 0)
             {
                 one_complete = 1;
-                GameObject _mc = (GameObject)UnityEngine.Object.Instantiate(mission_complete, transform.position, transform.rotation);
-                mission_complete_script ms = (mission_complete_script)_mc.GetComponent("mission_complete_script");
-                ms.curr_level = 3;
+                GameObject my_mission_complete = (GameObject)UnityEngine.Object.Instantiate(mission_complete, transform.position, transform.rotation);
+                mission_complete_script my_mission_complete_script = (mission_complete_script)my_mission_complete.GetComponent("mission_complete_script");
+                my_mission_complete_script.curr_level = 3;
             }
         }
 

@@ -272,14 +272,13 @@ public class enemy_controller1_script : MonoBehaviour
         }
         if (3500 < step)
         {
-            GameObject[] tmp_a = null;
-            tmp_a = GameObject.FindGameObjectsWithTag("gunsite");
-            if (Extensions.get_length(tmp_a) == 0 && one_complete == 0)
+            GameObject[] all_gunsite = GameObject.FindGameObjectsWithTag("gunsite");
+            if (Extensions.get_length(all_gunsite) == 0 && one_complete == 0)
             {
                 one_complete = 1;
-                GameObject tmp_b = (GameObject)UnityEngine.Object.Instantiate(mission_complete, this.transform.position, this.transform.rotation);
-                mission_complete_script tmp_c = RuntimeServices.Coerce<mission_complete_script>(tmp_b.GetComponent("mission_complete_script"));
-                tmp_c.curr_level = 1;
+                GameObject my_mission_complete = (GameObject)UnityEngine.Object.Instantiate(mission_complete, this.transform.position, this.transform.rotation);
+                mission_complete_script my_mission_complete_script = RuntimeServices.Coerce<mission_complete_script>(my_mission_complete.GetComponent("mission_complete_script"));
+                my_mission_complete_script.curr_level = 1;
             }
         }
     }
