@@ -46,10 +46,9 @@ public class f16_script : MonoBehaviour
 		this.my_gg_script = (gg_script)this.my_gg.GetComponent("gg_script");
 		this.cube1 = GameObject.Find("cube1");
 		this.cube2 = GameObject.Find("cube2");
-		var tempVar_0 = this.my_gg.transform.position.y;
-		var tempVar_1 = this.transform.position;
-		tempVar_1.y = tempVar_0;
-		this.transform.position = tempVar_1;
+		var new_position = this.transform.position;
+		new_position.y = this.my_gg.transform.position.y;
+		this.transform.position = new_position;
 	}
 
 	public virtual void Update()
@@ -94,23 +93,17 @@ public class f16_script : MonoBehaviour
 			if (this.flash > 0)
 			{
 				this.flash--;
-				int tempVar_3 = 0;
-				Component[] tempVar_4 = this.renderers;
-				int tempVar_5 = tempVar_4.Length;
-				for (int i = tempVar_3; i < tempVar_5; i++)
+				for (int i = 0; i < this.renderers.Length; i++)
 				{
-					Renderer componentInChildren = (Renderer)tempVar_4[i];
+					Renderer componentInChildren = (Renderer)this.renderers[i];
 					componentInChildren.renderer.material = this.white_mat;
 				}
 			}
 			else
 			{
-				int tempVar_6 = 0;
-				Component[] tempVar_7 = this.renderers;
-				int tempVar_8 = tempVar_7.Length;
-				for (int j = tempVar_6; j < tempVar_8; j++)
+				for (int j = 0; j < this.renderers.Length; j++)
 				{
-					Renderer componentInChildren = (Renderer)tempVar_7[j];
+					Renderer componentInChildren = (Renderer)this.renderers[j];
 					componentInChildren.renderer.material = this.self_mat;
 				}
 			}

@@ -86,23 +86,17 @@ public class gunsite_script : MonoBehaviour
 				if (this.flash > 0)
 				{
 					this.flash--;
-					int tempVar_0 = 0;
-					Component[] tempVar_1 = this.renderers;
-					int tempVar_2 = tempVar_1.Length;
-					for (int i = tempVar_0; i < tempVar_2; i++)
+					for (int i = 0; i < this.renderers.Length; i++)
 					{
-						Renderer componentInChildren = (Renderer)tempVar_1[i];
+						Renderer componentInChildren = (Renderer)this.renderers[i];
 						componentInChildren.renderer.material = this.white_mat;
 					}
 				}
 				else
 				{
-					int tempVar_3 = 0;
-					Component[] tempVar_4 = this.renderers;
-					int tempVar_5 = tempVar_4.Length;
-					for (int j = tempVar_3; j < tempVar_5; j++)
+					for (int j = 0; j < this.renderers.Length; j++)
 					{
-						Renderer componentInChildren = (Renderer)tempVar_4[j];
+						Renderer componentInChildren = (Renderer)this.renderers[j];
 						componentInChildren.renderer.material = this.self_mat;
 					}
 				}

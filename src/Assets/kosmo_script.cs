@@ -55,10 +55,9 @@ public class kosmo_script : MonoBehaviour
 			this.one_gg_load = 1;
 			this.my_gg = GameObject.Find("gg");
 			this.my_gg_script = (gg_script)this.my_gg.GetComponent("gg_script");
-			var tempVar_0 = this.my_gg.transform.position.y + 5;
-			var tempVar_1 = this.transform.position;
-			tempVar_1.y = tempVar_0;
-			this.transform.position = tempVar_1;
+			var new_position = this.transform.position;
+			new_position.y = this.my_gg.transform.position.y + 5;
+			this.transform.position = new_position;
 		}
 
 		if (this.step < 250)
@@ -76,10 +75,9 @@ public class kosmo_script : MonoBehaviour
 			}
 
 			this.speed += 0.08f;
-			var tempVar_3 = this.transform.position.y + 1.5f;
-			var tempVar_4 = this.transform.position;
-			tempVar_4.y = tempVar_3;
-			this.transform.position = tempVar_4;
+			var new_position = this.transform.position;
+			new_position.y = this.transform.position.y + 1.5f;
+			this.transform.position = new_position;
 		}
 
 		this.step++;
@@ -137,23 +135,17 @@ public class kosmo_script : MonoBehaviour
 			if (this.flash > 0)
 			{
 				this.flash--;
-				int tempVar_6 = 0;
-				Component[] tempVar_7 = this.renderers;
-				int tempVar_8 = tempVar_7.Length;
-				for (int i = tempVar_6; i < tempVar_8; i++)
+				for (int i = 0; i < this.renderers.Length; i++)
 				{
-					Renderer componentInChildren = (Renderer)tempVar_7[i];
+					Renderer componentInChildren = (Renderer)this.renderers[i];
 					componentInChildren.renderer.material = this.white_mat;
 				}
 			}
 			else
 			{
-				int tempVar_9 = 0;
-				Component[] tempVar_10 = this.renderers;
-				int tempVar_11 = tempVar_10.Length;
-				for (int j = tempVar_9; j < tempVar_11; j++)
+				for (int j = 0; j < this.renderers.Length; j++)
 				{
-					Renderer componentInChildren = (Renderer)tempVar_10[j];
+					Renderer componentInChildren = (Renderer)this.renderers[j];
 					componentInChildren.renderer.material = this.self_mat;
 				}
 			}

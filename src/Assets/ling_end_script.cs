@@ -20,10 +20,9 @@ public class ling_end_script : MonoBehaviour
 	{
 		this.transform.Rotate(0, 5, 0);
 		this.transform.Translate(-Vector3.forward * 2);
-		var tempVar_0 = this.transform.position.y - 1;
-		var tempVar_1 = this.transform.position;
-		tempVar_1.y = tempVar_0;
-		this.transform.position = tempVar_1;
+		var new_position = this.transform.position;
+		new_position.y = this.transform.position.y - 1;
+		this.transform.position = new_position;
 		this.step++;
 		if (this.step == 80)
 		{

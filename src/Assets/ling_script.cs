@@ -58,10 +58,9 @@ public class ling_script : MonoBehaviour
 
 		this.transform.Translate(-Vector3.forward * this.speed);
 		this.bullet_rel++;
-		var tempVar_0 = this.my_gg.transform.position.y;
-		var tempVar_1 = this.transform.position;
-		tempVar_1.y = tempVar_0;
-		this.transform.position = tempVar_1;
+		var new_position = this.transform.position;
+		new_position.y = this.my_gg.transform.position.y;
+		this.transform.position = new_position;
 		if (this.bullet_rel == 20 * this.my_gg_script.fps_mode)
 		{
 			GameObject my_shell;
@@ -94,23 +93,17 @@ public class ling_script : MonoBehaviour
 			if (this.flash > 0)
 			{
 				this.flash--;
-				int tempVar_3 = 0;
-				Component[] tempVar_4 = this.renderers;
-				int tempVar_5 = tempVar_4.Length;
-				for (int i = tempVar_3; i < tempVar_5; i++)
+				for (int i = 0; i < this.renderers.Length; i++)
 				{
-					Renderer componentInChildren = (Renderer)tempVar_4[i];
+					Renderer componentInChildren = (Renderer)this.renderers[i];
 					componentInChildren.renderer.material = this.white_mat;
 				}
 			}
 			else
 			{
-				int tempVar_6 = 0;
-				Component[] tempVar_7 = this.renderers;
-				int tempVar_8 = tempVar_7.Length;
-				for (int j = tempVar_6; j < tempVar_8; j++)
+				for (int j = 0; j < this.renderers.Length; j++)
 				{
-					Renderer componentInChildren = (Renderer)tempVar_7[j];
+					Renderer componentInChildren = (Renderer)this.renderers[j];
 					componentInChildren.renderer.material = this.self_mat;
 				}
 			}
@@ -126,10 +119,9 @@ public class ling_script : MonoBehaviour
 			}
 		}
 
-		var tempVar_9 = this.my_gg.transform.position.y;
-		var tempVar_10 = this.transform.position;
-		tempVar_10.y = tempVar_9;
-		this.transform.position = tempVar_10;
+		new_position = this.transform.position;
+		new_position.y = this.my_gg.transform.position.y;
+		this.transform.position = new_position;
 	}
 
 	public virtual void pause()

@@ -69,10 +69,9 @@ public class mig29_script : MonoBehaviour
 		this.rel2 += 3;
 		if (this.rel2 < this.length)
 		{
-			var tempVar_0 = this.transform.position.x + this.sp / (this.length * 0.1f);
-			var tempVar_1 = this.transform.position;
-			tempVar_1.x = tempVar_0;
-			this.transform.position = tempVar_1;
+			var new_position = this.transform.position;
+			new_position.x = this.transform.position.x + this.sp / (this.length * 0.1f);
+			this.transform.position = new_position;
 			if (this.rel2 > this.length / 2)
 			{
 				this.transform.rotation = Quaternion.Slerp(this.transform.rotation, Quaternion.Euler(0, 0, this.length / 3), 0.09f);
@@ -80,10 +79,9 @@ public class mig29_script : MonoBehaviour
 		}
 		else
 		{
-			var tempVar_3 = this.transform.position.x - this.sp / (this.length * 0.1f);
-			var tempVar_4 = this.transform.position;
-			tempVar_4.x = tempVar_3;
-			this.transform.position = tempVar_4;
+			var new_position = this.transform.position;
+			new_position.x = this.transform.position.x - this.sp / (this.length * 0.1f);
+			this.transform.position = new_position;
 			if (this.rel2 > this.length + this.length / 2)
 			{
 				this.transform.rotation = Quaternion.Slerp(this.transform.rotation, Quaternion.Euler(0, 0, -(this.length / 3)), 0.09f);
@@ -91,19 +89,17 @@ public class mig29_script : MonoBehaviour
 
 			if (this.transform.position.x < this.start_x)
 			{
-				var tempVar_6 = this.start_x;
-				var tempVar_7 = this.transform.position;
-				tempVar_7.x = tempVar_6;
-				this.transform.position = tempVar_7;
+				new_position = this.transform.position;
+				new_position.x = this.start_x;
+				this.transform.position = new_position;
 			}
 		}
 
 		if (this.rel2 > this.length * 2 - 1)
 		{
-			var tempVar_9 = this.start_x;
-			var tempVar_10 = this.transform.position;
-			tempVar_10.x = tempVar_9;
-			this.transform.position = tempVar_10;
+			var new_position = this.transform.position;
+			new_position.x = this.start_x;
+			this.transform.position = new_position;
 			this.rel2 = 0;
 			this.rel1 = 0;
 			this.sp = 0;
@@ -144,23 +140,17 @@ public class mig29_script : MonoBehaviour
 			if (this.flash > 0)
 			{
 				this.flash--;
-				int tempVar_12 = 0;
-				Component[] tempVar_13 = this.renderers;
-				int tempVar_14 = tempVar_13.Length;
-				for (int i = tempVar_12; i < tempVar_14; i++)
+				for (int i = 0; i < this.renderers.Length; i++)
 				{
-					Renderer componentInChildren = (Renderer)tempVar_13[i];
+					Renderer componentInChildren = (Renderer)this.renderers[i];
 					componentInChildren.renderer.material = this.white_mat;
 				}
 			}
 			else
 			{
-				int tempVar_15 = 0;
-				Component[] tempVar_16 = this.renderers;
-				int tempVar_17 = tempVar_16.Length;
-				for (int j = tempVar_15; j < tempVar_17; j++)
+				for (int j = 0; j < this.renderers.Length; j++)
 				{
-					Renderer componentInChildren = (Renderer)tempVar_16[j];
+					Renderer componentInChildren = (Renderer)this.renderers[j];
 					componentInChildren.renderer.material = this.self_mat;
 				}
 			}
