@@ -14,8 +14,8 @@ public class bomb1_script : UnityEngine.MonoBehaviour
 		i = 0;
 		for (; i < 18; i++)
 		{
-			UnityEngine.GameObject Instantiate_result = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(bomb1_part, this.transform.position, this.transform.rotation));
-			Instantiate_result.transform.rotation = UnityEngine.Quaternion.Euler(0, i * 20, 0);
+			UnityEngine.GameObject my_part = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(bomb1_part, this.transform.position, this.transform.rotation));
+			my_part.transform.rotation = UnityEngine.Quaternion.Euler(0, i * 20, 0);
 		}
 	}
 
