@@ -92,7 +92,7 @@ public class kosmo_script : MonoBehaviour
 			this.my_shell_script = (enemy_bullet1_script)this.my_shell.GetComponent("enemy_bullet1_script");
 			this.my_shell_script.speed = 4;
 			this.my_shell_script.transform.localScale = new Vector3(4, 2, 2);
-			this.my_shell_script.transform.Rotate(0, -((float)45), 0);
+			this.my_shell_script.transform.Rotate(0, -45, 0);
 			this.my_shell = (GameObject)Instantiate(this.shell, this.transform.position, this.transform.rotation);
 			this.my_shell_script = (enemy_bullet1_script)this.my_shell.GetComponent("enemy_bullet1_script");
 			this.my_shell_script.speed = 4;

@@ -12,7 +12,7 @@ public class ling_end_script : MonoBehaviour
 
 	public virtual void Start()
 	{
-		this.transform.rotation = Quaternion.Euler(-((float)60), 0, 0);
+		this.transform.rotation = Quaternion.Euler(-60, 0, 0);
 		((GameObject)Instantiate(this.my_ef, this.transform.position, this.transform.rotation)).transform.parent = this.transform;
 	}
 

@@ -17,7 +17,7 @@ public class mig29_end_script : MonoBehaviour
 
 	public virtual void Update()
 	{
-		this.transform.rotation = Quaternion.Lerp(this.transform.rotation, Quaternion.Euler(-((float)80), 0, 0), 0.05f);
+		this.transform.rotation = Quaternion.Lerp(this.transform.rotation, Quaternion.Euler(-80, 0, 0), 0.05f);
 		this.transform.Translate(-Vector3.forward * 0.8f);
 		this.step++;
 		if (this.step == 50)
