@@ -193,6 +193,7 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
                             this.curr_tank1_script.hp = (System.Int32)(this.curr_tank1_script.hp - this.damage_var);
                             this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                             UnityEngine.Object.Destroy(this.gameObject);
+                            return;
                         }
                     }
                 }
@@ -213,6 +214,7 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
                             this.curr_f16_script.hp = (System.Int32)(this.curr_f16_script.hp - this.damage_var);
                             this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                             UnityEngine.Object.Destroy(this.gameObject);
+                            return;
                         }
                     }
                 }
@@ -233,6 +235,7 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
                             this.curr_ling_script.hp = (System.Int32)(this.curr_ling_script.hp - this.damage_var);
                             this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                             UnityEngine.Object.Destroy(this.gameObject);
+                            return;
                         }
                     }
                 }
@@ -253,6 +256,7 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
                             this.curr_mig29_script.hp = (System.Int32)(this.curr_mig29_script.hp - this.damage_var);
                             this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                             UnityEngine.Object.Destroy(this.gameObject);
+                            return;
                         }
                     }
                 }
@@ -273,6 +277,7 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
                             this.curr_bronco_script.hp = (System.Int32)(this.curr_bronco_script.hp - this.damage_var);
                             this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                             UnityEngine.Object.Destroy(this.gameObject);
+                            return;
                         }
                     }
                 }
@@ -293,6 +298,7 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
                             this.curr_stealth_script.hp = (System.Int32)(this.curr_stealth_script.hp - this.damage_var);
                             this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                             UnityEngine.Object.Destroy(this.gameObject);
+                            return;
                         }
                     }
                 }
@@ -313,6 +319,7 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
                             this.curr_tank2_script.hp = (System.Int32)(this.curr_tank2_script.hp - this.damage_var);
                             this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                             UnityEngine.Object.Destroy(this.gameObject);
+                            return;
                         }
                     }
                 }
@@ -333,6 +340,7 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
                             this.curr_f111_script.hp = (System.Int32)(this.curr_f111_script.hp - this.damage_var);
                             this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                             UnityEngine.Object.Destroy(this.gameObject);
+                            return;
                         }
                     }
                 }
@@ -353,6 +361,7 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
                             this.curr_gunsite_script.hp = (System.Int32)(this.curr_gunsite_script.hp - this.damage_var);
                             this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                             UnityEngine.Object.Destroy(this.gameObject);
+                            return;
                         }
                     }
                 }
@@ -373,6 +382,7 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
                             this.curr_mig29_2_script.hp = (System.Int32)(this.curr_mig29_2_script.hp - this.damage_var);
                             this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                             UnityEngine.Object.Destroy(this.gameObject);
+                            return;
                         }
                     }
                 }
@@ -393,6 +403,7 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
                             this.curr_truck_script.hp = (System.Int32)(this.curr_truck_script.hp - this.damage_var);
                             this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                             UnityEngine.Object.Destroy(this.gameObject);
+                            return;
                         }
                     }
                 }
@@ -413,6 +424,7 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
                             this.curr_tank3_script.hp = (System.Int32)(this.curr_tank3_script.hp - this.damage_var);
                             this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                             UnityEngine.Object.Destroy(this.gameObject);
+                            return;
                         }
                     }
                 }
@@ -433,6 +445,7 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
                             this.curr_boss1_script.hp = this.curr_boss1_script.hp - this.damage_var;
                             this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                             UnityEngine.Object.Destroy(this.gameObject);
+                            return;
                         }
                     }
                 }
@@ -452,9 +465,10 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
                             if (!(this.pos_enemy.y <= 0) && !(this.pos_enemy.y >= 1) && !(this.point_x <= -this.boss2_size) && !(this.point_x >= this.boss2_size) && !(this.point_y <= -this.boss2_size) && !(this.point_y >= this.boss2_size))
                             {
                                 this.curr_boss2_script = ((boss2_script)enemy.GetComponent("boss2_script"));
-                                this.curr_boss2_script.hp = this.curr_boss2_script.hp - 2;
+                                this.curr_boss2_script.hp = (System.Int32)(this.curr_boss2_script.hp - this.damage_var);
                                 this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                                 UnityEngine.Object.Destroy(this.gameObject);
+                                return;
                             }
                         }
                     }
@@ -475,9 +489,10 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
                             if (!(this.pos_enemy.y <= 0) && !(this.pos_enemy.y >= 1) && !(this.point_x <= -this.boss3_size) && !(this.point_x >= this.boss3_size) && !(this.point_y <= -this.boss3_size) && !(this.point_y >= this.boss3_size))
                             {
                                 this.curr_boss3_script = ((boss3_script)enemy.GetComponent("boss3_script"));
-                                this.curr_boss3_script.hp = this.curr_boss3_script.hp - 2;
+                                this.curr_boss3_script.hp = (System.Int32)(this.curr_boss3_script.hp - this.damage_var);
                                 this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                                 UnityEngine.Object.Destroy(this.gameObject);
+                                return;
                             }
                         }
                     }
@@ -501,6 +516,7 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
                                 this.curr_train1_script.hp = (System.Int32)(this.curr_train1_script.hp - this.damage_var);
                                 this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                                 UnityEngine.Object.Destroy(this.gameObject);
+                                return;
                             }
                         }
                     }
@@ -524,6 +540,7 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
                                 this.curr_train2_script.hp = (System.Int32)(this.curr_train2_script.hp - this.damage_var);
                                 this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                                 UnityEngine.Object.Destroy(this.gameObject);
+                                return;
                             }
                         }
                     }
@@ -547,6 +564,7 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
                                 this.curr_booth_script.hp = (System.Int32)(this.curr_booth_script.hp - this.damage_var);
                                 this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                                 UnityEngine.Object.Destroy(this.gameObject);
+                                return;
                             }
                         }
                     }
@@ -570,6 +588,7 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
                                 this.curr_boss5_core_script.hp = (System.Int32)(this.curr_boss5_core_script.hp - this.damage_var);
                                 this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                                 UnityEngine.Object.Destroy(this.gameObject);
+                                return;
                             }
                         }
                     }
@@ -593,6 +612,7 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
                                 this.curr_kosmo_script.hp = (System.Int32)(this.curr_kosmo_script.hp - this.damage_var);
                                 this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                                 UnityEngine.Object.Destroy(this.gameObject);
+                                return;
                             }
                         }
                     }
@@ -619,6 +639,7 @@ public class bullet_opt_script : UnityEngine.MonoBehaviour {
                                 this.curr_boss4_script.hp = (System.Int32)(this.curr_boss4_script.hp - this.damage_var);
                                 this.my_gg_script.money = (System.Int32)(this.my_gg_script.money + this.damage_var);
                                 UnityEngine.Object.Destroy(this.gameObject);
+                                return;
                             }
                         }
                     }

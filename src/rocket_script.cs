@@ -742,12 +742,14 @@ public class rocket_script : MonoBehaviour
 		{
 			UnityEngine.Object.Destroy(gameObject);
 			UnityEngine.Object.Instantiate(exp, transform.position, transform.rotation);
+			return;
 		}
 		step++;
 		if (step > 200)
 		{
 			UnityEngine.Object.Destroy(gameObject);
 			UnityEngine.Object.Instantiate(exp, transform.position, transform.rotation);
+			return;
 		}
 		pos_bullet = my_camera.camera.WorldToViewportPoint(transform.position);
 		foreach (GameObject enemy in all_tank1)
@@ -765,6 +767,7 @@ public class rocket_script : MonoBehaviour
 						curr_tank1_script.hp = (int)(curr_tank1_script.hp - damage_var);
 						UnityEngine.Object.Destroy(gameObject);
 						UnityEngine.Object.Instantiate(exp, transform.position, transform.rotation);
+						return;
 					}
 				}
 			}
@@ -784,6 +787,7 @@ public class rocket_script : MonoBehaviour
 						curr_f16_script.hp = (int)(curr_f16_script.hp - damage_var);
 						UnityEngine.Object.Destroy(gameObject);
 						UnityEngine.Object.Instantiate(exp, transform.position, transform.rotation);
+						return;
 					}
 				}
 			}
@@ -803,6 +807,7 @@ public class rocket_script : MonoBehaviour
 						curr_ling_script.hp = (int)(curr_ling_script.hp - damage_var);
 						UnityEngine.Object.Destroy(gameObject);
 						UnityEngine.Object.Instantiate(exp, transform.position, transform.rotation);
+						return;
 					}
 				}
 			}
@@ -822,6 +827,7 @@ public class rocket_script : MonoBehaviour
 						curr_mig29_script.hp = (int)(curr_mig29_script.hp - damage_var);
 						UnityEngine.Object.Destroy(gameObject);
 						UnityEngine.Object.Instantiate(exp, transform.position, transform.rotation);
+						return;
 					}
 				}
 			}
@@ -841,6 +847,7 @@ public class rocket_script : MonoBehaviour
 						curr_bronco_script.hp = (int)(curr_bronco_script.hp - damage_var);
 						UnityEngine.Object.Destroy(gameObject);
 						UnityEngine.Object.Instantiate(exp, transform.position, transform.rotation);
+						return;
 					}
 				}
 			}
@@ -860,6 +867,7 @@ public class rocket_script : MonoBehaviour
 						curr_stealth_script.hp = (int)(curr_stealth_script.hp - damage_var);
 						UnityEngine.Object.Destroy(gameObject);
 						UnityEngine.Object.Instantiate(exp, transform.position, transform.rotation);
+						return;
 					}
 				}
 			}
@@ -879,6 +887,7 @@ public class rocket_script : MonoBehaviour
 						curr_tank2_script.hp = (int)(curr_tank2_script.hp - damage_var);
 						UnityEngine.Object.Destroy(gameObject);
 						UnityEngine.Object.Instantiate(exp, transform.position, transform.rotation);
+						return;
 					}
 				}
 			}
@@ -898,6 +907,7 @@ public class rocket_script : MonoBehaviour
 						curr_f111_script.hp = (int)(curr_f111_script.hp - damage_var);
 						UnityEngine.Object.Destroy(gameObject);
 						UnityEngine.Object.Instantiate(exp, transform.position, transform.rotation);
+						return;
 					}
 				}
 			}
@@ -917,6 +927,7 @@ public class rocket_script : MonoBehaviour
 						curr_gunsite_script.hp = (int)(curr_gunsite_script.hp - damage_var);
 						UnityEngine.Object.Destroy(gameObject);
 						UnityEngine.Object.Instantiate(exp, transform.position, transform.rotation);
+						return;
 					}
 				}
 			}
@@ -936,6 +947,7 @@ public class rocket_script : MonoBehaviour
 						curr_mig29_2_script.hp = (int)(curr_mig29_2_script.hp - damage_var);
 						UnityEngine.Object.Destroy(gameObject);
 						UnityEngine.Object.Instantiate(exp, transform.position, transform.rotation);
+						return;
 					}
 				}
 			}
@@ -955,6 +967,7 @@ public class rocket_script : MonoBehaviour
 						curr_truck_script.hp = (int)(curr_truck_script.hp - damage_var);
 						UnityEngine.Object.Destroy(gameObject);
 						UnityEngine.Object.Instantiate(exp, transform.position, transform.rotation);
+						return;
 					}
 				}
 			}
@@ -974,6 +987,7 @@ public class rocket_script : MonoBehaviour
 						curr_tank3_script.hp = (int)(curr_tank3_script.hp - damage_var);
 						UnityEngine.Object.Destroy(gameObject);
 						UnityEngine.Object.Instantiate(exp, transform.position, transform.rotation);
+						return;
 					}
 				}
 			}
@@ -993,6 +1007,7 @@ public class rocket_script : MonoBehaviour
 						curr_boss1_script.hp -= damage_var;
 						UnityEngine.Object.Destroy(gameObject);
 						UnityEngine.Object.Instantiate(exp, transform.position, transform.rotation);
+						return;
 					}
 				}
 			}
@@ -1014,6 +1029,7 @@ public class rocket_script : MonoBehaviour
 							curr_boss2_script.hp = (int)(curr_boss2_script.hp - damage_var);
 							UnityEngine.Object.Destroy(gameObject);
 							UnityEngine.Object.Instantiate(exp, transform.position, transform.rotation);
+							return;
 						}
 					}
 				}
@@ -1036,6 +1052,7 @@ public class rocket_script : MonoBehaviour
 							curr_boss3_script.hp = (int)(curr_boss3_script.hp - damage_var);
 							UnityEngine.Object.Destroy(gameObject);
 							UnityEngine.Object.Instantiate(exp, transform.position, transform.rotation);
+							return;
 						}
 					}
 				}
@@ -1058,6 +1075,7 @@ public class rocket_script : MonoBehaviour
 							curr_train1_script.hp = (int)(curr_train1_script.hp - damage_var);
 							UnityEngine.Object.Destroy(gameObject);
 							UnityEngine.Object.Instantiate(exp, transform.position, transform.rotation);
+							return;
 						}
 					}
 				}
@@ -1080,6 +1098,7 @@ public class rocket_script : MonoBehaviour
 							curr_train2_script.hp = (int)(curr_train2_script.hp - damage_var);
 							UnityEngine.Object.Destroy(gameObject);
 							UnityEngine.Object.Instantiate(exp, transform.position, transform.rotation);
+							return;
 						}
 					}
 				}
@@ -1102,6 +1121,7 @@ public class rocket_script : MonoBehaviour
 							curr_booth_script.hp = (int)(curr_booth_script.hp - damage_var);
 							UnityEngine.Object.Destroy(gameObject);
 							UnityEngine.Object.Instantiate(exp, transform.position, transform.rotation);
+							return;
 						}
 					}
 				}
@@ -1124,6 +1144,7 @@ public class rocket_script : MonoBehaviour
 							curr_boss5_core_script.hp = (int)(curr_boss5_core_script.hp - damage_var);
 							UnityEngine.Object.Destroy(gameObject);
 							UnityEngine.Object.Instantiate(exp, transform.position, transform.rotation);
+							return;
 						}
 					}
 				}
@@ -1146,6 +1167,7 @@ public class rocket_script : MonoBehaviour
 							curr_kosmo_script.hp = (int)(curr_kosmo_script.hp - damage_var);
 							UnityEngine.Object.Destroy(gameObject);
 							UnityEngine.Object.Instantiate(exp, transform.position, transform.rotation);
+							return;
 						}
 					}
 				}
@@ -1168,6 +1190,7 @@ public class rocket_script : MonoBehaviour
 							curr_boss4_script.hp = (int)(curr_boss4_script.hp - damage_var);
 							UnityEngine.Object.Destroy(gameObject);
 							UnityEngine.Object.Instantiate(exp, transform.position, transform.rotation);
+							return;
 						}
 					}
 				}

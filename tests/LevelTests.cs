@@ -236,6 +236,24 @@ public class LevelTests
             Assert.True(Count("bonus_money(Clone)") + Count("bonus_hp(Clone)") + Count("bonus_bomb(Clone)") > 0, kind + " drops a bonus");
             Assert.Equal(0, Engine.Errors);
         }
+
+        // a bullet or rocket over two enemies at once hurts one of them and pays once; the rocket explodes once
+        foreach (var (shot, behind) in new[] { ("bullet", 36), ("triple_bullet", 36), ("bullet_opt", 36), ("rocket", 0) })
+        {
+            var gg = Host.Level(1);
+            GameObject.Find("1enemy_controller1").GetComponent<enemy_controller1_script>().enabled = false;
+            gg.activate_fire = 0;
+            Engine.Step(60);
+            var at = gg.transform.position + new Vector3(0, 0, 100);
+            var pair = new[] { Spawn<f16_script>("f16", at), Spawn<f16_script>("f16", at) };
+            foreach (var f16 in pair) { f16.speed = 0; f16.hp = 100; }
+            int money = gg.money;
+            Spawn<Transform>(shot, at - new Vector3(0, 0, behind)); // where it is at its first check
+            Engine.Step(5);
+            Assert.Equal(1, pair.Count(f16 => f16.hp < 100));
+            Assert.Equal(shot == "rocket" ? 0 : shot == "triple_bullet" ? 4 : 2, gg.money - money);
+            if (shot == "rocket") Assert.Equal(1, Explosions());
+        }
     }
 
     [Fact]
@@ -344,6 +362,25 @@ public class LevelTests
             if (level == 10) Assert.Equal((true, 0), (flash, Count("boss5_core_end3(Clone)")));
             Assert.Equal(level, complete.GetComponent<mission_complete_script>().curr_level);
             Assert.Equal(0, Engine.Errors);
+        }
+
+        // in the hard mode a side bullet takes 1 hp from boss2 and boss3, as from every other target
+        foreach (var (level, boss, bossStep) in new[] { (4, "boss2", 4990), (6, "boss3", 2990) })
+        {
+            var gg = Host.Level(level, "3");
+            gg.freeze_hp = 100;
+            var controller = GameObject.Find("1enemy_controller" + level).GetComponent("enemy_controller" + level + "_script");
+            controller.GetType().GetField("step").SetValue(controller, bossStep);
+            for (int i = 0; i < 600 && GameObject.FindGameObjectsWithTag(boss).Length == 0; i++) Engine.Step();
+            Engine.Step(100);
+            gg.activate_fire = 0;
+            Engine.Step(30);
+            var script = (MonoBehaviour)GameObject.FindGameObjectsWithTag(boss).Single().GetComponent(boss + "_script");
+            script.enabled = false; // it stays where it is
+            int hp = (int)Host.Field(script, "hp").GetValue(script);
+            Object.Instantiate(Level.Prefab("bullet_opt"), script.transform.position - new Vector3(0, 0, 36), Quaternion.Euler(0, 0, 0));
+            Engine.Step(3);
+            Assert.Equal(hp - 1, Host.Field(script, "hp").GetValue(script));
         }
     }
 

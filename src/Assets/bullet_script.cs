@@ -225,6 +225,7 @@ public class bullet_script : MonoBehaviour {
 							curr_tank1_script.hp=(int)(curr_tank1_script.hp-damage_var);
 							my_gg_script.money+=2;
 							Destroy(gameObject);
+							return;
 						}
 					}
 				}
@@ -252,6 +253,7 @@ public class bullet_script : MonoBehaviour {
 							curr_f16_script.hp=(int)(curr_f16_script.hp-damage_var);
 							my_gg_script.money+=2;
 							Destroy(gameObject);
+							return;
 						}
 					}
 				}
@@ -277,6 +279,7 @@ public class bullet_script : MonoBehaviour {
 							curr_ling_script.hp=(int)(curr_ling_script.hp-damage_var);
 							my_gg_script.money+=2;
 							Destroy(gameObject);
+							return;
 						}
 					}
 				}
@@ -302,6 +305,7 @@ public class bullet_script : MonoBehaviour {
 							curr_mig29_script.hp=(int)(curr_mig29_script.hp-damage_var);
 							my_gg_script.money+=2;
 							Destroy(gameObject);
+							return;
 						}
 					}
 				}
@@ -327,6 +331,7 @@ public class bullet_script : MonoBehaviour {
 							curr_bronco_script.hp=(int)(curr_bronco_script.hp-damage_var);
 							my_gg_script.money+=2;
 							Destroy(gameObject);
+							return;
 						}
 					}
 				}
@@ -352,6 +357,7 @@ public class bullet_script : MonoBehaviour {
 							curr_stealth_script.hp=(int)(curr_stealth_script.hp-damage_var);
 							my_gg_script.money+=2;
 							Destroy(gameObject);
+							return;
 						}
 					}
 				}
@@ -377,6 +383,7 @@ public class bullet_script : MonoBehaviour {
 							curr_tank2_script.hp=(int)(curr_tank2_script.hp-damage_var);
 							my_gg_script.money+=2;
 							Destroy(gameObject);
+							return;
 						}
 					}
 				}
@@ -402,6 +409,7 @@ public class bullet_script : MonoBehaviour {
 							curr_f111_script.hp=(int)(curr_f111_script.hp-damage_var);
 							my_gg_script.money+=2;
 							Destroy(gameObject);
+							return;
 						}
 					}
 				}
@@ -429,6 +437,7 @@ public class bullet_script : MonoBehaviour {
 							curr_gunsite_script.hp=(int)(curr_gunsite_script.hp-damage_var);
 							my_gg_script.money+=2;
 							Destroy(gameObject);
+							return;
 						}
 					}
 				}
@@ -455,6 +464,7 @@ public class bullet_script : MonoBehaviour {
 							curr_mig29_2_script.hp=(int)(curr_mig29_2_script.hp-damage_var);
 							my_gg_script.money+=2;
 							Destroy(gameObject);
+							return;
 						}
 					}
 				}
@@ -481,6 +491,7 @@ public class bullet_script : MonoBehaviour {
 							curr_truck_script.hp=(int)(curr_truck_script.hp-damage_var);
 							my_gg_script.money+=2;
 							Destroy(gameObject);
+							return;
 						}
 					}
 				}
@@ -506,6 +517,7 @@ public class bullet_script : MonoBehaviour {
 							curr_tank3_script.hp=(int)(curr_tank3_script.hp-damage_var);
 							my_gg_script.money+=2;
 							Destroy(gameObject);
+							return;
 						}
 					}
 				}
@@ -532,6 +544,7 @@ public class bullet_script : MonoBehaviour {
 							curr_boss1_script.hp-=damage_var;
 							my_gg_script.money+=2;
 							Destroy(gameObject);
+							return;
 						}
 					}
 				}
@@ -560,9 +573,10 @@ public class bullet_script : MonoBehaviour {
 							  		 point_y<=-boss2_size || point_y>=boss2_size) )
 								{
 									curr_boss2_script=curr_target.GetComponent("boss2_script") as boss2_script; 
-									curr_boss2_script.hp-=1;
+									curr_boss2_script.hp=(int)(curr_boss2_script.hp-damage_var);
 									my_gg_script.money+=2;
 									Destroy(gameObject);
+									return;
 								}
 							}
 						}
@@ -592,9 +606,10 @@ public class bullet_script : MonoBehaviour {
 							  		 point_y<=-boss3_size || point_y>=boss3_size) )
 								{
 									curr_boss3_script=curr_target.GetComponent("boss3_script") as boss3_script; 
-									curr_boss3_script.hp-=1;
+									curr_boss3_script.hp=(int)(curr_boss3_script.hp-damage_var);
 									my_gg_script.money+=2;
 									Destroy(gameObject);
+									return;
 								}
 							}
 						}
@@ -630,6 +645,7 @@ public class bullet_script : MonoBehaviour {
 									curr_train1_script.hp=(int)(curr_train1_script.hp-damage_var);
 									my_gg_script.money+=2;
 									Destroy(gameObject);
+									return;
 								}
 							}
 						}
@@ -664,6 +680,7 @@ public class bullet_script : MonoBehaviour {
 									curr_train2_script.hp=(int)(curr_train2_script.hp-damage_var);
 									my_gg_script.money+=2;
 									Destroy(gameObject);
+									return;
 								}
 							}
 						}
@@ -698,6 +715,7 @@ public class bullet_script : MonoBehaviour {
 									curr_booth_script.hp=(int)(curr_booth_script.hp-damage_var);
 									my_gg_script.money+=2;
 									Destroy(gameObject);
+									return;
 								}
 							}
 						}
@@ -732,6 +750,7 @@ public class bullet_script : MonoBehaviour {
 									curr_boss5_core_script.hp=(int)(curr_boss5_core_script.hp-damage_var);
 									my_gg_script.money+=2;
 									Destroy(gameObject);
+									return;
 								}
 							}
 						}
@@ -767,6 +786,7 @@ public class bullet_script : MonoBehaviour {
 									curr_kosmo_script.hp=(int)(curr_kosmo_script.hp-damage_var);
 									my_gg_script.money+=2;
 									Destroy(gameObject);
+									return;
 								}
 							}
 						}
@@ -810,6 +830,7 @@ public class bullet_script : MonoBehaviour {
 									curr_boss4_script.hp=(int)(curr_boss4_script.hp-damage_var);
 									my_gg_script.money+=2;
 									Destroy(gameObject);
+									return;
 								}
 							}
 						}

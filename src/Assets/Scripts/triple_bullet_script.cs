@@ -147,6 +147,7 @@ public class triple_bullet_script : MonoBehaviour
 						curr_tank1_script.hp = (int)(curr_tank1_script.hp - damage_var);
 						my_gg_script.money = (int)(my_gg_script.money + (1f + damage_var));
 						UnityEngine.Object.Destroy(gameObject);
+						return;
 					}
 				}
 			}
@@ -165,6 +166,7 @@ public class triple_bullet_script : MonoBehaviour
 						curr_f16_script.hp = (int)(curr_f16_script.hp - damage_var);
 						my_gg_script.money = (int)(my_gg_script.money + (1f + damage_var));
 						UnityEngine.Object.Destroy(gameObject);
+						return;
 					}
 				}
 			}
@@ -183,6 +185,7 @@ public class triple_bullet_script : MonoBehaviour
 						curr_ling_script.hp = (int)(curr_ling_script.hp - damage_var);
 						my_gg_script.money = (int)(my_gg_script.money + (1f + damage_var));
 						UnityEngine.Object.Destroy(gameObject);
+						return;
 					}
 				}
 			}
@@ -201,6 +204,7 @@ public class triple_bullet_script : MonoBehaviour
 						curr_mig29_script.hp = (int)(curr_mig29_script.hp - damage_var);
 						my_gg_script.money = (int)(my_gg_script.money + (1f + damage_var));
 						UnityEngine.Object.Destroy(gameObject);
+						return;
 					}
 				}
 			}
@@ -219,6 +223,7 @@ public class triple_bullet_script : MonoBehaviour
 						curr_bronco_script.hp = (int)(curr_bronco_script.hp - damage_var);
 						my_gg_script.money = (int)(my_gg_script.money + (1f + damage_var));
 						UnityEngine.Object.Destroy(gameObject);
+						return;
 					}
 				}
 			}
@@ -237,6 +242,7 @@ public class triple_bullet_script : MonoBehaviour
 						curr_stealth_script.hp = (int)(curr_stealth_script.hp - damage_var);
 						my_gg_script.money = (int)(my_gg_script.money + (1f + damage_var));
 						UnityEngine.Object.Destroy(gameObject);
+						return;
 					}
 				}
 			}
@@ -255,6 +261,7 @@ public class triple_bullet_script : MonoBehaviour
 						curr_tank2_script.hp = (int)(curr_tank2_script.hp - damage_var);
 						my_gg_script.money = (int)(my_gg_script.money + (1f + damage_var));
 						UnityEngine.Object.Destroy(gameObject);
+						return;
 					}
 				}
 			}
@@ -273,6 +280,7 @@ public class triple_bullet_script : MonoBehaviour
 						curr_f111_script.hp = (int)(curr_f111_script.hp - damage_var);
 						my_gg_script.money = (int)(my_gg_script.money + (1f + damage_var));
 						UnityEngine.Object.Destroy(gameObject);
+						return;
 					}
 				}
 			}
@@ -291,6 +299,7 @@ public class triple_bullet_script : MonoBehaviour
 						curr_gunsite_script.hp = (int)(curr_gunsite_script.hp - damage_var);
 						my_gg_script.money = (int)(my_gg_script.money + (1f + damage_var));
 						UnityEngine.Object.Destroy(gameObject);
+						return;
 					}
 				}
 			}
@@ -309,6 +318,7 @@ public class triple_bullet_script : MonoBehaviour
 						curr_mig29_2_script.hp = (int)(curr_mig29_2_script.hp - damage_var);
 						my_gg_script.money = (int)(my_gg_script.money + (1f + damage_var));
 						UnityEngine.Object.Destroy(gameObject);
+						return;
 					}
 				}
 			}
@@ -327,6 +337,7 @@ public class triple_bullet_script : MonoBehaviour
 						curr_truck_script.hp = (int)(curr_truck_script.hp - damage_var);
 						my_gg_script.money = (int)(my_gg_script.money + (1f + damage_var));
 						UnityEngine.Object.Destroy(gameObject);
+						return;
 					}
 				}
 			}
@@ -345,6 +356,7 @@ public class triple_bullet_script : MonoBehaviour
 						curr_tank3_script.hp = (int)(curr_tank3_script.hp - damage_var);
 						my_gg_script.money = (int)(my_gg_script.money + (1f + damage_var));
 						UnityEngine.Object.Destroy(gameObject);
+						return;
 					}
 				}
 			}
@@ -363,6 +375,7 @@ public class triple_bullet_script : MonoBehaviour
 						curr_boss1_script.hp = curr_boss1_script.hp - damage_var;
 						my_gg_script.money = (int)(my_gg_script.money + (1f + damage_var));
 						UnityEngine.Object.Destroy(gameObject);
+						return;
 					}
 				}
 			}
@@ -381,6 +394,7 @@ public class triple_bullet_script : MonoBehaviour
 						curr_boss2_script.hp = (int)(curr_boss2_script.hp - damage_var);
 						my_gg_script.money = (int)(my_gg_script.money + (1f + damage_var));
 						UnityEngine.Object.Destroy(gameObject);
+						return;
 					}
 				}
 			}
@@ -399,6 +413,7 @@ public class triple_bullet_script : MonoBehaviour
 						curr_boss3_script.hp = (int)(curr_boss3_script.hp - damage_var);
 						my_gg_script.money = (int)(my_gg_script.money + (1f + damage_var));
 						UnityEngine.Object.Destroy(gameObject);
+						return;
 					}
 				}
 			}
@@ -417,6 +432,7 @@ public class triple_bullet_script : MonoBehaviour
 						curr_train1_script.hp = (int)(curr_train1_script.hp - damage_var);
 						my_gg_script.money = (int)(my_gg_script.money + (1f + damage_var));
 						UnityEngine.Object.Destroy(gameObject);
+						return;
 					}
 				}
 			}
@@ -435,6 +451,7 @@ public class triple_bullet_script : MonoBehaviour
 						curr_train2_script.hp = (int)(curr_train2_script.hp - damage_var);
 						my_gg_script.money = (int)(my_gg_script.money + (1f + damage_var));
 						UnityEngine.Object.Destroy(gameObject);
+						return;
 					}
 				}
 			}
@@ -453,6 +470,7 @@ public class triple_bullet_script : MonoBehaviour
 						curr_booth_script.hp = (int)(curr_booth_script.hp - damage_var);
 						my_gg_script.money = (int)(my_gg_script.money + (1f + damage_var));
 						UnityEngine.Object.Destroy(gameObject);
+						return;
 					}
 				}
 			}
@@ -471,6 +489,7 @@ public class triple_bullet_script : MonoBehaviour
 						curr_boss5_core_script.hp = (int)(curr_boss5_core_script.hp - damage_var);
 						my_gg_script.money = (int)(my_gg_script.money + (1f + damage_var));
 						UnityEngine.Object.Destroy(gameObject);
+						return;
 					}
 				}
 			}
@@ -489,6 +508,7 @@ public class triple_bullet_script : MonoBehaviour
 						curr_kosmo_script.hp = (int)(curr_kosmo_script.hp - damage_var);
 						my_gg_script.money = (int)(my_gg_script.money + (1f + damage_var));
 						UnityEngine.Object.Destroy(gameObject);
+						return;
 					}
 				}
 			}
@@ -516,6 +536,7 @@ public class triple_bullet_script : MonoBehaviour
 						curr_boss4_script.hp = (int)(curr_boss4_script.hp - damage_var);
 						my_gg_script.money = (int)(my_gg_script.money + (1f + damage_var));
 						UnityEngine.Object.Destroy(gameObject);
+						return;
 					}
 				}
 			}
