@@ -31,6 +31,7 @@ public class inapp_border_script : MonoBehaviour
 		height = Screen.height/8;
 		my_x = (Screen.width-width)/2;
 		my_y = Screen.height/7+Screen.height*0.08f;
+		pre_y = my_y;
 		
 		my_gg = GameObject.Find("gg");
 		my_gg_script = my_gg.GetComponent("gg_script") as gg_script;

@@ -185,7 +185,7 @@ public class mission_selecter_script : MonoBehaviour
 			GUIUtility.RotateAroundPivot (-5, new Vector2 (Screen.width/2, selecter_y));
 				GUI.DrawTexture(new Rect(curr_mission_x, selecter_y, all_image_width[i], all_image_height[i]), all_mission_image[i]); // draw mission image
 				if (UnityBuiltins.parseFloat(now_clear)<i) // mission is locked
-					GUI.DrawTexture(new Rect(curr_mission_x+(mission_image_width/2)-(blocked_width/2), selecter_y+(mission_image_height/2)-(blocked_height/2), blocked_width, blocked_width), blocked);
+					GUI.DrawTexture(new Rect(curr_mission_x+(mission_image_width/2)-(blocked_width/2), selecter_y+(mission_image_height/2)-(blocked_height/2), blocked_width, blocked_height), blocked);
 			GUI.matrix = Matrix4x4.identity;
 		}
 		GUIUtility.ScaleAroundPivot (new Vector2(1.6f, 1.6f), new Vector2 (30, Screen.height-100));

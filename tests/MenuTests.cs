@@ -159,6 +159,8 @@ public class MenuTests
         Assert.Equal(3, selecter.current_mission);
         Engine.Step();
         Assert.Equal(3, pointer.curr_point);
+        var locks = Engine.Drawn.Where(d => d.image == selecter.blocked).Select(d => (d.rect.width, d.rect.height)).Distinct();
+        Assert.Equal(new[] { (133f, 80f) }, locks); // a sixth of the 800x480 screen each way
         Host.Tap(play);
         Assert.Equal("menu_mission", Application.loadedLevelName);
 

@@ -108,6 +108,7 @@ public class PauseShopTests
         Assert.Contains(Object.FindObjectsOfType(typeof(text_drawer_script)).Cast<text_drawer_script>(), t => t.text == "1000 $*");
 
         var border = Find<button_border_script>("button_border(Clone)");
+        Assert.DoesNotContain(border.sound_select, Engine.Played); // nothing is selected yet
         var buy = Find<button_buy_script>("button_buy(Clone)");
         gg.money = 3500;
         foreach (var (button, select) in new (string, string)[] { ("button_cannon(Clone)", "cannon"), ("button_rocket(Clone)", "rocket"), ("button_life(Clone)", "life"), ("button_bomb(Clone)", "bomb"), ("button_reload(Clone)", "reload") })
@@ -115,6 +116,7 @@ public class PauseShopTests
             Host.Tap(GameObject.Find(button).GetComponent<MonoBehaviour>());
             Assert.Equal(select, border.curr_select);
         }
+        Assert.Contains(border.sound_select, Engine.Played);
         Host.Tap(buy);
         Host.Tap(buy);
         Host.Tap(buy);
@@ -152,6 +154,7 @@ public class PauseShopTests
         Engine.Step();
         var border = Find<inapp_border_script>("inapp_border(Clone)");
         Assert.Equal("inapp1", border.curr_select);
+        Assert.DoesNotContain(border.sound_select, Engine.Played);
         Host.Tap(Find<button_inapp3_script>("button_inapp3(Clone)"));
         Assert.Equal("inapp3", border.curr_select);
         Assert.Contains(Object.FindObjectsOfType(typeof(text_drawer_script)).Cast<text_drawer_script>(), t => t.text == gg.money + " $*");
