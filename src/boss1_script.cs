@@ -30,7 +30,7 @@ public class boss1_script : MonoBehaviour
     private GameObject cube2;
     private float start_x;
     private float end_x;
-    private int step;
+    private float step;
     private int mode3_step;
     private int mode = 1;
     private Vector3 centr;
@@ -85,7 +85,7 @@ public class boss1_script : MonoBehaviour
         step++;
 
         if (step < 100)
-            step = (int)(step + 0.8f);
+            step = step + 0.8f;
 
         bullet_rel++;
 

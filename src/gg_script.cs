@@ -229,7 +229,7 @@ public class gg_script : MonoBehaviour
 		weap_rel = weap_rel + 1;
 		
 		if(activate_fire == 1) {
-			if(weap_rel  >= gun_rel)	if(weapon_level == 1){
+			if(weap_rel  > gun_rel)	if(weapon_level == 1){
 			Instantiate(gun_pref, cannon_position1, Quaternion.Euler(0, 0, 0));
 			Instantiate(gun_pref, cannon_position2, Quaternion.Euler(0, 0, 0));
 			}

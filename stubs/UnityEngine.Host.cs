@@ -72,6 +72,7 @@ namespace UnityEngine
         public readonly Rect rect;
         public readonly int depth;
         public readonly Matrix4x4 matrix;
+        public readonly Color color = GUI.color;
         public Drawn(Texture image, string text, Rect rect, int depth, Matrix4x4 matrix)
         {
             this.image = image; this.text = text; this.rect = rect; this.depth = depth; this.matrix = matrix;

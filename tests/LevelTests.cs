@@ -67,6 +67,16 @@ public class LevelTests
         Level.Build(1);
         Engine.Step(40);
         Assert.True(Count("bullet_opt(Clone)") > 0);
+
+        // the main guns fire one pair a reload cycle: 10 frames at reload level 1
+        gg = Host.Level(1);
+        GameObject.Find("1enemy_controller1").GetComponent<enemy_controller1_script>().enabled = false;
+        gg.activate_fire = 0;
+        Engine.Step(60);
+        Assert.Equal(0, Count("bullet(Clone)"));
+        gg.activate_fire = 1;
+        Engine.Step(10);
+        Assert.Equal(2, Count("bullet(Clone)"));
         Assert.Equal(0, Engine.Errors);
     }
 
@@ -297,6 +307,8 @@ public class LevelTests
         Assert.Equal(1, player.dead);
         Assert.Equal(0f, player.scroll_speed);
         var gui = GameObject.Find("screen_gui").GetComponent<screen_gui_script>();
+        Engine.Step();
+        Assert.InRange(Engine.Drawn.Single(d => d.image == gui.dead_image).color.a, 0.01f, 0.05f); // the dead overlay fades in
         Engine.Step(120);
         Assert.True(Host.Drew(gui.dead_image));
         Assert.True(Host.Drew(gui.game_over_image));
@@ -327,13 +339,20 @@ public class LevelTests
             if (level == 2) // back in mode 1 boss1 heads straight for the middle of the map, 300 ahead of the camera
             {
                 var boss1 = (boss1_script)Object.FindObjectsOfType(typeof(boss1_script)).Single();
-                foreach (var (field, value) in new[] { ("mode", 3), ("step", 300) })
+                foreach (var (field, value) in new (string, object)[] { ("mode", 3), ("step", 300f) })
                     Host.Field(boss1, field).SetValue(boss1, value);
                 var from = new Vector3((GameObject.Find("cube1").transform.position.x + GameObject.Find("cube2").transform.position.x) / 2, boss1.transform.position.y, GameObject.Find("camera").transform.position.z + 400);
                 boss1.transform.position = from;
                 boss1.transform.rotation = Quaternion.identity;
                 Engine.Step();
                 Assert.Equal((0f, -1f), ((float)Math.Round(boss1.transform.position.x - from.x, 3), (float)Math.Round(boss1.transform.position.z - from.z, 3)));
+                // its steps below 100 count 1.8: mode 1 from step 80 lasts 212 frames
+                foreach (var (field, value) in new (string, object)[] { ("mode", 1), ("step", 80f) })
+                    Host.Field(boss1, field).SetValue(boss1, value);
+                Engine.Step(211);
+                Assert.Equal(1, Host.Field(boss1, "mode").GetValue(boss1));
+                Engine.Step();
+                Assert.Equal(2, Host.Field(boss1, "mode").GetValue(boss1));
             }
             if (level == 10) // boss5's second kind of wave: three mig29s, each with a valid rotation
             {
@@ -376,7 +395,8 @@ public class LevelTests
             gg.activate_fire = 0;
             Engine.Step(30);
             var script = (MonoBehaviour)GameObject.FindGameObjectsWithTag(boss).Single().GetComponent(boss + "_script");
-            script.enabled = false; // it stays where it is
+            script.enabled = false; // it stays where it is put
+            script.transform.position = gg.transform.position + new Vector3(0, 0, 100);
             int hp = (int)Host.Field(script, "hp").GetValue(script);
             Object.Instantiate(Level.Prefab("bullet_opt"), script.transform.position - new Vector3(0, 0, 36), Quaternion.Euler(0, 0, 0));
             Engine.Step(3);

@@ -167,7 +167,7 @@ public class screen_gui_script : MonoBehaviour {
 			GUI.DrawTexture(new Rect(hp_image_x,hp_image_y,hp_image_width,hp_image_height),hp_image);
 			GUI.DrawTexture(new Rect(bomb_image_x,bomb_image_y,bomb_image_width,bomb_image_height),bomb_image);
 			if(alpha < 1)
-			GUI.color = new Color(1, 1, 1, 1);
+			GUI.color = new Color(1, 1, 1, alpha);
 			if(my_gg_script.dead == 1)
 			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), dead_image);
 			if(game_over_draw == 1)

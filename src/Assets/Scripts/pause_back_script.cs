@@ -74,7 +74,7 @@ public class pause_back_script : MonoBehaviour {
 			GameObject my_exit = GameObject.Find("pause_exit(Clone)");
 			pause_exit_script my_exit_script = my_exit.GetComponent<pause_exit_script>();
 			
-			if(my_exit_script.x > Screen.width - my_continue_script.width - my_continue_script.width/3) {
+			if(my_exit_script.x > Screen.width - my_exit_script.width - my_exit_script.width/3) {
 				my_exit_script.x -= speed;
 				if(my_exit_script.x < Screen.width - my_exit_script.width - my_exit_script.width/3) my_exit_script.x = Screen.width - my_exit_script.width - my_exit_script.width/3;
 			}
