@@ -248,7 +248,7 @@ public class LevelTests
         }
 
         // a bullet or rocket over two enemies at once hurts one of them and pays once; the rocket explodes once
-        foreach (var (shot, behind) in new[] { ("bullet", 36), ("triple_bullet", 36), ("bullet_opt", 36), ("rocket", 0) })
+        foreach (var (shot, behind, pay) in new[] { ("bullet", 36, 2), ("triple_bullet", 36, 4), ("bullet_opt", 36, 2), ("rocket", 0, 0) })
         {
             var gg = Host.Level(1);
             GameObject.Find("1enemy_controller1").GetComponent<enemy_controller1_script>().enabled = false;
@@ -261,7 +261,7 @@ public class LevelTests
             Spawn<Transform>(shot, at - new Vector3(0, 0, behind)); // where it is at its first check
             Engine.Step(5);
             Assert.Equal(1, pair.Count(f16 => f16.hp < 100));
-            Assert.Equal(shot == "rocket" ? 0 : shot == "triple_bullet" ? 4 : 2, gg.money - money);
+            Assert.Equal(pay, gg.money - money);
             if (shot == "rocket") Assert.Equal(1, Explosions());
         }
     }
@@ -391,7 +391,6 @@ public class LevelTests
             var controller = GameObject.Find("1enemy_controller" + level).GetComponent("enemy_controller" + level + "_script");
             controller.GetType().GetField("step").SetValue(controller, bossStep);
             for (int i = 0; i < 600 && GameObject.FindGameObjectsWithTag(boss).Length == 0; i++) Engine.Step();
-            Engine.Step(100);
             gg.activate_fire = 0;
             Engine.Step(30);
             var script = (MonoBehaviour)GameObject.FindGameObjectsWithTag(boss).Single().GetComponent(boss + "_script");
